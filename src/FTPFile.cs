@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using EnterpriseDT.Net.Ftp;
 using Infragistics.Win.UltraWinDataSource;
-using Garvito.IO;
 
 namespace Garvito.FTP
 {

@@ -1,5 +1,4 @@
 using System;
-using Garvito.IO;
 
 namespace Garvito.FTP
 {

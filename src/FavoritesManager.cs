@@ -405,7 +405,7 @@ namespace Garvito.FTP
 
 		private string BuildPath()
 		{
-			Settings appSettings = new Settings();
+			Garvito.FTP.Client.Properties.Settings appSettings = new Garvito.FTP.Client.Properties.Settings();
 
 			try
 			{

@@ -15,7 +15,6 @@ using log4net;
 using EnterpriseDT.Util.Debug;
 using EnterpriseDT.Net.Ftp;
 using Garvito.FTP.Client;
-using Garvito.FTP.Exceptions;
 using Garvito.FTP.IO;
 
 namespace Garvito.FTP
@@ -1005,7 +1004,7 @@ namespace Garvito.FTP
                     //the fully qualified name of the file we have just decrypted, this method
                     //removes the GPG extension.  We will strip apart the path and file name
                     //and update the GUI accordingly.
-                    string decryptedFile = pgp.DecryptFile( file.LocalPath + file.RemoteName );
+                    string decryptedFile = pgp.DecryptFile( (file.LocalPath.EndsWith("\\") ? file.LocalPath : file.LocalPath + "\\") + file.RemoteName );
                     file.DecryptionComplete( true, Path.GetFileName( decryptedFile ),
                         Path.GetDirectoryName( decryptedFile ) );
                 }

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml;
-using Garvito.FTP.Client.Xml;
 
 namespace Garvito.FTP.Client
 {

@@ -16,7 +16,7 @@ namespace Garvito.FTP.Client
 	public class LogViewer : System.Windows.Forms.Form
 	{
 		private System.ComponentModel.IContainer components;
-		private Settings appSettings = new Settings();
+		private Properties.Settings appSettings = new Properties.Settings();
 
 		#region Constructor & Destructor
 

@@ -181,7 +181,7 @@ namespace Garvito.FTP.Client
         #region TransferQueue_NeedOverwriteDialog
         FileExistsPrompt _transferQueue_NeedOverwriteDialog(object sender, FileOverwriteEventArgs e)
         {
-            FileExistsPrompt dialog = new FileExistsPrompt(e.ExistingFile, e.NewFile);
+            FileExistsPrompt dialog = new FileExistsPrompt(e.NewFile, e.ExistingFile);
 
             // Invoke waits until SafeShowFileOverwrite returns on the UI thread, so the dialog is
             // handed back only after that call finished.

@@ -27,11 +27,10 @@ using Garvito.FTP.Client.Properties;
 using Garvito.FTP.IO;
 using Garvito.FTP.IPC;
 using Garvito.FTP.Jobs;
-using Garvito.FTP.Scheduling;
 using Garvito.FTP.Client;
 using Garvito.FTP.Client.Status;
 using DataColumn=Infragistics.Win.UltraWinDataSource.UltraDataColumn;
-using Crypto = Garvito.FTP.Crypto;
+using Crypto = Garvito.FTP.Client.Crypto;
 
 namespace Garvito.FTP.Client
 {

@@ -84,7 +84,7 @@ namespace Garvito.FTP.Client
 		public void EncryptFile(string fileName)
 		{
 			string command = this._gnuPGPath + @"\gpg.exe";
-			string arguments = @"--command-fd --status-fd --yes --recipient " + QuoteArgument(_recipient) + @" --encrypt " + QuoteArgument(fileName);
+			string arguments = @"--command-fd 0 --status-fd 1 --yes --recipient " + QuoteArgument(_recipient) + @" --encrypt " + QuoteArgument(fileName);
 
 			ProcessStartInfo processStartInfo = new ProcessStartInfo(command, arguments);
 			processStartInfo.CreateNoWindow = true;
@@ -165,7 +165,7 @@ namespace Garvito.FTP.Client
 			{
 				File.Delete(localFile);
 			}
-			string arguments = " --passphrase-fd --yes -o " + QuoteArgument(localFile) + " --decrypt " + QuoteArgument(fileName);
+			string arguments = " --batch --pinentry-mode loopback --passphrase-fd 0 --yes -o " + QuoteArgument(localFile) + " --decrypt " + QuoteArgument(fileName);
 
 			ProcessStartInfo processStartInfo = new ProcessStartInfo(command, arguments);
 			processStartInfo.CreateNoWindow = true;

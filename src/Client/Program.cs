@@ -17,7 +17,7 @@ namespace Garvito.FTP.Client
 		[STAThread] 
 		static int Main()
 		{
-			Settings s = new Settings();
+			Properties.Settings s = new Properties.Settings();
 			int exitCode = 0; //assume success
 			try
 			{

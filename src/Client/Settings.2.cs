@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Garvito.WinForms.Helpers;
-using Garvito.WinForms.Controls;
 using System.Xml.Serialization;
 using log4net;
 

@@ -3,6 +3,7 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.IGControls;
+using UltraWinNavigationBar = Infragistics.Win.Misc.UltraWinNavigationBar;
 using Garvito.FTP.Client.Properties;
 using log4net;
 using System;

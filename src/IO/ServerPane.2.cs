@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using EnterpriseDT.Net.Ftp;
-using Garvito.Util;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
@@ -610,10 +609,10 @@ namespace Garvito.FTP.IO
                 this._cacheIdent.Clear();
 
                 this._treeDirectories.HideSelection = false;
-                this._treeDirectories.ScrollBounds = ScrollBounds.ScrollToLastItem;
+                this._treeDirectories.ScrollBounds = Infragistics.Win.UltraWinTree.ScrollBounds.ScrollToLastItem;
                 this._treeDirectories.ShowLines = false;
                 this._treeDirectories.ShowRootLines = false;
-                this._treeDirectories.Override.SelectionType = SelectType.None;
+                this._treeDirectories.Override.SelectionType = Infragistics.Win.UltraWinTree.SelectType.None;
                 this._treeDirectories.Override.NodeSpacingAfter = 2;
                 this._treeDirectories.Override.ShowExpansionIndicator = ShowExpansionIndicator.CheckOnExpand;
                 this._treeDirectories.Override.NodeDoubleClickAction = NodeDoubleClickAction.ToggleExpansion;

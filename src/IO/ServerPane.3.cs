@@ -16,16 +16,10 @@ namespace Garvito.FTP.IO {
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinListView;
     using log4net;
-    using Garvito.DragDrop;
-    using Garvito.Threading;
-    using Garvito.Util;
-    using Garvito.Data;
     using Garvito.FTP;
     using Microsoft.Win32;
-    using Garvito.Data.Common;
     using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win;
-    using Garvito.FTP.Windows;
     using Infragistics.Win.IGControls;
     using Infragistics.Win.UltraWinStatusBar;
 
@@ -671,7 +665,7 @@ namespace Garvito.FTP.IO {
             // Details and List views use small icons and every other view uses large ones, so
             // images must be set again after the view changes.
             IconSize size = (_listFiles.View == UltraListViewStyle.Details || _listFiles.View == UltraListViewStyle.List) ?
-                IconSize.small : IconSize.large;
+                IconSize.Small : IconSize.Large;
             item.Appearance.Image = this.FileSystemSupport.BitmapFromFileExtension(file.Name, size);
         }
 

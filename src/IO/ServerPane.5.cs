@@ -13,24 +13,6 @@ namespace Garvito.FTP.IO
 	/// </summary>
 	public partial class ServerPane : System.Windows.Forms.UserControl
 	{
-		#region Enumerations
-
-		private enum NavigateSource
-		{
-			Tree,
-			NavigationBar
-		}
-
-		#endregion
-
-		#region Delegates
-
-		private delegate void SafeEnableAfterDeleteDelegate();
-		private delegate void SafeNavigateDelegate(Infragistics.Win.UltraWinTree.UltraTreeNode node, NavigateSource source);
-		private delegate void SafeSelectTreeNodeDelegate(Infragistics.Win.UltraWinTree.UltraTreeNode node);
-
-		#endregion
-
 		#region Private Methods
 
 		private void AsyncDelete()

@@ -41,7 +41,8 @@ namespace Garvito.FTP.IO
         {
             Tree,
             NavigationToolbar,
-            NavigationBar
+            NavigationBar,
+            FileList
         } // end NavigateSource enum
 
         private delegate void SafeDeleteListItemDelegate(UltraListViewItem item);

@@ -1,11 +1,7 @@
 using System;
 using Garvito.FTP;
 using EnterpriseDT.Net.Ftp;
-using Garvito.FTP.Security;
-using Garvito.FTP.Config;
-using Garvito.FTP.Gui;
 using Garvito.FTP.IO;
-using Garvito.FTP.Log;
 
 namespace Garvito.FTP.IO
 {
@@ -83,7 +79,7 @@ namespace Garvito.FTP.IO
             this.dockableWindow2 = new Infragistics.Win.UltraWinDock.DockableWindow();
             this.windowDockingArea1 = new Infragistics.Win.UltraWinDock.WindowDockingArea();
             this.dockableWindow1 = new Infragistics.Win.UltraWinDock.DockableWindow();
-            this._ftpLog = new Garvito.FTP.Log.FtpLog();
+            this._ftpLog = new Garvito.FTP.IO.FtpLog();
             this.windowDockingArea3 = new Infragistics.Win.UltraWinDock.WindowDockingArea();
             this._ServerPane_Toolbars_Dock_Area_Left = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this._toolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);

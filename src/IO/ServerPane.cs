@@ -54,8 +54,8 @@ namespace Garvito.FTP.IO
         private bool _eatNextKeyPress;
         private FileSystemSupport _fileSystemSupport;
 
-        private FileForTransferHandler fileHandler;
-        private ConnectionErrorHandler connectionErrorOccurred;
+        private FileForTransferHandler z;
+        private ConnectionErrorHandler aa;
         private SafeUpdateFileListDelegate _updateFileList;
         private SafeUpdateItemTextDelegate _updateItemText;
         private SafeUpdateActiveNodeDelegate _updateActiveNode;

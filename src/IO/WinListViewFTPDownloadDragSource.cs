@@ -14,7 +14,7 @@ using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
 
-using DragDropManager;
+using static Garvito.FTP.IO.DragDropManager;
 using Garvito.FTP.Client.Properties;
 
 using Garvito.FTP.Shell;

@@ -143,7 +143,7 @@ namespace Garvito.FTP.IO
 			UltraTreeNode[] nodes = new UltraTreeNode[tree.SelectedNodes.Count];
 			tree.SelectedNodes.CopyTo(nodes, 0);
 			bool createDataQueue = false;
-            Settings s = new Settings();
+            Garvito.FTP.Client.Properties.Settings s = new Garvito.FTP.Client.Properties.Settings();
 
             string dropsPath = System.IO.Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.Personal)) + @"\.ftpclient";
 			string dataQueuePath = dropsPath + s.DropBatchDirectory;

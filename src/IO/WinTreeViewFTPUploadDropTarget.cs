@@ -1,7 +1,8 @@
 using System;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinListView;
-using DragDropManager;
+using static Garvito.FTP.IO.DragDropManager;
+using IDropTarget = Garvito.FTP.IO.DragDropManager.IDropTarget;
 using EnterpriseDT.Net.Ftp;
 using System.Windows.Forms;
 using System.IO;

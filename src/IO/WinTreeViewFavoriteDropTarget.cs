@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win;
-using DragDropManager;
+using static Garvito.FTP.IO.DragDropManager;
 using System.Drawing;
 using Infragistics.Win.UltraWinListView;
 using System.Xml;

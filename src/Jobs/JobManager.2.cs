@@ -7,9 +7,6 @@ using System.Timers;
 using EnterpriseDT.Net.Ftp;
 using EnterpriseDT.Util.Debug;
 using EnterpriseDT.Net.Ftp.Async;
-using TaskScheduling;
-using TaskScheduling.Common;
-using TaskScheduling.Tasks;
 using EnterpriseDT.Sys;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
@@ -19,7 +16,6 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
-using GlobalObjects;
 using log4net;
 
 namespace Garvito.FTP.Jobs

@@ -16,7 +16,6 @@ using Infragistics.Win.UltraWinEditors;
 
 using TaskScheduler;
 
-using Garvito.IO;
 using Garvito.FTP.Client;
 using Garvito.FTP.IO;
 

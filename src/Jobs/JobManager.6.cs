@@ -17,7 +17,6 @@ namespace Garvito.FTP.Jobs
     using System.Windows.Forms;
     using Infragistics.Win.UltraWinTabControl;
     using Infragistics.Win.UltraWinDock;
-    using Garvito.FTP.Controls;
     using Infragistics.Win.UltraWinToolbars;
     using Infragistics.Win.UltraWinStatusBar;
     using Infragistics.Win.UltraWinGrid;
@@ -119,7 +118,7 @@ namespace Garvito.FTP.Jobs
 							// TransferItems from the list, so the list is the only copy while the
 							// user edits it.
 							case "Upload":
-								_currentJob.TransferDirection = TransferDirection.Upload;
+								_currentJob.TransferDirection = TransferDirection.UPLOAD;
                                 jobCount = 0;
 								while(jobCount < _currentJob.TransferItems.Count)
 								{
@@ -138,7 +137,7 @@ namespace Garvito.FTP.Jobs
 							// (favorite) name and its Name is the remote path. The Tag keeps the
 							// whole NameValuePair.
 							case "Download":
-								_currentJob.TransferDirection = TransferDirection.Download;
+								_currentJob.TransferDirection = TransferDirection.DOWNLOAD;
 								jobCount = 0;
 								while(jobCount < _currentJob.TransferItems.Count)
 								{
@@ -267,6 +266,7 @@ namespace Garvito.FTP.Jobs
             else
             {
                 ClearMirrorOptions();
+                this.FillScheduleOptions();
                 this._tabJobs.SelectedTab = this._tabJobs.Tabs[7];
             }
         }
@@ -321,6 +321,7 @@ namespace Garvito.FTP.Jobs
             else
             {
                 ClearMirrorOptions();
+                this.FillScheduleOptions();
                 this._tabJobs.SelectedTab = this._tabJobs.Tabs[7];
             }
         }
@@ -517,7 +518,7 @@ namespace Garvito.FTP.Jobs
                     tasks = new ScheduledTasks();
                     Task originalTask = tasks.OpenTask(job.Name);
                     // A new scheduler task is created under the copy's name. It runs this
-                    // executable with "/J 'name'" under the account entered in the copy dialog.
+                    // executable with /J "name" under the account entered in the copy dialog.
                     Task newTask = tasks.CreateTask(copy.JobName);
                     if (newTask == null)
                     {
@@ -527,7 +528,7 @@ namespace Garvito.FTP.Jobs
                     }
                     newTask.Comment = job.Description;
                     newTask.ApplicationName = Application.ExecutablePath;
-                    newTask.Parameters = "/J '" + copy.JobName + "'";
+                    newTask.Parameters = @"/J """ + copy.JobName + @"""";
                     newTask.SetAccountInformation(copy.UserName, copy.Password);
 
                     // Only daily, weekly, monthly day-of-week and monthly triggers are copied. A
@@ -628,7 +629,7 @@ namespace Garvito.FTP.Jobs
                 this._textJobName.Text = this._currentJob.Name;
                 this._textJobName.Enabled = false;
                 this._textJobDesc.Text = this._currentJob.Description;
-                if (this._currentJob.TransferDirection == TransferDirection.Upload)
+                if (this._currentJob.TransferDirection == TransferDirection.UPLOAD)
                 {
                     // Index 0 is Upload and index 1 is Download, matching the display texts tested
                     // on page 1.

@@ -23,7 +23,6 @@ using EnterpriseDT;
 using EnterpriseDT.Util.FTPServer;
 using EnterpriseDT.Net.Ftp;
 using Garvito.FTP.IO;
-using Garvito.FTP.Serialization;
 using TaskScheduler;
 
 namespace Garvito.FTP.Jobs

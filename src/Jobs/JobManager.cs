@@ -10,9 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using log4net;
 using Garvito.FTP.Client;
-using Garvito.FTP.IGResources;
 using Garvito.FTP.IO;
-using Garvito.FTP.Generic;
 
 namespace Garvito.FTP.Jobs
 {

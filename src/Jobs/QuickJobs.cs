@@ -167,17 +167,6 @@ namespace Garvito.FTP.Jobs
 
     }
 
-    public class JobSelectedEventArgs : EventArgs
-    {
-        public Garvito.FTP.Jobs.Job job;
-
-        public JobSelectedEventArgs(Job job)
-        {
-            this.job = job; 
-        }
-
-    }
-
     public delegate void JobSelectedHandler(object sender, JobSelectedEventArgs args);
 
 }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDataSource;
-using Garvito.FTP.Data.Status;
 
 namespace Garvito.FTP.Client.Status
 {
