@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using EnterpriseDT.Net;
 using EnterpriseDT.Net.Ftp;
-using EnterpriseDT.Net.Ssh;
 using System.Net.Sockets;
 
 namespace Garvito.FTP

@@ -12,7 +12,6 @@ using Microsoft.Win32;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using log4net;
-using EnterpriseDT.Util.Debug;
 using EnterpriseDT.Net.Ftp;
 using Garvito.FTP.Client;
 using Garvito.FTP.IO;

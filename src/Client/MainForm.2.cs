@@ -10,7 +10,6 @@ using log4net;
 using EnterpriseDT.Net.Ftp;
 using Garvito.FTP.IO;
 using Garvito.FTP.Jobs;
-using EnterpriseDT.Util.Debug;
 using System.Security.Principal;
 
 namespace Garvito.FTP.Client

@@ -53,7 +53,7 @@ namespace Garvito.FTP.Client
       this.components = new System.ComponentModel.Container();
       Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane1 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedBottom, new System.Guid("bcf64b12-f178-4540-865b-3b40dcb12b89"));
       Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane1 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("ead9d582-843a-4f13-9bbb-7e356e872021"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("bcf64b12-f178-4540-865b-3b40dcb12b89"), -1);
-      Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane2 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedTop, new System.Guid("96d15554-a0c0-4f94-af15-a8e38ca382e5"));
+      Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane2 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedRight, new System.Guid("96d15554-a0c0-4f94-af15-a8e38ca382e5"));
       Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane2 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("9f4450c6-4772-411c-b9c8-c72e728dc32c"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("96d15554-a0c0-4f94-af15-a8e38ca382e5"), -1);
       Infragistics.Win.UltraWinTabControl.UltraTab ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
       Infragistics.Win.UltraWinTabControl.UltraTab ultraTab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
@@ -260,7 +260,7 @@ namespace Garvito.FTP.Client
       this._uGroupStatus.Dock = System.Windows.Forms.DockStyle.Fill;
       this._uGroupStatus.Location = new System.Drawing.Point(0, 0);
       this._uGroupStatus.Name = "_uGroupStatus";
-      this._uGroupStatus.Size = new System.Drawing.Size(780, 200);
+      this._uGroupStatus.Size = new System.Drawing.Size(800, 180);
       this._uGroupStatus.TabIndex = 0;
       // 
       // _tabStatusPane
@@ -274,7 +274,7 @@ namespace Garvito.FTP.Client
       this._tabStatusPane.Location = new System.Drawing.Point(0, 0);
       this._tabStatusPane.Name = "_tabStatusPane";
       this._tabStatusPane.SharedControlsPage = this.ultraTabSharedControlsPage1;
-      this._tabStatusPane.Size = new System.Drawing.Size(780, 200);
+      this._tabStatusPane.Size = new System.Drawing.Size(800, 180);
       this._tabStatusPane.TabIndex = 0;
       ultraTab1.TabPage = this.ultraTabPageControl1;
       ultraTab1.Text = "Transfer Queue";
@@ -295,21 +295,21 @@ namespace Garvito.FTP.Client
       // 
       this.ultraTabSharedControlsPage1.Location = new System.Drawing.Point(-10000, -10000);
       this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
-      this.ultraTabSharedControlsPage1.Size = new System.Drawing.Size(776, 174);
+      this.ultraTabSharedControlsPage1.Size = new System.Drawing.Size(796, 154);
       // 
       // ultraTabPageControl1
       // 
       this.ultraTabPageControl1.Controls.Add(this._statusPane);
       this.ultraTabPageControl1.Location = new System.Drawing.Point(1, 22);
       this.ultraTabPageControl1.Name = "ultraTabPageControl1";
-      this.ultraTabPageControl1.Size = new System.Drawing.Size(776, 174);
+      this.ultraTabPageControl1.Size = new System.Drawing.Size(796, 154);
       // 
       // _statusPane
       // 
       this._statusPane.Dock = System.Windows.Forms.DockStyle.Fill;
       this._statusPane.Location = new System.Drawing.Point(0, 0);
       this._statusPane.Name = "_statusPane";
-      this._statusPane.Size = new System.Drawing.Size(776, 174);
+      this._statusPane.Size = new System.Drawing.Size(796, 154);
       this._statusPane.TabIndex = 0;
       // 
       // ultraTabPageControl2
@@ -317,14 +317,14 @@ namespace Garvito.FTP.Client
       this.ultraTabPageControl2.Controls.Add(this._connectionPane);
       this.ultraTabPageControl2.Location = new System.Drawing.Point(-10000, -10000);
       this.ultraTabPageControl2.Name = "ultraTabPageControl2";
-      this.ultraTabPageControl2.Size = new System.Drawing.Size(776, 174);
+      this.ultraTabPageControl2.Size = new System.Drawing.Size(796, 154);
       // 
       // _connectionPane
       // 
       this._connectionPane.Dock = System.Windows.Forms.DockStyle.Fill;
       this._connectionPane.Location = new System.Drawing.Point(0, 0);
       this._connectionPane.Name = "_connectionPane";
-      this._connectionPane.Size = new System.Drawing.Size(776, 174);
+      this._connectionPane.Size = new System.Drawing.Size(796, 154);
       this._connectionPane.TabIndex = 0;
       // 
       // ultraTabPageControl3
@@ -332,14 +332,14 @@ namespace Garvito.FTP.Client
       this.ultraTabPageControl3.Controls.Add(this._summaryPane);
       this.ultraTabPageControl3.Location = new System.Drawing.Point(-10000, -10000);
       this.ultraTabPageControl3.Name = "ultraTabPageControl3";
-      this.ultraTabPageControl3.Size = new System.Drawing.Size(776, 174);
+      this.ultraTabPageControl3.Size = new System.Drawing.Size(796, 154);
       // 
       // _summaryPane
       // 
       this._summaryPane.Dock = System.Windows.Forms.DockStyle.Fill;
       this._summaryPane.Location = new System.Drawing.Point(0, 0);
       this._summaryPane.Name = "_summaryPane";
-      this._summaryPane.Size = new System.Drawing.Size(776, 174);
+      this._summaryPane.Size = new System.Drawing.Size(796, 154);
       this._summaryPane.TabIndex = 0;
       // 
       // ultraTabPageControl4
@@ -347,14 +347,14 @@ namespace Garvito.FTP.Client
       this.ultraTabPageControl4.Controls.Add(this._errorPane);
       this.ultraTabPageControl4.Location = new System.Drawing.Point(-10000, -10000);
       this.ultraTabPageControl4.Name = "ultraTabPageControl4";
-      this.ultraTabPageControl4.Size = new System.Drawing.Size(776, 174);
+      this.ultraTabPageControl4.Size = new System.Drawing.Size(796, 154);
       // 
       // _errorPane
       // 
       this._errorPane.Dock = System.Windows.Forms.DockStyle.Fill;
       this._errorPane.Location = new System.Drawing.Point(0, 0);
       this._errorPane.Name = "_errorPane";
-      this._errorPane.Size = new System.Drawing.Size(776, 174);
+      this._errorPane.Size = new System.Drawing.Size(796, 154);
       this._errorPane.TabIndex = 0;
       // 
       // _serverDefault
@@ -363,7 +363,7 @@ namespace Garvito.FTP.Client
       this._serverDefault.Dock = System.Windows.Forms.DockStyle.Fill;
       this._serverDefault.Location = new System.Drawing.Point(0, 0);
       this._serverDefault.Name = "_serverDefault";
-      this._serverDefault.Size = new System.Drawing.Size(780, 361);
+      this._serverDefault.Size = new System.Drawing.Size(480, 400);
       this._serverDefault.TabIndex = 0;
       // 
       // _serverWelcome
@@ -371,7 +371,7 @@ namespace Garvito.FTP.Client
       this._serverWelcome.Dock = System.Windows.Forms.DockStyle.Fill;
       this._serverWelcome.Location = new System.Drawing.Point(3, 3);
       this._serverWelcome.Name = "_serverWelcome";
-      this._serverWelcome.Size = new System.Drawing.Size(774, 355);
+      this._serverWelcome.Size = new System.Drawing.Size(474, 394);
       this._serverWelcome.TabIndex = 0;
       this._serverWelcome.Text = "Use Quick Connect, the History or a Favorite to open a server connection.";
       // 
@@ -384,7 +384,7 @@ namespace Garvito.FTP.Client
       dockAreaPane1.Key = "STATUS";
       dockAreaPane1.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
             dockableControlPane1});
-      dockAreaPane1.Size = new System.Drawing.Size(780, 200);
+      dockAreaPane1.Size = new System.Drawing.Size(800, 180);
       dockableControlPane2.Control = this._serverDefault;
       dockableControlPane2.Key = "DEFAULT";
       dockableControlPane2.Settings.AllowClose = Infragistics.Win.DefaultableBoolean.False;
@@ -394,7 +394,7 @@ namespace Garvito.FTP.Client
       dockAreaPane2.Key = "SERVERS";
       dockAreaPane2.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
             dockableControlPane2});
-      dockAreaPane2.Size = new System.Drawing.Size(780, 361);
+      dockAreaPane2.Size = new System.Drawing.Size(480, 400);
       this._dockManager.DockAreas.AddRange(new Infragistics.Win.UltraWinDock.DockAreaPane[] {
             dockAreaPane1,
             dockAreaPane2});
@@ -436,7 +436,7 @@ namespace Garvito.FTP.Client
       this.windowDockingArea1.Dock = System.Windows.Forms.DockStyle.Bottom;
       this.windowDockingArea1.Name = "windowDockingArea1";
       this.windowDockingArea1.Owner = this._dockManager;
-      this.windowDockingArea1.Size = new System.Drawing.Size(780, 205);
+      this.windowDockingArea1.Size = new System.Drawing.Size(800, 183);
       // 
       // dockableWindow1
       // 
@@ -446,10 +446,10 @@ namespace Garvito.FTP.Client
       // windowDockingArea2
       // 
       this.windowDockingArea2.Controls.Add(this.dockableWindow2);
-      this.windowDockingArea2.Dock = System.Windows.Forms.DockStyle.Top;
+      this.windowDockingArea2.Dock = System.Windows.Forms.DockStyle.Right;
       this.windowDockingArea2.Name = "windowDockingArea2";
       this.windowDockingArea2.Owner = this._dockManager;
-      this.windowDockingArea2.Size = new System.Drawing.Size(780, 366);
+      this.windowDockingArea2.Size = new System.Drawing.Size(483, 400);
       // 
       // dockableWindow2
       // 
@@ -459,7 +459,7 @@ namespace Garvito.FTP.Client
       // windowDockingArea3
       // 
       this.windowDockingArea3.Controls.Add(this.dockableWindow4);
-      this.windowDockingArea3.Dock = System.Windows.Forms.DockStyle.Right;
+      this.windowDockingArea3.Dock = System.Windows.Forms.DockStyle.Left;
       this.windowDockingArea3.Name = "windowDockingArea3";
       this.windowDockingArea3.Owner = this._dockManager;
       // 
@@ -606,7 +606,7 @@ namespace Garvito.FTP.Client
       this.ultraGroupBox1.Dock = System.Windows.Forms.DockStyle.Left;
       this.ultraGroupBox1.Location = new System.Drawing.Point(0, 34);
       this.ultraGroupBox1.Name = "ultraGroupBox1";
-      this.ultraGroupBox1.Size = new System.Drawing.Size(200, 566);
+      this.ultraGroupBox1.Size = new System.Drawing.Size(160, 566);
       this.ultraGroupBox1.TabIndex = 2;
       // 
       // _panelHistoryList
@@ -619,7 +619,7 @@ namespace Garvito.FTP.Client
       this._panelHistoryList.Dock = System.Windows.Forms.DockStyle.Fill;
       this._panelHistoryList.Location = new System.Drawing.Point(0, 0);
       this._panelHistoryList.Name = "_panelHistoryList";
-      this._panelHistoryList.Size = new System.Drawing.Size(200, 346);
+      this._panelHistoryList.Size = new System.Drawing.Size(160, 346);
       this._panelHistoryList.TabIndex = 0;
       // 
       // _treeHistory
@@ -627,7 +627,7 @@ namespace Garvito.FTP.Client
       this._treeHistory.Dock = System.Windows.Forms.DockStyle.Fill;
       this._treeHistory.Location = new System.Drawing.Point(0, 25);
       this._treeHistory.Name = "_treeHistory";
-      this._treeHistory.Size = new System.Drawing.Size(200, 321);
+      this._treeHistory.Size = new System.Drawing.Size(160, 321);
       this._treeHistory.TabIndex = 0;
       this._treeHistory.MouseClick += new System.Windows.Forms.MouseEventHandler(this._treeHistory_MouseClick);
       // 
@@ -679,7 +679,7 @@ namespace Garvito.FTP.Client
       this.label1.Dock = System.Windows.Forms.DockStyle.Bottom;
       this.label1.Location = new System.Drawing.Point(0, 346);
       this.label1.Name = "label1";
-      this.label1.Size = new System.Drawing.Size(200, 20);
+      this.label1.Size = new System.Drawing.Size(160, 20);
       this.label1.TabIndex = 1;
       this.label1.Text = "Quick Jobs";
       this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -689,15 +689,15 @@ namespace Garvito.FTP.Client
       this._quickJobs.Dock = System.Windows.Forms.DockStyle.Bottom;
       this._quickJobs.Location = new System.Drawing.Point(0, 366);
       this._quickJobs.Name = "_quickJobs";
-      this._quickJobs.Size = new System.Drawing.Size(200, 200);
+      this._quickJobs.Size = new System.Drawing.Size(160, 200);
       this._quickJobs.TabIndex = 2;
       // 
       // _localBrowse
       // 
       this._localBrowse.Dock = System.Windows.Forms.DockStyle.Fill;
-      this._localBrowse.Location = new System.Drawing.Point(200, 400);
+      this._localBrowse.Location = new System.Drawing.Point(160, 171);
       this._localBrowse.Name = "_localBrowse";
-      this._localBrowse.Size = new System.Drawing.Size(800, 200);
+      this._localBrowse.Size = new System.Drawing.Size(365, 340);
       this._localBrowse.TabIndex = 3;
       // 
       // _quickFavorites
@@ -1018,7 +1018,7 @@ namespace Garvito.FTP.Client
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-      this.ClientSize = new System.Drawing.Size(1000, 726);
+      this.ClientSize = new System.Drawing.Size(1008, 687);
       this.Controls.Add(this._MainFormAutoHideControl);
       this.Controls.Add(this._localBrowse);
       this.Controls.Add(this.windowDockingArea2);

@@ -9,6 +9,7 @@ using EnterpriseDT.Net.Ftp;
 
 namespace Garvito.FTP.IO
 {
+	using FTPFile = EnterpriseDT.Net.Ftp.FTPFile;
     /// <summary>
     /// Dialog that edits the nine rwx bits of one or more remote files and, on OK, sends a SITE
     /// CHMOD per file through the given connection.

@@ -24,6 +24,7 @@ using Garvito.FTP.Client.Properties;
 
 namespace Garvito.FTP.IO
 {
+	using FTPFile = EnterpriseDT.Net.Ftp.FTPFile;
     /// <summary>
     /// This is a user control that encapsulates the Secure FTP user interface for
     /// the server end of a Secure FTP connection. It is usually placed within a form
@@ -474,7 +475,7 @@ namespace Garvito.FTP.IO
             this.RefreshCurrentLocation();
         }
 
-        public void HookFileEvents(FTPFile file)
+        public void HookFileEvents(Garvito.FTP.FTPFile file)
         {
             file.TransferFinished += new FTPFileTransferEventHandler(file_TransferFinished);
         }

@@ -743,7 +743,7 @@ namespace Garvito.FTP.IO {
                 // files go into the queue before anything from its subfolders.
                 foreach (EnterpriseDT.Net.Ftp.FTPFile fileIterator in _connection.GetFileInfos(directory.Path)) {
                     if (!fileIterator.Dir) {
-                        FTPFile file = new DownloadFile();
+                        Garvito.FTP.FTPFile file = new DownloadFile();
                         file.RemoteName = fileIterator.Name;
                         file.RemotePath = directory.Path;
                         file.RemoteDirectory = directoryName;

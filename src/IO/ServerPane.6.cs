@@ -1,7 +1,6 @@
 namespace Garvito.FTP.IO
 {
     using EnterpriseDT.Net.Ftp;
-    using EnterpriseDT.General;
     using System;
     using System.Drawing;
     using System.Reflection;
@@ -59,7 +58,7 @@ namespace Garvito.FTP.IO
             long fileSize);
         private delegate void SafeSelectTreeNodeDelegate(UltraTreeNode node);
         private delegate void SafeUpdateActiveNodeDelegate(UltraTreeNode node);
-        private delegate void SafeUpdateFileListDelegate(FTPFile file);
+        private delegate void SafeUpdateFileListDelegate(Garvito.FTP.FTPFile file);
         private delegate void SafeUpdateItemTextDelegate(UltraTreeNode node, string text);
 
         #region UI Control Variables
@@ -662,7 +661,7 @@ namespace Garvito.FTP.IO
             // failed files leave the list as it is.
             if (e.Succeeded)
             {
-                FTPFile file = sender as FTPFile;
+                Garvito.FTP.FTPFile file = sender as Garvito.FTP.FTPFile;
                 if (file.IsNew)
                 {
                     // Transfers finish on a worker thread, so the list update is marshalled to the

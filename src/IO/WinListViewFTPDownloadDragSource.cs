@@ -21,6 +21,7 @@ using Garvito.FTP.Shell;
 
 namespace Garvito.FTP.IO
 {
+	using FTPFile = EnterpriseDT.Net.Ftp.FTPFile;
 	public class WinListViewFTPDownloadDragSource : IDragSource
 	{
 		private UltraListView _listView;

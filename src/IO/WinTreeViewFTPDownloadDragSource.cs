@@ -18,6 +18,7 @@ using Garvito.FTP.Client;
 
 namespace Garvito.FTP.IO
 {
+	using FTPFile = EnterpriseDT.Net.Ftp.FTPFile;
 	/// <summary>
 	/// Implements the IDragSource interface for an UltraTree control.
 	/// </summary>

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using log4net;
 using EnterpriseDT.Net.Ftp;
-using EnterpriseDT.Util.Debug;
 
 namespace Garvito.FTP.Jobs
 {
@@ -685,7 +684,7 @@ namespace Garvito.FTP.Jobs
                     {
                         // A single entry that is not a directory is taken to mean the remote path
                         // names a file.
-                        FTPFile[] files = conn.GetFileInfos(transferItem.Name);
+                        EnterpriseDT.Net.Ftp.FTPFile[] files = conn.GetFileInfos(transferItem.Name);
                         string name = Path.GetFileName(transferItem.Name);
                         string remoteFile = receiveLocation.Name + "\\" + name;
                         // The remote path must contain '/'. Without one, Substring gets a length

@@ -20,7 +20,6 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTabControl;
 using Microsoft.Win32;
 using EnterpriseDT;
-using EnterpriseDT.Util.FTPServer;
 using EnterpriseDT.Net.Ftp;
 using Garvito.FTP.IO;
 using TaskScheduler;

@@ -2,7 +2,6 @@ using System;
 using System.Net.Mail;
 using System.Xml.Serialization;
 
-using EnterpriseDT.Util.Debug;
 using EnterpriseDT.Net.Ftp;
 using Infragistics.Win.UltraWinGrid;
 using log4net;

@@ -115,13 +115,17 @@ namespace Garvito.FTP.IO
 		private void MouseDown(object sender, MouseEventArgs e)
 		{
 			_down = Control.MousePosition;
-			_pressed = e.Button == MouseButtons.Left && (_source.HitTestElementType == null || OnItem((Control)sender, e.Location));
+			_pressed = e.Button == MouseButtons.Left && (_source.HitTestElementType == null || OnItem(_control, _down));
 		}
 
-		private static bool OnItem(Control c, Point p)
+		// whether the press was on a node or item of the tree or list view inside the host
+		private static bool OnItem(Control c, Point screen)
 		{
+			Point p = c.PointToClient(screen);
 			if (c is TreeView tree) return tree.GetNodeAt(p) != null;
 			if (c is ListView list) return list.GetItemAt(p.X, p.Y) != null;
+			foreach (Control child in c.Controls)
+				if (child.Visible && child.Bounds.Contains(p)) return OnItem(child, screen);
 			return true;
 		}
 

@@ -161,16 +161,17 @@ namespace EnterpriseDT.Net.Ftp
 		public FTPFile[] GetFileInfos(string path) => List(path, true);
 
 		// Lists a folder (null: the working folder); a file path gives that one entry unless allowFile is false.
-		FTPFile[] List(string path, bool allowFile)
+		// FTP lists with LIST (it carries permissions) unless exact times are wanted (MLSD where offered).
+		FTPFile[] List(string path, bool allowFile, bool exact = false)
 		{
 			bool cur = string.IsNullOrEmpty(path);
 			string dir = cur ? _dir : Abs(path);
 			Func<FTPFile, FTPFile[]> one = f => allowFile ? new[] { f } : throw new FTPException(dir + ": not a directory", 550);
 			return Do("ls " + dir, () =>
 			{
-				var o = cur ? null : _ftp.GetObjectInfo(path);
+				var o = cur ? null : _ftp.GetObjectInfo(dir);
 				if (o != null && o.Type != FtpObjectType.Directory) return one(Entry(o, dir));
-				var items = cur ? _ftp.GetListing() : _ftp.GetListing(path);
+				var items = _ftp.GetListing(dir, exact ? FtpListOption.Auto : FtpListOption.ForceList);
 				if (TransferNotifyListings) Notify(items.Sum(i => (long)(i.Input ?? "").Length + 2));
 				return items.Select(i => Entry(i, Join(dir, i.Name))).ToArray();
 			}, () =>
@@ -190,8 +191,6 @@ namespace EnterpriseDT.Net.Ftp
 		static FTPFile Entry(FtpListItem i, string path)
 		{
 			int m = (int)i.OwnerPermissions << 6 | (int)i.GroupPermissions << 3 | (int)i.OthersPermissions;
-			var um = m != 0 || i.Input == null ? Match.Empty : Regex.Match(i.Input, @"unix\.mode=([0-7]+)", RegexOptions.IgnoreCase); // MLSD fact
-			if (um.Success) m = Convert.ToInt32(um.Groups[1].Value, 8) & 511;
 			return Entry(i.Name, path, i.Type == FtpObjectType.Directory, i.Size, i.Modified,
 				Perm(i.Type == FtpObjectType.Directory ? 'd' : i.Type == FtpObjectType.Link ? 'l' : '-', Enumerable.Range(0, 9).Select(k => (m >> 8 - k & 1) != 0).ToArray()));
 		}
@@ -255,6 +254,8 @@ namespace EnterpriseDT.Net.Ftp
 				}
 			}
 			catch (Exception e) { err = _cancel ? new FTPException("Transfer cancelled") : Wrap(e); }
+			// A broken-off FTP transfer can leave its final reply unread: start a fresh session in the same folder.
+			if (_cancel && _ftp != null) try { _ftp.Disconnect(); _ftp.Connect(); _ftp.SetWorkingDirectory(_dir); } catch { }
 			if (!_cancel) (up ? Uploaded : Downloaded)?.Invoke(this, new FTPFileTransferEventArgs(err));
 			if (err != null) throw err;
 		}
@@ -285,7 +286,7 @@ namespace EnterpriseDT.Net.Ftp
 			Func<string, bool, bool> ok = (n, dir) => all || (!dir && !rules.IncludeFilesInFilter) || rx.IsMatch(n);
 			if (!up) Directory.CreateDirectory(local);
 			FTPFile[] rl;
-			try { rl = List(remote, false); }
+			try { rl = List(remote, false, true); }
 			catch (FTPException) when (up) { CreateDirectory(remote); rl = new FTPFile[0]; }
 			var rem = rl.Where(f => ok(f.Name, f.Dir)).ToDictionary(f => f.Name);
 			var loc = new DirectoryInfo(local).GetFileSystemInfos().Where(f => ok(f.Name, f is DirectoryInfo)).ToDictionary(f => f.Name);

@@ -84,7 +84,7 @@ namespace Infragistics.Win.UltraWinEditors
 	}
 
 	/// <summary>A column of radio buttons, one per item; CheckedIndex/CheckedItem/Value name the chosen one.
-	/// MouseUp is raised after a click has changed the choice.</summary>
+	/// ValueChanged follows every change of the choice; MouseUp comes after a click has changed it.</summary>
 	public class UltraOptionSet : UltraControlBase
 	{
 		int _checkedIndex = -1;
@@ -95,6 +95,7 @@ namespace Infragistics.Win.UltraWinEditors
 			Items = new ValueListItemsCollection(Build);
 		}
 
+		public event EventHandler ValueChanged;
 		public ValueListItemsCollection Items { get; }
 		public Appearance Appearance { get; set; } = new Appearance();
 		public UIElementBorderStyle BorderStyle { get; set; }
@@ -107,8 +108,10 @@ namespace Infragistics.Win.UltraWinEditors
 			get { return _checkedIndex; }
 			set
 			{
+				bool changed = value != _checkedIndex;
 				_checkedIndex = value;
 				for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == value;
+				if (changed) ValueChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
 
@@ -142,7 +145,7 @@ namespace Infragistics.Win.UltraWinEditors
 			{
 				int index = i;
 				RadioButton r = new RadioButton { Text = Items[i].DisplayText, AutoSize = true, Location = new Point(2, y), Checked = i == _checkedIndex };
-				r.CheckedChanged += (s, e) => { if (r.Checked) _checkedIndex = index; };
+				r.CheckedChanged += (s, e) => { if (r.Checked && _checkedIndex != index) { _checkedIndex = index; ValueChanged?.Invoke(this, EventArgs.Empty); } };
 				r.MouseUp += (s, e) => OnMouseUp(new MouseEventArgs(e.Button, e.Clicks, e.X + r.Left, e.Y + r.Top, e.Delta));
 				Controls.Add(r);
 				y += r.PreferredSize.Height + _spacing;

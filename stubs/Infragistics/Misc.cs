@@ -106,6 +106,8 @@ namespace Infragistics.Win.Misc
 			if (!_appearance.ForeColor.IsEmpty) _button.ForeColor = _appearance.ForeColor;
 		}
 
+		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); _button.Focus(); }
+
 		public void PerformClick()
 		{
 			if (Enabled) OnClick(EventArgs.Empty);

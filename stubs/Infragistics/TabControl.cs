@@ -27,11 +27,11 @@ namespace Infragistics.Win.UltraWinTabControl
 
 		public UltraTab()
 		{
-			Appearance.Changed += (s, e) => Owner?.Invalidate();
+			Appearance.Changed += (s, e) => Owner?.Repaint();
 		}
 
 		public string Key { get; set; }
-		public string Text { get { return _text; } set { _text = value; Owner?.Invalidate(); } }
+		public string Text { get { return _text; } set { _text = value; Owner?.Repaint(); } }
 		public UltraTabPageControl TabPage { get; set; }
 		public Appearance Appearance { get; } = new Appearance();
 		public int Index { get { return Owner == null ? -1 : Owner.Tabs.IndexOf(this); } }
@@ -96,6 +96,12 @@ namespace Infragistics.Win.UltraWinTabControl
 				Invalidate();
 				SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(value, previous));
 			}
+		}
+
+		// Tab colours are set from transfer threads too (the errors tab is marked on a failure).
+		internal void Repaint()
+		{
+			if (IsHandleCreated && InvokeRequired) BeginInvoke((Action)Invalidate); else Invalidate();
 		}
 
 		internal void TabsChanged()

@@ -211,8 +211,6 @@ namespace Infragistics.Win.UltraWinTree
 		internal bool Probed;
 		string _text;
 
-		public UltraTreeNode() : this(null, null) { }
-
 		public UltraTreeNode(string key, string text)
 		{
 			Key = key;
@@ -297,15 +295,13 @@ namespace Infragistics.Win.UltraWinTree
 
 		public int Count { get { return _list.Count; } }
 		public UltraTreeNode this[int index] { get { return _list[index]; } }
-		public UltraTreeNode this[string key] { get { return _list.Find(n => n.Key == key); } }
 
 		public UltraTreeNode Add() { return Add(null, null); }
-		public UltraTreeNode Add(string key) { return Add(key, key); }
 		public UltraTreeNode Add(string key, string text) { return Add(new UltraTreeNode(key, text)); }
 
-		public UltraTreeNode Add(UltraTreeNode node)
+		UltraTreeNode Add(UltraTreeNode node)
 		{
-			if (node.Key != null && this[node.Key] != null) throw new ArgumentException("Key already exists: " + node.Key);
+			if (node.Key != null && _list.Exists(n => n.Key == node.Key)) throw new ArgumentException("Key already exists: " + node.Key);
 			Ui(() =>
 			{
 				_list.Add(node);
@@ -374,13 +370,12 @@ namespace Infragistics.Win.UltraWinTree
 	}
 
 	/// <summary>The selected nodes: the TreeView selects one node at a time.</summary>
-	public class SelectedNodesCollection : IEnumerable
+	public class SelectedNodesCollection
 	{
 		readonly List<UltraTreeNode> _list = new List<UltraTreeNode>();
 		internal SelectedNodesCollection(UltraTreeNode n) { if (n != null) _list.Add(n); }
 		public int Count { get { return _list.Count; } }
 		public UltraTreeNode this[int index] { get { return _list[index]; } }
 		public void CopyTo(UltraTreeNode[] array, int index) { _list.CopyTo(array, index); }
-		public IEnumerator GetEnumerator() { return _list.GetEnumerator(); }
 	}
 }

@@ -37,16 +37,14 @@ namespace Infragistics.Win
 		public GradientAlignment BackGradientAlignment { get; set; }
 		public TextTrimming TextTrimming { get; set; }
 		object _image;
-		public object Image { get { return _image; } set { _image = value; Changed?.Invoke(this, EventArgs.Empty); } }
+		Image _bitmap;
+		public object Image { get { return _image; } set { _image = value; _bitmap = value as Image ?? (value is Icon ? ((Icon)value).ToBitmap() : null); Changed?.Invoke(this, EventArgs.Empty); } }
 		public HAlign TextHAlign { get; set; }
 		public VAlign TextVAlign { get; set; }
 		public string TextHAlignAsString { get { return TextHAlign.ToString(); } set { TextHAlign = (HAlign)Enum.Parse(typeof(HAlign), value, true); } }
 		public string TextVAlignAsString { get { return TextVAlign.ToString(); } set { TextVAlign = (VAlign)Enum.Parse(typeof(VAlign), value, true); } }
 
-		internal Image GetImage()
-		{
-			return Image as Image ?? (Image is Icon ? ((Icon)Image).ToBitmap() : null);
-		}
+		internal Image GetImage() { return _bitmap; }
 
 		internal TextFormatFlags Flags(TextFormatFlags def)
 		{
@@ -77,7 +75,6 @@ namespace Infragistics.Win
 		public int Count { get { return _items.Count; } }
 		public ValueListItem this[int index] { get { return _items[index]; } }
 		public void AddRange(ValueListItem[] items) { _items.AddRange(items); _changed(); }
-		public int IndexOf(ValueListItem item) { return _items.IndexOf(item); }
 		public IEnumerator GetEnumerator() { return _items.GetEnumerator(); }
 	}
 
