@@ -447,9 +447,10 @@ namespace Infragistics.Win.UltraWinListView
 			{
 				if (_header != null && _headerButton != MouseButtons.Left) return;
 				UltraListViewColumnBase c = Shown[e.Column];
+				foreach (UltraListViewColumnBase o in _sortOrder.ToArray()) if (o != c) o.Sorting = Sorting.None;
 				c.Sorting = c.Sorting == Sorting.Ascending ? Sorting.Descending : Sorting.Ascending;
 			};
-			Lv.ColumnWidthChanged += (s, e) => { if (e.ColumnIndex < Shown.Count) Shown[e.ColumnIndex].Width = Lv.Columns[e.ColumnIndex].Width; };
+			Lv.ColumnWidthChanged += (s, e) => { if (_view != UltraListViewStyle.SingleColumn && e.ColumnIndex < Shown.Count) Shown[e.ColumnIndex].Width = Lv.Columns[e.ColumnIndex].Width; };
 			Lv.MouseDoubleClick += (s, e) =>
 			{
 				UltraListViewItem i = ItemFromPoint(e.Location);

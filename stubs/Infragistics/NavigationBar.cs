@@ -1,7 +1,8 @@
-// Stand-in for Infragistics.Win.Misc.UltraNavigationBar and its locations (not served by any registry): a breadcrumb bar
-// over a WinForms ToolStrip. Locations form a tree under RootLocation; a path is the location texts
-// joined by "\" (a location left out of paths can be skipped over). A click on a crumb or on a child in
-// its drop-down selects that location; a click on the empty part of the bar opens a box for a typed path.
+// Stand-in for Infragistics.Win.Misc.UltraNavigationBar and its locations (not served by any registry):
+// a breadcrumb bar over a WinForms ToolStrip. Locations form a tree under RootLocation; a path is the
+// location texts joined by "\" (a location left out of paths can be skipped over). A click on a crumb or
+// on a child in its drop-down selects that location; a click on the empty part of the bar opens a box
+// for a typed path.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -128,6 +129,7 @@ namespace Infragistics.Win.Misc
 		public void Clear() { foreach (UltraNavigationBarLocation l in _list) l.Parent = null; _list.Clear(); }
 		public IEnumerator GetEnumerator() { return _list.ToArray().GetEnumerator(); }
 	}
+
 	public class UltraNavigationBar : UltraHostBase
 	{
 		readonly ToolStrip _strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false, RenderMode = ToolStripRenderMode.System };
@@ -191,6 +193,9 @@ namespace Infragistics.Win.Misc
 		void Build()
 		{
 			_strip.Items.Clear();
+			UltraNavigationBarLocation top = _selected;
+			while (top?.Parent != null) top = top.Parent;
+			if (top != RootLocation) _selected = null;
 			List<UltraNavigationBarLocation> chain = new List<UltraNavigationBarLocation>();
 			for (UltraNavigationBarLocation l = SelectedLocation; l != null; l = l.Parent) chain.Insert(0, l);
 			foreach (UltraNavigationBarLocation l in chain)
@@ -210,6 +215,7 @@ namespace Infragistics.Win.Misc
 				};
 				_strip.Items.Add(b);
 			}
+			_strip.Items.Add(new ToolStripButton("...", null, (s, e) => BeginEdit()) { Alignment = ToolStripItemAlignment.Right, ToolTipText = "Type a path" });
 		}
 
 		void BeginEdit()
