@@ -51,9 +51,9 @@ namespace Infragistics.Win.UltraWinGrid
 
 	public class GroupByBox
 	{
-		public Appearance Appearance { get; set; }
-		public Appearance BandLabelAppearance { get; set; }
-		public Appearance PromptAppearance { get; set; }
+		public Appearance Appearance { get; set; } = new Appearance();
+		public Appearance BandLabelAppearance { get; set; } = new Appearance();
+		public Appearance PromptAppearance { get; set; } = new Appearance();
 		public UIElementBorderStyle BorderStyle { get; set; }
 	}
 
@@ -85,14 +85,14 @@ namespace Infragistics.Win.UltraWinGrid
 		public SelectType SelectTypeCell { get; set; }
 		public SelectType SelectTypeCol { get; set; }
 		public SummaryDisplayAreas SummaryDisplayArea { get; set; }
-		public Appearance ActiveCellAppearance { get; set; }
-		public Appearance ActiveRowAppearance { get; set; }
-		public Appearance CardAreaAppearance { get; set; }
-		public Appearance CellAppearance { get; set; }
-		public Appearance GroupByRowAppearance { get; set; }
-		public Appearance HeaderAppearance { get; set; }
-		public Appearance RowAppearance { get; set; }
-		public Appearance TemplateAddRowAppearance { get; set; }
+		public Appearance ActiveCellAppearance { get; set; } = new Appearance();
+		public Appearance ActiveRowAppearance { get; set; } = new Appearance();
+		public Appearance CardAreaAppearance { get; set; } = new Appearance();
+		public Appearance CellAppearance { get; set; } = new Appearance();
+		public Appearance GroupByRowAppearance { get; set; } = new Appearance();
+		public Appearance HeaderAppearance { get; set; } = new Appearance();
+		public Appearance RowAppearance { get; set; } = new Appearance();
+		public Appearance TemplateAddRowAppearance { get; set; } = new Appearance();
 	}
 
 	public class UltraGridLayout
@@ -165,7 +165,7 @@ namespace Infragistics.Win.UltraWinGrid
 		internal ColumnHeader(UltraGridColumn col) { _col = col; }
 		public string Caption { get { return _caption ?? _col.Key; } set { _caption = value; _col.Apply(); } }
 		public int VisiblePosition { get; set; } = -1;
-		public Appearance Appearance { get; set; }
+		public Appearance Appearance { get; set; } = new Appearance();
 	}
 
 	public class UltraGridColumn : SubObjectBase
@@ -188,8 +188,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public Activation CellActivation { get; set; }
 		public CellClickAction CellClickAction { get; set; }
 		public ButtonDisplayStyle ButtonDisplayStyle { get; set; }
-		public Appearance CellAppearance { get; set; }
-		public Appearance CellButtonAppearance { get; set; }
+		public Appearance CellAppearance { get; set; } = new Appearance();
+		public Appearance CellButtonAppearance { get; set; } = new Appearance();
 		internal UltraGrid Grid { get { return Band != null && Band.Layout != null ? Band.Layout.Grid : null; } }
 		internal bool IsProgress { get { return Editor != null || _style == ColumnStyle.ProgressBar; } }
 		internal void Apply()
@@ -493,7 +493,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public event EventHandler ValueChanged;
 		protected virtual void OnValueChanged(EventArgs e) { if (ValueChanged != null) ValueChanged(this, e); }
 		public UltraGridLayout DisplayLayout { get; private set; }
-		public Appearance Appearance { get; set; }
+		public Appearance Appearance { get; set; } = new Appearance();
 		public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 		public CharacterCasing CharacterCasing { get; set; }
 		public bool AutoEdit { get; set; }
