@@ -363,7 +363,7 @@ namespace Garvito.FTP.Client
       this._serverDefault.Dock = System.Windows.Forms.DockStyle.Fill;
       this._serverDefault.Location = new System.Drawing.Point(0, 0);
       this._serverDefault.Name = "_serverDefault";
-      this._serverDefault.Size = new System.Drawing.Size(480, 400);
+      this._serverDefault.Size = new System.Drawing.Size(400, 400);
       this._serverDefault.TabIndex = 0;
       // 
       // _serverWelcome
@@ -371,7 +371,7 @@ namespace Garvito.FTP.Client
       this._serverWelcome.Dock = System.Windows.Forms.DockStyle.Fill;
       this._serverWelcome.Location = new System.Drawing.Point(3, 3);
       this._serverWelcome.Name = "_serverWelcome";
-      this._serverWelcome.Size = new System.Drawing.Size(474, 394);
+      this._serverWelcome.Size = new System.Drawing.Size(394, 394);
       this._serverWelcome.TabIndex = 0;
       this._serverWelcome.Text = "Use Quick Connect, the History or a Favorite to open a server connection.";
       // 
@@ -394,7 +394,7 @@ namespace Garvito.FTP.Client
       dockAreaPane2.Key = "SERVERS";
       dockAreaPane2.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
             dockableControlPane2});
-      dockAreaPane2.Size = new System.Drawing.Size(480, 400);
+      dockAreaPane2.Size = new System.Drawing.Size(400, 400);
       this._dockManager.DockAreas.AddRange(new Infragistics.Win.UltraWinDock.DockAreaPane[] {
             dockAreaPane1,
             dockAreaPane2});
@@ -449,7 +449,7 @@ namespace Garvito.FTP.Client
       this.windowDockingArea2.Dock = System.Windows.Forms.DockStyle.Right;
       this.windowDockingArea2.Name = "windowDockingArea2";
       this.windowDockingArea2.Owner = this._dockManager;
-      this.windowDockingArea2.Size = new System.Drawing.Size(483, 400);
+      this.windowDockingArea2.Size = new System.Drawing.Size(403, 400);
       // 
       // dockableWindow2
       // 
@@ -492,7 +492,7 @@ namespace Garvito.FTP.Client
       // ultraLabel2
       // 
       this.ultraLabel2.AutoSize = true;
-      this.ultraLabel2.Location = new System.Drawing.Point(8, 10);
+      this.ultraLabel2.Location = new System.Drawing.Point(6, 10);
       this.ultraLabel2.Name = "ultraLabel2";
       this.ultraLabel2.Size = new System.Drawing.Size(32, 14);
       this.ultraLabel2.TabIndex = 0;
@@ -500,15 +500,15 @@ namespace Garvito.FTP.Client
       // 
       // _quickAddress
       // 
-      this._quickAddress.Location = new System.Drawing.Point(44, 6);
+      this._quickAddress.Location = new System.Drawing.Point(40, 6);
       this._quickAddress.Name = "_quickAddress";
-      this._quickAddress.Size = new System.Drawing.Size(160, 21);
+      this._quickAddress.Size = new System.Drawing.Size(130, 21);
       this._quickAddress.TabIndex = 1;
       // 
       // ultraLabel1
       // 
       this.ultraLabel1.AutoSize = true;
-      this.ultraLabel1.Location = new System.Drawing.Point(212, 10);
+      this.ultraLabel1.Location = new System.Drawing.Point(176, 10);
       this.ultraLabel1.Name = "ultraLabel1";
       this.ultraLabel1.Size = new System.Drawing.Size(29, 14);
       this.ultraLabel1.TabIndex = 2;
@@ -516,15 +516,15 @@ namespace Garvito.FTP.Client
       // 
       // _quickPort
       // 
-      this._quickPort.Location = new System.Drawing.Point(244, 6);
+      this._quickPort.Location = new System.Drawing.Point(206, 6);
       this._quickPort.Name = "_quickPort";
-      this._quickPort.Size = new System.Drawing.Size(45, 21);
+      this._quickPort.Size = new System.Drawing.Size(40, 21);
       this._quickPort.TabIndex = 3;
       // 
       // ultraLabel3
       // 
       this.ultraLabel3.AutoSize = true;
-      this.ultraLabel3.Location = new System.Drawing.Point(297, 10);
+      this.ultraLabel3.Location = new System.Drawing.Point(252, 10);
       this.ultraLabel3.Name = "ultraLabel3";
       this.ultraLabel3.Size = new System.Drawing.Size(31, 14);
       this.ultraLabel3.TabIndex = 4;
@@ -532,15 +532,15 @@ namespace Garvito.FTP.Client
       // 
       // _quickUser
       // 
-      this._quickUser.Location = new System.Drawing.Point(331, 6);
+      this._quickUser.Location = new System.Drawing.Point(284, 6);
       this._quickUser.Name = "_quickUser";
-      this._quickUser.Size = new System.Drawing.Size(110, 21);
+      this._quickUser.Size = new System.Drawing.Size(90, 21);
       this._quickUser.TabIndex = 5;
       // 
       // ultraLabel4
       // 
       this.ultraLabel4.AutoSize = true;
-      this.ultraLabel4.Location = new System.Drawing.Point(449, 10);
+      this.ultraLabel4.Location = new System.Drawing.Point(380, 10);
       this.ultraLabel4.Name = "ultraLabel4";
       this.ultraLabel4.Size = new System.Drawing.Size(56, 14);
       this.ultraLabel4.TabIndex = 6;
@@ -548,52 +548,52 @@ namespace Garvito.FTP.Client
       // 
       // _quickPassword
       // 
-      this._quickPassword.Location = new System.Drawing.Point(508, 6);
+      this._quickPassword.Location = new System.Drawing.Point(436, 6);
       this._quickPassword.Name = "_quickPassword";
       this._quickPassword.PasswordChar = '*';
-      this._quickPassword.Size = new System.Drawing.Size(110, 21);
+      this._quickPassword.Size = new System.Drawing.Size(90, 21);
       this._quickPassword.TabIndex = 7;
       // 
       // _quickAnonymous
       // 
-      this._quickAnonymous.Location = new System.Drawing.Point(626, 7);
+      this._quickAnonymous.Location = new System.Drawing.Point(532, 7);
       this._quickAnonymous.Name = "_quickAnonymous";
-      this._quickAnonymous.Size = new System.Drawing.Size(82, 20);
+      this._quickAnonymous.Size = new System.Drawing.Size(80, 20);
       this._quickAnonymous.TabIndex = 8;
       this._quickAnonymous.Text = "Anonymous";
       this._quickAnonymous.CheckedChanged += new System.EventHandler(this._anonymous_CheckedChanged);
       // 
       // _quickSecure
       // 
-      this._quickSecure.Location = new System.Drawing.Point(712, 7);
+      this._quickSecure.Location = new System.Drawing.Point(614, 7);
       this._quickSecure.Name = "_quickSecure";
-      this._quickSecure.Size = new System.Drawing.Size(52, 20);
+      this._quickSecure.Size = new System.Drawing.Size(50, 20);
       this._quickSecure.TabIndex = 9;
       this._quickSecure.Text = "SFTP";
       // 
       // _quickConnect
       // 
-      this._quickConnect.Location = new System.Drawing.Point(770, 5);
+      this._quickConnect.Location = new System.Drawing.Point(668, 5);
       this._quickConnect.Name = "_quickConnect";
-      this._quickConnect.Size = new System.Drawing.Size(75, 23);
+      this._quickConnect.Size = new System.Drawing.Size(65, 23);
       this._quickConnect.TabIndex = 10;
       this._quickConnect.Text = "Connect";
       this._quickConnect.Click += new System.EventHandler(this._quickConnect_Click);
       // 
       // _btnQuickHistoryRefresh
       // 
-      this._btnQuickHistoryRefresh.Location = new System.Drawing.Point(851, 5);
+      this._btnQuickHistoryRefresh.Location = new System.Drawing.Point(737, 5);
       this._btnQuickHistoryRefresh.Name = "_btnQuickHistoryRefresh";
-      this._btnQuickHistoryRefresh.Size = new System.Drawing.Size(65, 23);
+      this._btnQuickHistoryRefresh.Size = new System.Drawing.Size(60, 23);
       this._btnQuickHistoryRefresh.TabIndex = 11;
       this._btnQuickHistoryRefresh.Text = "Refresh";
       this._btnQuickHistoryRefresh.Click += new System.EventHandler(this._btnQuickHistoryRefresh_Click);
       // 
       // _btnQuickHistoryFavorites
       // 
-      this._btnQuickHistoryFavorites.Location = new System.Drawing.Point(922, 5);
+      this._btnQuickHistoryFavorites.Location = new System.Drawing.Point(801, 5);
       this._btnQuickHistoryFavorites.Name = "_btnQuickHistoryFavorites";
-      this._btnQuickHistoryFavorites.Size = new System.Drawing.Size(70, 23);
+      this._btnQuickHistoryFavorites.Size = new System.Drawing.Size(65, 23);
       this._btnQuickHistoryFavorites.TabIndex = 12;
       this._btnQuickHistoryFavorites.Text = "Favorites";
       this._btnQuickHistoryFavorites.Click += new System.EventHandler(this._btnQuickHistoryFavorites_Click);
@@ -606,7 +606,7 @@ namespace Garvito.FTP.Client
       this.ultraGroupBox1.Dock = System.Windows.Forms.DockStyle.Left;
       this.ultraGroupBox1.Location = new System.Drawing.Point(0, 34);
       this.ultraGroupBox1.Name = "ultraGroupBox1";
-      this.ultraGroupBox1.Size = new System.Drawing.Size(160, 566);
+      this.ultraGroupBox1.Size = new System.Drawing.Size(150, 566);
       this.ultraGroupBox1.TabIndex = 2;
       // 
       // _panelHistoryList
@@ -619,7 +619,7 @@ namespace Garvito.FTP.Client
       this._panelHistoryList.Dock = System.Windows.Forms.DockStyle.Fill;
       this._panelHistoryList.Location = new System.Drawing.Point(0, 0);
       this._panelHistoryList.Name = "_panelHistoryList";
-      this._panelHistoryList.Size = new System.Drawing.Size(160, 346);
+      this._panelHistoryList.Size = new System.Drawing.Size(150, 346);
       this._panelHistoryList.TabIndex = 0;
       // 
       // _treeHistory
@@ -627,7 +627,7 @@ namespace Garvito.FTP.Client
       this._treeHistory.Dock = System.Windows.Forms.DockStyle.Fill;
       this._treeHistory.Location = new System.Drawing.Point(0, 25);
       this._treeHistory.Name = "_treeHistory";
-      this._treeHistory.Size = new System.Drawing.Size(160, 321);
+      this._treeHistory.Size = new System.Drawing.Size(150, 321);
       this._treeHistory.TabIndex = 0;
       this._treeHistory.MouseClick += new System.Windows.Forms.MouseEventHandler(this._treeHistory_MouseClick);
       // 
@@ -679,7 +679,7 @@ namespace Garvito.FTP.Client
       this.label1.Dock = System.Windows.Forms.DockStyle.Bottom;
       this.label1.Location = new System.Drawing.Point(0, 346);
       this.label1.Name = "label1";
-      this.label1.Size = new System.Drawing.Size(160, 20);
+      this.label1.Size = new System.Drawing.Size(150, 20);
       this.label1.TabIndex = 1;
       this.label1.Text = "Quick Jobs";
       this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -689,15 +689,15 @@ namespace Garvito.FTP.Client
       this._quickJobs.Dock = System.Windows.Forms.DockStyle.Bottom;
       this._quickJobs.Location = new System.Drawing.Point(0, 366);
       this._quickJobs.Name = "_quickJobs";
-      this._quickJobs.Size = new System.Drawing.Size(160, 200);
+      this._quickJobs.Size = new System.Drawing.Size(150, 200);
       this._quickJobs.TabIndex = 2;
       // 
       // _localBrowse
       // 
       this._localBrowse.Dock = System.Windows.Forms.DockStyle.Fill;
-      this._localBrowse.Location = new System.Drawing.Point(160, 171);
+      this._localBrowse.Location = new System.Drawing.Point(150, 171);
       this._localBrowse.Name = "_localBrowse";
-      this._localBrowse.Size = new System.Drawing.Size(365, 340);
+      this._localBrowse.Size = new System.Drawing.Size(455, 340);
       this._localBrowse.TabIndex = 3;
       // 
       // _quickFavorites

@@ -231,6 +231,16 @@ namespace Infragistics.Win.UltraWinToolbars
 					: value == DockedPosition.Bottom ? DockStyle.Bottom : DockStyle.Top;
 			}
 		}
+
+		/// <summary>Keeps the area as thick as the strips in it (also after the form scales its children).</summary>
+		protected override void OnLayout(LayoutEventArgs e)
+		{
+			base.OnLayout(e);
+			bool across = Dock == DockStyle.Left || Dock == DockStyle.Right;
+			int size = Controls.Cast<Control>().Sum(c => across ? c.Width : c.Height);
+			if (across && Width != size) Width = size;
+			if (!across && Height != size) Height = size;
+		}
 	}
 
 	public class UltraToolbarsManager : Component, ISupportInitialize
@@ -320,10 +330,7 @@ namespace Infragistics.Win.UltraWinToolbars
 			{
 				a.Visible = _visible && a.Controls.Count > 0;
 				a.Enabled = _enabled;
-				Size size = a.Controls.Cast<Control>().Select(c => c is ToolStrip ? c.PreferredSize : c.Size)
-					.Aggregate(Size.Empty, (s, c) => new Size(s.Width + c.Width, s.Height + c.Height));
-				if (a.Dock == DockStyle.Left || a.Dock == DockStyle.Right) a.Width = size.Width;
-				else a.Height = size.Height;
+				a.PerformLayout();
 			}
 			RefreshItems();
 			_container.ResumeLayout(true);
