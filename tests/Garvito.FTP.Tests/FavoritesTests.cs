@@ -1,0 +1,426 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Garvito.FTP.Client;
+using Garvito.FTP.IO;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+
+namespace Garvito.FTP.Tests
+{
+	public class FavoritesTests
+	{
+		const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+		static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+		static string StructureFile { get { return Path.Combine("favorites", "FavoriteStructure.xml"); } }
+
+		/// <summary>A favourites manager over an empty structure file.</summary>
+		static FavoritesManager NewManager()
+		{
+			File.Delete(StructureFile);
+			return new FavoritesManager();
+		}
+
+		static XmlDocument Structure()
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.Load(StructureFile);
+			return doc;
+		}
+
+		/// <summary>Answers each modal dialog whose caption starts with one of the keys once, on its own
+		/// message loop; other dialogs are recorded and cancelled.</summary>
+		static void Answer(Dictionary<string, Action<Form>> answers)
+		{
+			HashSet<Form> done = new HashSet<Form>();
+			Ui.OnDialog = f =>
+			{
+				Action<Form> a = answers.Where(p => f.Text.StartsWith(p.Key)).Select(p => p.Value).FirstOrDefault();
+				if (a == null) return false;
+				if (done.Add(f)) f.BeginInvoke((MethodInvoker)delegate { a(f); });
+				return true;
+			};
+		}
+
+		static void Ok(Form f) { f.DialogResult = DialogResult.OK; }
+
+		/// <summary>Fills the Favorite dialog's General and Connection pages and presses its OK.</summary>
+		static Action<Form> FillFavorite(string name, string host, string user, int port, string protocol)
+		{
+			return f =>
+			{
+				Field<Control>(f, "_txtName").Text = name;
+				Field<Control>(f, "_txtHost").Text = host;
+				Field<Control>(f, "_txtUserName").Text = user;
+				Field<Control>(f, "_txtPassword").Text = "pw";
+				Field<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "_numPort").Value = port;
+				Field<Infragistics.Win.UltraWinGrid.UltraCombo>(f, "_cboProtocol").Value = protocol;
+				Call(f, "_btnOk_Click", f, EventArgs.Empty);
+			};
+		}
+
+		static void Tool(Favorites form, string key)
+		{
+			Call(form, "_toolbarFavorites_ToolClick", form, new ToolClickEventArgs(new ButtonTool(key)));
+		}
+
+		static UltraTreeNode Folder(Favorites form, string name)
+		{
+			UltraTree tree = Field<UltraTree>(form, "_treeFolders");
+			Func<TreeNodesCollection, UltraTreeNode> find = null;
+			find = nodes => nodes.Cast<UltraTreeNode>().Select(n => n.Text == name ? n : find(n.Nodes)).FirstOrDefault(n => n != null);
+			return find(tree.Nodes);
+		}
+
+		static UltraListViewItem[] Listed(Favorites form)
+		{
+			return Field<UltraListView>(form, "_listFavorites").Items.Cast<UltraListViewItem>().ToArray();
+		}
+
+		static void SelectItem(UltraListViewItem item)
+		{
+			item.Control.SelectedItems.Clear();
+			item.Control.SelectedItems.Add(item);
+			item.Control.ActiveItem = item;
+		}
+
+		/// <summary>Drops what the drag source offers on the control at the node's middle, through the
+		/// drag-and-drop manager the program hooked on it.</summary>
+		internal static void Drop(Control target, object data, System.Drawing.Point client)
+		{
+			System.Drawing.Point p = target.PointToScreen(client);
+			IDataObject obj = data as IDataObject ?? new DataObject(data);
+			typeof(Control).GetMethod("OnDragDrop", Any).Invoke(target, new object[] { new DragEventArgs(obj, 0, p.X, p.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.Move) });
+		}
+
+		internal static object Dragged(DragDropManager.IDragSource source)
+		{
+			DragDropManager.DragOperationStartingInfo start = new DragDropManager.DragOperationStartingInfo();
+			source.OnDragOperationStarting(start);
+			return start.Data;
+		}
+
+		[Fact]
+		public void ManagerAddsFolderAndFavoriteEditsMovesAndDeletesThem()
+		{
+			FavoritesManager manager = NewManager();
+			Favorites form = Ui.Run(() => { Favorites f = new Favorites(manager); f.Show(); return f; });
+			try
+			{
+				Answer(new Dictionary<string, Action<Form>>
+				{
+					{ "Add Folder", f => { Field<Control>(f, "_txtName").Text = "Work"; Call(f, "_btnOk_Click", f, EventArgs.Empty); } },
+					{ "Favorite Settings", FillFavorite("fav1", "host1", "user1", 21, "FTP") },
+				});
+				Ui.Run(() => Tool(form, "Add Folder"));
+				Assert.NotNull(Structure().SelectSingleNode("/favoriteManager/favorites/folder[@name='Work']"));
+				Assert.True(Ui.Run(() => Folder(form, "Work").Selected));
+
+				Ui.Run(() => Tool(form, "Add Favorite"));
+				XmlNode fav = Structure().SelectSingleNode("/favoriteManager/favorites/folder[@name='Work']/favorite[@name='fav1']");
+				Assert.NotNull(fav);
+				string file1 = fav.Attributes["fileName"].Value;
+				FavoriteSettings saved = (FavoriteSettings)FavoriteSettings.Load(file1);
+				Assert.Equal("host1", saved.Host);
+				Assert.Equal("user1", saved.UserName);
+				Assert.Equal(new[] { "fav1" }, Ui.Run(() => Listed(form).Select(i => i.Text).ToArray()));
+
+				// Edit through the tool (the double-click handler): a new name gives a new file.
+				Answer(new Dictionary<string, Action<Form>> { { "Favorite Settings", FillFavorite("fav2", "host2", "user2", 2121, "SFTP") } });
+				Ui.Run(() => { SelectItem(Listed(form)[0]); Tool(form, "Edit Favorite"); });
+				fav = Structure().SelectSingleNode("//favorite[@name='fav2']");
+				Assert.Null(Structure().SelectSingleNode("//favorite[@name='fav1']"));
+				string file2 = fav.Attributes["fileName"].Value;
+				Assert.False(File.Exists(Path.Combine("favorites", file1)));
+				saved = (FavoriteSettings)FavoriteSettings.Load(file2);
+				Assert.Equal("host2", saved.Host);
+				Assert.Equal(2121, saved.Port);
+				Assert.Equal("SFTP", saved.Protocol);
+				Assert.Equal(new[] { "fav2" }, Ui.Run(() => Listed(form).Select(i => i.Text).ToArray()));
+
+				// Drag the favourite from the list onto the Favorites folder.
+				Ui.Run(() =>
+				{
+					UltraListView list = Field<UltraListView>(form, "_listFavorites");
+					SelectItem(Listed(form)[0]);
+					object data = Dragged(new WinListViewDragSource(list));
+					UltraTreeNode root = Folder(form, "Favorites");
+					UltraTree tree = Field<UltraTree>(form, "_treeFolders");
+					Drop(tree, data, new System.Drawing.Point(root.Bounds.X + 5, root.Bounds.Y + root.Bounds.Height / 2));
+				});
+				Assert.NotNull(Structure().SelectSingleNode("/favoriteManager/favorites/favorite[@name='fav2']"));
+				Assert.Null(Structure().SelectSingleNode("//folder[@name='Work']/favorite"));
+				Assert.Empty(Ui.Run(() => Listed(form)));
+				Assert.Equal("host2", ((FavoriteSettings)FavoriteSettings.Load(file2)).Host);
+
+				// Delete it from the Favorites folder, after the confirmation.
+				Answer(new Dictionary<string, Action<Form>> { { "Delete Favorite(s)", Ok } });
+				Ui.Run(() => Folder(form, "Favorites").Selected = true);
+				Assert.Equal(new[] { "fav2" }, Ui.Run(() => Listed(form).Select(i => i.Text).ToArray()));
+				Ui.Run(() => { SelectItem(Listed(form)[0]); Tool(form, "Delete Favorite"); });
+				Assert.Null(Structure().SelectSingleNode("//favorite"));
+				Assert.False(File.Exists(Path.Combine("favorites", file2)));
+				Assert.Empty(Ui.Run(() => Listed(form)));
+
+				// Delete the folder.
+				Ui.Run(() => { Folder(form, "Work").Selected = true; Tool(form, "Delete Folder"); });
+				Assert.Null(Structure().SelectSingleNode("//folder"));
+				Assert.Null(Ui.Run(() => Folder(form, "Work")));
+			}
+			finally
+			{
+				Ui.OnDialog = null;
+				Ui.Run(() => form.Close());
+			}
+		}
+	
+		[Fact]
+		public void FavoriteDialogOkRefusesMissingNameHostUserAndNameTakenInFolder()
+		{
+			FavoritesManager manager = NewManager();
+			manager.AddFavorite(manager.GetFavoriteFolder(), TestServers.Favorite("Taken", false));
+			FavoriteSettings settings = new FavoriteSettings();
+			Favorite dialog = Ui.Run(() => { Favorite f = new Favorite(settings, manager.GetFavoriteFolder()); f.Show(); return f; });
+			try
+			{
+				Ui.TakeDialogs();
+				foreach (string[] c in new[] { new[] { "", "h", "u", "You must enter a name" }, new[] { "TAKEN", "h", "u", "already exists in the 'Favorites' folder" },
+					new[] { "new", "", "u", "You must enter a host" }, new[] { "new", "h", "", "You must enter a user name" } })
+				{
+					Ui.Run(() =>
+					{
+						Field<Control>(dialog, "_txtName").Text = c[0];
+						Field<Control>(dialog, "_txtHost").Text = c[1];
+						Field<Control>(dialog, "_txtUserName").Text = c[2];
+						Call(dialog, "_btnOk_Click", dialog, EventArgs.Empty);
+					});
+					Assert.Contains(Ui.TakeDialogs(), d => d.Contains(c[3]));
+					Assert.Equal(DialogResult.Cancel, dialog.Result);
+					Assert.Null(settings.Name);
+				}
+			}
+			finally
+			{
+				Ui.Run(() => dialog.Close());
+			}
+		}
+
+		[Fact]
+		public void EleventhFavoriteRefusedWhileUnlicensed()
+		{
+			FavoritesManager manager = NewManager();
+			for (int i = 0; i < 10; i++)
+				manager.AddFavorite(manager.GetFavoriteFolder(), TestServers.Favorite("f" + i, false));
+			Favorites form = Ui.Run(() => { Favorites f = new Favorites(manager); f.Show(); return f; });
+			try
+			{
+				Ui.TakeDialogs();
+				Ui.Run(() => Tool(form, "Add Favorite"));
+				List<string> shown = Ui.TakeDialogs();
+				Assert.Contains(shown, d => d.Contains("You cannot add more than 10 favorites"));
+				Assert.DoesNotContain(shown, d => d.StartsWith("Favorite Settings"));
+				Assert.Equal(10, manager.FavoriteCount());
+			}
+			finally
+			{
+				Ui.Run(() => form.Close());
+			}
+		}
+
+		internal static ServerPane[] ServerPanes(MainForm form)
+		{
+			return Field<Infragistics.Win.UltraWinDock.UltraDockManager>(form, "_dockManager").ControlPanes.Select(p => p.Control).OfType<ServerPane>().ToArray();
+		}
+
+		/// <summary>A click on a favourite in the quick favourites popup opens a server tab that connects
+		/// and lists the server's start folder.</summary>
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void QuickFavoriteClickConnectsInServerTab(bool sftp)
+		{
+			string name = "quick-" + (sftp ? "sftp" : "ftp");
+			File.WriteAllText(Path.Combine(sftp ? TestServers.SftpHome : TestServers.FtpRoot, name + ".txt"), "x");
+			FavoritesManager manager = NewManager();
+			FavoriteSettings fav = TestServers.Favorite(name, sftp);
+			fav.Save();
+			manager.AddFavorite(manager.GetFavoriteFolder(), fav);
+			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
+			try
+			{
+				Ui.Run(() =>
+				{
+					Call(form, "_btnQuickHistoryFavorites_Click", form, EventArgs.Empty);
+					QuickFavorites quick = Field<QuickFavorites>(form, "_quickFavorites");
+					UltraTree tree = Field<UltraTree>(quick, "_treeFavorites");
+					tree.Nodes[0].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == name).Selected = true;
+					Call(quick, "_treeFavorites_Click", tree, EventArgs.Empty);
+				});
+				ServerPane pane = Ui.Run(() => ServerPanes(form).Single());
+				bool listed = Ui.WaitFor(() => pane.List.Items.Cast<UltraListViewItem>().Any(i => i.Text == name + ".txt"));
+				Assert.True(listed, Ui.Run(() => pane.Connection.IsConnected + " " + pane.Connection.ServerDirectory + " " + string.Join(",", pane.List.Items.Cast<UltraListViewItem>().Select(i => i.Text))));
+				Assert.True(pane.Connection.IsConnected);
+				Assert.Equal(sftp ? "SFTP" : "FTP", ((FavoriteSettings)pane.Settings).Protocol);
+			}
+			finally
+			{
+				Ui.Run(() => form.Close());
+			}
+		}
+
+		/// <summary>A remote folder for one test, made on the server's disk: its path as the server
+		/// names it and its path on this machine.</summary>
+		static string[] NewRemoteFolder(string name, bool sftp)
+		{
+			string rel = name + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			string disk = Path.Combine(sftp ? TestServers.SftpHome : TestServers.FtpRoot, rel);
+			Directory.CreateDirectory(disk);
+			return new[] { (sftp ? TestServers.SftpHome : "") + "/" + rel, disk };
+		}
+
+		/// <summary>The main window with a server tab opened through the connect handler, the local
+		/// browser in the favourite's local folder and both lists filled.</summary>
+		static MainForm OpenTab(FavoriteSettings fav, out ServerPane pane, out LocalBrowse local, params string[] listed)
+		{
+			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
+			Ui.Run(() => Call(form, "AddConnection", fav));
+			pane = Ui.Run(() => ServerPanes(form).Single());
+			local = Field<LocalBrowse>(form, "_localBrowse");
+			ServerPane p = pane;
+			LocalBrowse l = local;
+			Assert.True(Ui.WaitFor(() => listed.All(n => Names(p.List).Contains(n) || Names(l.List).Contains(n))),
+				Ui.Run(() => l.CurrentDirectory + " | " + string.Join(",", Names(l.List)) + " | " + p.Connection.ServerDirectory + " | " + string.Join(",", Names(p.List))));
+			return form;
+		}
+
+		static string[] Names(UltraListView list)
+		{
+			return list.Items.Cast<UltraListViewItem>().Select(i => i.Text).ToArray();
+		}
+
+		static void Select(UltraListView list, params string[] names)
+		{
+			list.SelectedItems.Clear();
+			foreach (UltraListViewItem i in list.Items)
+				if (names.Contains(i.Text)) list.SelectedItems.Add(i);
+		}
+
+		static UltraTreeNode Node(TreeNodesCollection nodes, Func<UltraTreeNode, bool> match)
+		{
+			foreach (UltraTreeNode n in nodes)
+			{
+				if (match(n)) return n;
+				UltraTreeNode d = Node(n.Nodes, match);
+				if (d != null) return d;
+			}
+			return null;
+		}
+
+		static System.Drawing.Point Middle(UltraTreeNode n)
+		{
+			return new System.Drawing.Point(n.Bounds.X + 5, n.Bounds.Y + n.Bounds.Height / 2);
+		}
+
+		static bool Arrived(string path, string text)
+		{
+			try { return File.Exists(path) && File.ReadAllText(path) == text; }
+			catch (IOException) { return false; }
+		}
+
+		/// <summary>Local files and a folder dragged onto a server tab's file list and folder tree are
+		/// queued and uploaded there.</summary>
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void LocalItemsDroppedOnServerTabUpload(bool sftp)
+		{
+			string local = TestServers.NewFolder("dropup");
+			File.WriteAllText(Path.Combine(local, "a.txt"), "a");
+			Directory.CreateDirectory(Path.Combine(local, "sub"));
+			File.WriteAllText(Path.Combine(local, "sub", "b.txt"), "b");
+			string[] remote = NewRemoteFolder("dropup", sftp);
+			Directory.CreateDirectory(Path.Combine(remote[1], "into"));
+			FavoriteSettings fav = TestServers.Favorite("dropup", sftp);
+			fav.LocalDirectory = local;
+			fav.RemoteDirectory = remote[0];
+			ServerPane pane;
+			LocalBrowse browse;
+			MainForm form = OpenTab(fav, out pane, out browse, "a.txt", "sub", "into");
+			try
+			{
+				Ui.Run(() =>
+				{
+					Select(browse.List, "a.txt", "sub");
+					object data = Dragged(new WinListViewDragSource(browse.List));
+					Drop(pane.List, data, new System.Drawing.Point(5, pane.List.ClientSize.Height - 5));
+				});
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(remote[1], "a.txt"), "a") && Arrived(Path.Combine(remote[1], "sub", "b.txt"), "b")));
+
+				Ui.Run(() =>
+				{
+					Select(browse.List, "a.txt");
+					object data = Dragged(new WinListViewDragSource(browse.List));
+					Drop(pane.Tree, data, Middle(Node(pane.Tree.Nodes, n => n.Text == "into")));
+				});
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(remote[1], "into", "a.txt"), "a")));
+			}
+			finally
+			{
+				Ui.Run(() => form.Close());
+			}
+		}
+
+		/// <summary>Server files and a folder dragged onto the local browser's file list and folder tree
+		/// are queued and downloaded there.</summary>
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void ServerItemsDroppedOnLocalBrowserDownload(bool sftp)
+		{
+			string local = TestServers.NewFolder("dropdown");
+			Directory.CreateDirectory(Path.Combine(local, "target"));
+			string[] remote = NewRemoteFolder("dropdown", sftp);
+			File.WriteAllText(Path.Combine(remote[1], "r.txt"), "r");
+			Directory.CreateDirectory(Path.Combine(remote[1], "rsub"));
+			File.WriteAllText(Path.Combine(remote[1], "rsub", "inner.txt"), "inner");
+			FavoriteSettings fav = TestServers.Favorite("dropdown", sftp);
+			fav.LocalDirectory = local;
+			fav.RemoteDirectory = remote[0];
+			ServerPane pane;
+			LocalBrowse browse;
+			MainForm form = OpenTab(fav, out pane, out browse, "r.txt", "rsub", "target");
+			try
+			{
+				Ui.Run(() =>
+				{
+					Select(pane.List, "r.txt", "rsub");
+					object data = Dragged(new WinListViewFTPDownloadDragSource(pane.List, pane.Connection, "1") { _testForm = form });
+					Drop(browse.List, data, new System.Drawing.Point(5, browse.List.ClientSize.Height - 5));
+				});
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(local, "r.txt"), "r") && Arrived(Path.Combine(local, "rsub", "inner.txt"), "inner")));
+
+				Ui.Run(() =>
+				{
+					Node(pane.Tree.Nodes, n => n.Text == "rsub").Selected = true;
+					object data = Dragged(new WinTreeViewFTPDownloadDragSource(pane.Tree, pane.Connection, "1") { _testForm = form });
+					browse.Tree.GetNodeByKey(local).Expanded = true;
+					Drop(browse.Tree, data, Middle(Node(browse.Tree.Nodes, n => n.Text == "target")));
+				});
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(local, "target", "rsub", "inner.txt"), "inner")));
+			}
+			finally
+			{
+				Ui.Run(() => form.Close());
+			}
+		}
+}
+}
