@@ -55,7 +55,8 @@ namespace Infragistics.Win.UltraWinEditors
 	{
 		public UltraNumericEditor() : base(new NumericUpDown { Minimum = 0, Maximum = int.MaxValue }) { }
 
-		public object Value { get { return (int)_box.Value; } set { _box.Value = Math.Max(_box.Minimum, Math.Min(_box.Maximum, Convert.ToDecimal(value))); } }
+		// Mono's NumericUpDown drops the first edit typed after a set that left its text unchanged, so typed text is committed here.
+		public object Value { get { decimal d; if (decimal.TryParse(_box.Text, out d)) Value = d; return (int)_box.Value; } set { _box.Value = Math.Max(_box.Minimum, Math.Min(_box.Maximum, Convert.ToDecimal(value))); } }
 		public object MaxValue { get { return (int)_box.Maximum; } set { _box.Maximum = Convert.ToDecimal(value); } }
 		public MaskMode MaskDisplayMode { get; set; }
 		public string MaskInput { get; set; }
