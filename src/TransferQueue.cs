@@ -1581,6 +1581,10 @@ namespace Garvito.FTP
                         // Decryption runs on its own thread only so Abort and Stop can end it.
                         // This handler waits for it before marking the file Finished.
                         _decryptThread.Join();
+
+                        //if the decryption failed or was stopped, it has been dealt with, just leave.
+                        if (file.Status != TransferStatus.Decrypting)
+                            return;
                     }
                 }
             }

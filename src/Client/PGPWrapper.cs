@@ -84,7 +84,7 @@ namespace Garvito.FTP.Client
 		public void EncryptFile(string fileName)
 		{
 			string command = this._gnuPGPath + @"\gpg.exe";
-			string arguments = @"--command-fd 0 --status-fd 1 --yes --recipient " + QuoteArgument(_recipient) + @" --encrypt " + QuoteArgument(fileName);
+			string arguments = @"--no-tty --command-fd 0 --status-fd 1 --yes --recipient " + QuoteArgument(_recipient) + @" --encrypt " + QuoteArgument(fileName);
 
 			ProcessStartInfo processStartInfo = new ProcessStartInfo(command, arguments);
 			processStartInfo.CreateNoWindow = true;
