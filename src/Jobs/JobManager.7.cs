@@ -329,6 +329,8 @@ namespace Garvito.FTP.Jobs
 				{
 					EnterpriseDT.Net.Ftp.FTPFile file = e.Item.Tag as EnterpriseDT.Net.Ftp.FTPFile;
 					_currentJob.TransferItems.Add(file.Path, settings.FileOnDiskName);
+					// The item keeps the job's entry, as a loaded job's items do, so Delete removes it.
+					e.Item.Tag = _currentJob.TransferItems[_currentJob.TransferItems.Count - 1];
 				}
 			}
 			catch(Exception ex)
@@ -351,6 +353,7 @@ namespace Garvito.FTP.Jobs
 				{
 					EnterpriseDT.Net.Ftp.FTPFile file = e.Item.Tag as EnterpriseDT.Net.Ftp.FTPFile;
 					_currentJob.ReceiveLocations.Add(file.Path, settings.FileOnDiskName);
+					e.Item.Tag = _currentJob.ReceiveLocations[_currentJob.ReceiveLocations.Count - 1];
 				}
 			}
 			catch(Exception ex)

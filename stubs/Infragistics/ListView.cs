@@ -181,6 +181,8 @@ namespace Infragistics.Win.UltraWinListView
 		UltraListViewGroup _group;
 
 		public UltraListViewItem(object value) : this(value, null) { }
+		// a string names the item's Key; the Key shows while no Value is set
+		public UltraListViewItem(string key) : this(null, null) { Key = key; Li.Text = Text; }
 
 		public UltraListViewItem(object value, UltraListViewSubItem[] subItems)
 		{
@@ -194,7 +196,7 @@ namespace Infragistics.Win.UltraWinListView
 
 		public string Key { get; set; }
 		public object Value { get { return _value; } set { _value = value; Sync(); } }
-		public string Text { get { return Convert.ToString(_value); } }
+		public string Text { get { return Convert.ToString(_value ?? Key); } }
 		public UltraListViewSubItemsCollection SubItems { get; }
 		public Appearance Appearance { get; set; } = new Appearance();
 		public UltraListView Control { get { return Owner; } }

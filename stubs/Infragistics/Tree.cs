@@ -99,7 +99,8 @@ namespace Infragistics.Win.UltraWinTree
 				UltraTreeNode n = e.Node.Tag as UltraTreeNode;
 				if (!_quiet && n != null) OnBeforeExpand(n, e);
 			};
-			Tv.MouseDown += (s, e) => { UltraTreeNode n = GetNodeFromPoint(e.X, e.Y); if (n != null) _active = n; };
+			// Mono's TreeView selects only after Click; handlers read SelectedNodes in Click, so the press selects.
+			Tv.MouseDown += (s, e) => { UltraTreeNode n = GetNodeFromPoint(e.X, e.Y); if (n != null) { _active = n; Tv.SelectedNode = n.Node; } };
 			Tv.AfterLabelEdit += (s, e) =>
 			{
 				UltraTreeNode n = e.Node.Tag as UltraTreeNode;
