@@ -1035,7 +1035,6 @@ namespace Garvito.FTP.Client
       this.Controls.Add(this._MainForm_Toolbars_Dock_Area_Top);
       this.Controls.Add(this._MainForm_Toolbars_Dock_Area_Bottom);
       this.Name = "MainForm";
-      this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       this.Text = "FTP Client";
       this.Activated += new System.EventHandler(this.MainForm_Activated);
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);

@@ -294,7 +294,7 @@ namespace Infragistics.Win.UltraWinDock
 					a.Box.Controls.Clear();
 					a.Box.Controls.Add(content);
 				}
-				if (a.Split != null) a.Split.Visible = a.Box.Visible;
+				if (a.Split != null) a.Split.Visible = Shown(a);
 			}
 			foreach (WindowDockingArea w in _host.Controls.OfType<WindowDockingArea>().Where(w => !used.Contains(w))) w.Visible = false;
 			// With nothing else filling the host, the innermost shown area fills it.

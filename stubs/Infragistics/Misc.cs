@@ -205,7 +205,10 @@ namespace Infragistics.Win.Misc
 			{
 				_drop = new ToolStripDropDown { Padding = Padding.Empty };
 				PopupControl.Visible = true;
-				_drop.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = PopupControl.Size });
+				ToolStripControlHost host = new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = PopupControl.Size, ControlAlign = ContentAlignment.TopLeft };
+				// A user control scales itself once shown: the drop-down follows its new size.
+				PopupControl.SizeChanged += (s, e) => host.Size = PopupControl.Size;
+				_drop.Items.Add(host);
 			}
 			_drop.Show(screenLocation);
 		}

@@ -304,11 +304,11 @@ namespace Infragistics.Win.UltraWinToolbars
 			}
 			if (Ribbon.Visible && Ribbon.Tabs.Count > 0)
 			{
-				TabControl ribbon = new TabControl { Dock = DockStyle.Top, Height = 112 };
+				TabControl ribbon = new TabControl { Dock = DockStyle.Top, Height = 112 + SystemInformation.HorizontalScrollBarHeight };
 				foreach (RibbonTab tab in Ribbon.Tabs)
 				{
 					TabPage page = new TabPage(tab.Caption ?? tab.Key);
-					FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+					FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
 					foreach (RibbonGroup group in tab.Groups)
 					{
 						ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.Fill, ImageScalingSize = new Size(32, 32) };

@@ -99,7 +99,13 @@ namespace Infragistics.Win.UltraWinTree
 				UltraTreeNode n = e.Node.Tag as UltraTreeNode;
 				if (!_quiet && n != null) OnBeforeExpand(n, e);
 			};
-			Tv.MouseDown += (s, e) => { UltraTreeNode n = GetNodeFromPoint(e.X, e.Y); if (n != null) _active = n; };
+			Tv.MouseDown += (s, e) =>
+			{
+				UltraTreeNode n = GetNodeFromPoint(e.X, e.Y);
+				if (n != null) _active = n;
+				// Mono's TreeView selects on mouse up, after Click: select on the press, as the control does.
+				if (n != null && e.Button == MouseButtons.Left && n.Node.Bounds.Contains(e.Location)) Tv.SelectedNode = n.Node;
+			};
 			Tv.AfterLabelEdit += (s, e) =>
 			{
 				UltraTreeNode n = e.Node.Tag as UltraTreeNode;

@@ -42,6 +42,15 @@ namespace Garvito.FTP.Client.Properties
 		{
 		}
 
+		// Mono's provider writes a setting not read or set in this instance as empty (FavoritesDirectory,
+		// HistoryItemsFilePath... then read back as ""), so each value is set to itself before saving.
+		public override void Save()
+		{
+			foreach (SettingsPropertyValue value in PropertyValues)
+				value.PropertyValue = value.PropertyValue;
+			base.Save();
+		}
+
 		// Properties
 		public static Settings Default
 		{
