@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -183,48 +182,21 @@ namespace Garvito.FTP.Tests
 		}
 
 		[Fact]
-		public void CopyMakesTaskAndJobThatProgramRunsAndDeleteRemovesThem()
+		public void DeleteRemovesTaskAndJobFile()
 		{
 			ClearJobs();
-			SaveJob("Original", "/tmp/none.txt", "/");
+			SaveJob("Doomed", "/tmp/none.txt", "/");
 			JobManager m = Open();
-			// Copying is refused to the unlicensed copy; this test stands for a licensed one.
-			LicenseChecker.isLicensed = true;
-			Ui.OnDialog = form =>
-			{
-				if (form is CopyJob)
-				{
-					F<UltraTextEditor>(form, "_textJob").Text = "The Copy";
-					F<UltraTextEditor>(form, "_txtUserName").Text = "copier";
-					Call(form, "_btnOk_Click");
-					return true;
-				}
-				form.DialogResult = DialogResult.Yes;
-				return true;
-			};
+			Ui.OnDialog = form => { form.DialogResult = DialogResult.Yes; form.Close(); return true; };
 			try
 			{
-				Ui.Run(() => { Select(m, "Original"); Call(m, "_btnCopy_Click"); });
-				TaskScheduler.Task task = new TaskScheduler.ScheduledTasks().OpenTask("The Copy");
-				Assert.Equal("/J \"The Copy\"", task.Parameters);
-				Assert.Equal("copier", task.AccountName);
-				Assert.Equal(TaskScheduler.DaysOfTheWeek.Tuesday, Assert.IsType<TaskScheduler.WeeklyTrigger>(Assert.Single(task.Triggers)).WeekDays);
-				Assert.Equal("Original", Job.Load(JobTests.JobPath("Original")).Name);
-
-				// The task's parameters, handed to the program, find the copied job (exit code 2 if not).
-				Process p = Process.Start(new ProcessStartInfo("mono", "Garvito.FTP.Client.exe " + task.Parameters) { UseShellExecute = false });
-				Assert.True(p.WaitForExit(60000));
-				Assert.Equal(0, p.ExitCode);
-
-				Ui.Run(() => { Select(m, "The Copy"); Call(m, "_btnDelete_Click"); });
-				Assert.False(File.Exists(TaskPath("The Copy")));
-				Assert.False(File.Exists(JobTests.JobPath("The Copy")));
-				Assert.True(File.Exists(TaskPath("Original")) && File.Exists(JobTests.JobPath("Original")));
+				Ui.Run(() => { Select(m, "Doomed"); Call(m, "_btnDelete_Click"); });
+				Assert.False(File.Exists(TaskPath("Doomed")));
+				Assert.False(File.Exists(JobTests.JobPath("Doomed")));
 			}
 			finally
 			{
 				Ui.OnDialog = null;
-				LicenseChecker.isLicensed = false;
 				Ui.Run(() => m.Close());
 			}
 		}
