@@ -233,8 +233,9 @@ namespace Garvito.FTP
 		public void RemoveQueuedFile(FTPFile file)
 		{
 			Files.Remove(file);
-			// File was cancelled or skipped, do not add its progress to our files
+			// File was cancelled, removed or skipped, do not add its progress to our files
 			if (file.Status == TransferStatus.Cancelled ||
+				file.Status == TransferStatus.Deleted ||
 				file.Status == TransferStatus.Aborted ||
 				file.Status == TransferStatus.Skipped) 
 			{

@@ -1,0 +1,378 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EnterpriseDT.Net.Ftp;
+using Garvito.FTP.Client;
+using Garvito.FTP.Client.Status;
+using Garvito.FTP.IO;
+using Infragistics.Win.IGControls;
+using Infragistics.Win.UltraWinDataSource;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+
+namespace Garvito.FTP.Tests
+{
+	/// <summary>The main window with one server tab on the local FTP server, shared by the queue tests.</summary>
+	public class QueueWindow : IDisposable
+	{
+		public readonly MainForm Form;
+		public readonly FavoriteSettings Favorite;
+		public readonly SecureFTPConnection Connection;
+		public readonly string Local, Remote;
+
+		public QueueWindow()
+		{
+			Local = TestServers.NewFolder("queue");
+			Remote = "/queue-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			Directory.CreateDirectory(TestServers.FtpRoot + Remote);
+			Favorite = TestServers.Favorite("queuefav", false);
+			Favorite.RemoteDirectory = Remote;
+			Favorite.TransferRetries = 1;
+			Form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
+			Ui.Run(() => QueueTests.Call(Form, "AddConnection", Favorite));
+			ConnectionPane connections = (ConnectionPane)QueueTests.Field(Form, "_connectionPane");
+			Ui.WaitFor(() => connections.DataSource.Rows.Count == 1);
+			Connection = ((GlobalConnectionManager)QueueTests.Field(Form, "_connectionManager")).GetUIConnections()[0];
+		}
+
+		public void Dispose()
+		{
+			Ui.Run(() => Form.Close());
+		}
+	}
+
+	public class QueueTests : IClassFixture<QueueWindow>
+	{
+		readonly QueueWindow _w;
+		readonly StatusPane _status;
+
+		public QueueTests(QueueWindow window)
+		{
+			_w = window;
+			_status = (StatusPane)Field(_w.Form, "_statusPane");
+		}
+
+		internal static object Field(object o, string name)
+		{
+			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		internal static object Call(object o, string name, params object[] args)
+		{
+			return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+		}
+
+		string RemoteFile(string name) { return TestServers.FtpRoot + _w.Remote + "/" + name; }
+
+		// Queued as the local browser's upload of a selected file hands it to the main window.
+		UploadFile Upload(string name, byte[] content, Action<UploadFile> before = null)
+		{
+			string path = Path.Combine(_w.Local, name);
+			File.WriteAllBytes(path, content);
+			UploadFile file = new UploadFile();
+			file.LocalPath = path;
+			file.RemoteName = name;
+			file.RemotePath = _w.Connection.ServerDirectory;
+			file.Size = content.Length;
+			if (before != null) before(file);
+			Ui.Run(() => Call(_w.Form, "_localBrowse_FileForTransfer", null, new FileForTransferEventArgs(_w.Connection, file)));
+			return file;
+		}
+
+		// Queued as a server file dropped on the local folder tree reaches the main window.
+		DownloadFile Download(string name, long size)
+		{
+			DownloadFile file = new DownloadFile();
+			file.RemoteName = name;
+			file.RemotePath = _w.Remote;
+			file.Size = size;
+			file.LocalPath = _w.Local;
+			Ui.Run(() => Call(_w.Form, "serverPane_FileForTransferDroppedOnTreeview", null, new FileForTransferEventArgs(_w.Connection, file)));
+			return file;
+		}
+
+		bool QueueEmpty() { return Ui.WaitFor(() => _status.DataSource.Rows.Count == 0); }
+
+		// Picks an item of the queue grid's context menu, with the files' rows selected.
+		void Menu(string text, params FTPFile[] files)
+		{
+			Ui.Run(delegate
+			{
+				UltraGrid grid = _status.Grid;
+				grid.Selected.Rows.Clear();
+				foreach (FTPFile file in files)
+					grid.Selected.Rows.Add(grid.Rows[file.DataRow.Index]);
+				Call(_status, "PopulateGridContextMenu", grid.Selected.Rows);
+				MenuItem item = ((IGContextMenu)Field(_status, "_contextOptions")).MenuItems.Cast<MenuItem>().First(i => i.Text == text);
+				Assert.True(item.Enabled, text);
+				item.PerformClick();
+			});
+		}
+
+		static string TransferLog()
+		{
+			using (StreamReader reader = new StreamReader(File.Open(Path.Combine("logs", "TransferLog.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+				return reader.ReadToEnd();
+		}
+
+		static byte[] Bytes(int size, char c) { return Enumerable.Repeat((byte)c, size).ToArray(); }
+
+		[Fact]
+		public void PausedQueueShowsTotalsThenUploadsAndDownloadsAndLogsThem()
+		{
+			File.WriteAllBytes(RemoteFile("q1-down.txt"), Bytes(5000, 'd'));
+			UltraDataSource summary = ((SummaryPane)Field(_w.Form, "_summaryPane")).DataSource;
+			UltraDataSource connections = ((ConnectionPane)Field(_w.Form, "_connectionPane")).DataSource;
+
+			Menu("Pause Queue");
+			UploadFile up = Upload("q1-up.txt", Bytes(3000, 'u'));
+			DownloadFile down = Download("q1-down.txt", 5000);
+			Assert.True(Ui.WaitFor(() => (string)summary.Rows[0]["Total Files"] == "2" && (string)summary.Rows[0]["Total Size"] == "8 KB"));
+			Assert.True(Ui.WaitFor(() => (string)connections.Rows[0]["Total File Size"] == "8 KB"));
+			Ui.Run(delegate
+			{
+				Assert.Equal(2, _status.DataSource.Rows.Count);
+				Assert.Equal("Waiting", up.DataRow["Status"]);
+				Assert.Equal("Upload", up.DataRow["Direction"]);
+				Assert.Equal("Download", down.DataRow["Direction"]);
+				Assert.Equal("127.0.0.1", connections.Rows[0]["Remote Host"]);
+			});
+
+			Menu("Restart Queue");
+			Assert.True(QueueEmpty());
+			Assert.Equal(Bytes(3000, 'u'), File.ReadAllBytes(RemoteFile("q1-up.txt")));
+			Assert.Equal(Bytes(5000, 'd'), File.ReadAllBytes(Path.Combine(_w.Local, "q1-down.txt")));
+			Assert.Equal(TransferStatus.Finished, up.Status);
+			Assert.Equal(TransferStatus.Finished, down.Status);
+
+			// View Log shows the transfer log with both lines.
+			Ui.TakeDialogs();
+			Ui.Run(delegate
+			{
+				UltraToolbarsManager bar = (UltraToolbarsManager)Field(_w.Form, "_officeBar");
+				Call(_w.Form, "_officeBar_ToolClick", bar, new ToolClickEventArgs(bar.Tools["View Log"]));
+			});
+			string viewer = Ui.TakeDialogs().Single();
+			Assert.StartsWith("Log Viewer", viewer);
+			Assert.Contains("127.0.0.1, Upload, q1-up.txt, 3000, Success", viewer);
+			Assert.Contains("127.0.0.1, Download, q1-down.txt, 5000, Success", viewer);
+		}
+
+		[Fact]
+		public void QueueMenuMovesAndRemovesWaitingFiles()
+		{
+			UltraDataSource summary = ((SummaryPane)Field(_w.Form, "_summaryPane")).DataSource;
+			Func<string> order = () => Ui.Run(() => string.Join(",", _status.DataSource.Rows.Cast<UltraDataRow>().Select(r => Path.GetFileName((string)r["File Name"]).Substring(3, 1))));
+			Menu("Pause Queue");
+			try
+			{
+				UploadFile a = Upload("q2-a.txt", Bytes(1000, 'a')), b = Upload("q2-b.txt", Bytes(2000, 'b')), c = Upload("q2-c.txt", Bytes(4000, 'c'));
+				Menu("Move To Bottom", a);
+				Assert.Equal("b,c,a", order());
+				Menu("Move Up", a);
+				Assert.Equal("b,a,c", order());
+				Menu("Move To Top", c);
+				Assert.Equal("c,b,a", order());
+				Menu("Move Down", c);
+				Assert.Equal("b,c,a", order());
+
+				// A removed file leaves the totals too.
+				Menu("Remove From Queue", b);
+				Assert.True(Ui.WaitFor(() => _status.DataSource.Rows.Count == 2));
+				Assert.Equal("c,a", order());
+				Assert.True(Ui.WaitFor(() => (string)summary.Rows[0]["Total Files"] == "2" && (string)summary.Rows[0]["Total Size"] == "5 KB"));
+
+				Menu("Remove All files");
+				Assert.True(QueueEmpty());
+			}
+			finally
+			{
+				Menu("Restart Queue");
+			}
+			Thread.Sleep(500);
+			Assert.False(File.Exists(RemoteFile("q2-a.txt")) || File.Exists(RemoteFile("q2-b.txt")) || File.Exists(RemoteFile("q2-c.txt")));
+		}
+
+		[Fact]
+		public void ExistingRemoteFileSkippedOverwrittenOrPrompted()
+		{
+			string remote = RemoteFile("q3.txt");
+			try
+			{
+				File.WriteAllText(remote, "old");
+				_w.Favorite.FileExists = "Skip";
+				UploadFile skipped = Upload("q3.txt", Bytes(10, 'n'));
+				Assert.True(QueueEmpty());
+				Assert.Equal(TransferStatus.Skipped, skipped.Status);
+				Assert.Equal("old", File.ReadAllText(remote));
+
+				// Prompt: the user picks "Do Not Overwrite" and "always", so the setting becomes Skip.
+				_w.Favorite.FileExists = "Prompt";
+				string newLabel = null, existingLabel = null;
+				Ui.OnDialog = delegate(Form dialog)
+				{
+					FileExistsPrompt prompt = dialog as FileExistsPrompt;
+					if (prompt == null)
+						return false;
+					newLabel = ((Control)Field(prompt, "_lblNewFile")).Text;
+					existingLabel = ((Control)Field(prompt, "_lblExistingFile")).Text;
+					Field(prompt, "_optAction").GetType().GetProperty("CheckedIndex").SetValue(Field(prompt, "_optAction"), 1);
+					Call(prompt, "_optAction_MouseUp", null, null);
+					((Infragistics.Win.UltraWinEditors.UltraCheckEditor)Field(prompt, "_chkApplyAlways")).Checked = true;
+					((Infragistics.Win.Misc.UltraButton)Field(prompt, "_btnOk")).PerformClick();
+					return true;
+				};
+				UploadFile prompted = Upload("q3.txt", Bytes(10, 'n'));
+				Assert.True(QueueEmpty());
+				Assert.Equal(Path.Combine(_w.Local, "q3.txt"), newLabel);
+				Assert.Equal("q3.txt", existingLabel);
+				Assert.Equal(TransferStatus.Skipped, prompted.Status);
+				Assert.Equal("Skip", _w.Favorite.FileExists);
+				Assert.Equal("old", File.ReadAllText(remote));
+
+				_w.Favorite.FileExists = "Overwrite";
+				Upload("q3.txt", Bytes(10, 'n'));
+				Assert.True(QueueEmpty());
+				Assert.Equal(Bytes(10, 'n'), File.ReadAllBytes(remote));
+			}
+			finally
+			{
+				Ui.OnDialog = null;
+				_w.Favorite.FileExists = null;
+			}
+		}
+
+		[Fact]
+		public void FailedTransferRetriedThenInErrorPaneWithErrorsTabMarked()
+		{
+			UltraDataSource errors = ((ErrorPane)Field(_w.Form, "_errorPane")).DataSource;
+			UltraTabControl tabs = (UltraTabControl)Field(_w.Form, "_tabStatusPane");
+			Ui.Run(() => tabs.SelectedTab = tabs.Tabs[0]);
+
+			DownloadFile missing = Download("q4-missing.txt", 100);
+			Assert.True(Ui.WaitFor(() => errors.Rows.Cast<UltraDataRow>().Any(r => (string)r["File Name"] == "q4-missing.txt")));
+			Assert.True(QueueEmpty());
+			Assert.Equal(TransferStatus.Failed, missing.Status);
+			Assert.Equal(1, missing.TransferAttempts);
+			Ui.Run(delegate
+			{
+				Assert.Equal("Download", errors.Rows[0]["Direction"]);
+				Assert.Equal(Color.Red, tabs.Tabs[3].Appearance.BackColor);
+			});
+			string log = TransferLog();
+			Assert.Contains("Download, q4-missing.txt, 100, Failed - Retrying", log);
+			Assert.Contains("Download, q4-missing.txt, 100, Failed, ", log);
+			Assert.False(File.Exists(Path.Combine(_w.Local, "q4-missing.txt")));
+		}
+
+		[Fact]
+		public void StoppedUploadRestartsAndFinishes()
+		{
+			byte[] content = new byte[2 << 20];
+			new Random(5).NextBytes(content);
+			ManualResetEvent held = new ManualResetEvent(false), release = new ManualResetEvent(false);
+			// The first progress report holds the transfer, so Stop comes while it is under way.
+			UploadFile file = Upload("q2-stop.bin", content, f => f.BytesTransferredStatus += delegate { held.Set(); release.WaitOne(); });
+			try
+			{
+				Assert.True(held.WaitOne(20000));
+				Menu("Stop", file);
+				Assert.True(Ui.WaitFor(() => file.Status == TransferStatus.Stopped));
+				Thread.Sleep(300);
+			}
+			finally
+			{
+				release.Set();
+			}
+			Assert.True(Ui.WaitFor(() => (string)file.DataRow["Status"] == "Stopped"));
+			Ui.Run(delegate
+			{
+				Assert.True(Convert.ToInt32(file.DataRow["Progress"]) > 0);
+				Assert.EndsWith("kb/sec", (string)file.DataRow["Speed"]);
+				Assert.EndsWith("bytes transferred", (string)file.DataRow.GetChildRows("ChildBand")[0]["Transferred"]);
+			});
+			Assert.True(new FileInfo(RemoteFile("q2-stop.bin")).Length < content.Length);
+
+			Menu("Restart", file);
+			Assert.True(QueueEmpty());
+			Assert.Equal(TransferStatus.Finished, file.Status);
+			Assert.Equal(content, File.ReadAllBytes(RemoteFile("q2-stop.bin")));
+		}
+
+		[Fact]
+		public void AutoDetectSendsListedExtensionsAsAsciiAndFavouriteCasesNames()
+		{
+			try
+			{
+				_w.Favorite.TransferType = "Auto Detect";
+				_w.Favorite.ToUpper = true;
+				byte[] lines = System.Text.Encoding.ASCII.GetBytes("a\r\nb\r\n");
+				Upload("q5-notes.txt", lines);
+				Upload("q5-data.bin", lines);
+				File.WriteAllBytes(RemoteFile("q5-get.log"), lines);
+				Download("q5-get.log", lines.Length);
+				Assert.True(QueueEmpty());
+				// The FTP server turns CRLF into LF only for ASCII transfers.
+				Assert.Equal("a\nb\n", File.ReadAllText(RemoteFile("Q5-NOTES.TXT")));
+				Assert.Equal(lines, File.ReadAllBytes(RemoteFile("Q5-DATA.BIN")));
+				Assert.True(File.Exists(Path.Combine(_w.Local, "Q5-GET.LOG")));
+			}
+			finally
+			{
+				_w.Favorite.TransferType = null;
+				_w.Favorite.ToUpper = false;
+			}
+		}
+
+		[Fact]
+		public void LicenseDialogRefusesEmptyFieldsAndAnyKey()
+		{
+			Ui.TakeDialogs();
+			Ui.Run(delegate
+			{
+				using (License license = new License())
+				{
+					Control name = (Control)Field(license, "CompanyNameTxtbx"), key = (Control)Field(license, "LicenseKeyTxtbx");
+					name.Text = key.Text = "";
+					Call(license, "_btnNew_Click", null, EventArgs.Empty);
+					name.Text = "Tester";
+					Call(license, "_btnNew_Click", null, EventArgs.Empty);
+					key.Text = "ABCD-1234-EFGH-5678";
+					Call(license, "_btnNew_Click", null, EventArgs.Empty);
+				}
+			});
+			string[] shown = Ui.TakeDialogs().ToArray();
+			Assert.Equal(3, shown.Length);
+			Assert.StartsWith("Missing Information", shown[0]);
+			Assert.Contains("license key", shown[1]);
+			Assert.StartsWith("Invalid Key", shown[2]);
+			Assert.False(LicenseChecker.isLicensed);
+		}
+
+		[Fact]
+		public void UnlicensedConnectionLimitShowsLicenceNotification()
+		{
+			Ui.TakeDialogs();
+			decimal limit = Ui.Run(delegate
+			{
+				using (Client.Settings settings = new Client.Settings())
+				{
+					object editor = Field(settings, "_numConnLimit");
+					PropertyInfo value = editor.GetType().GetProperty("Value");
+					value.SetValue(editor, 5);
+					Call(settings, "_btnOk_Click", null, EventArgs.Empty);
+					return Convert.ToDecimal(value.GetValue(editor));
+				}
+			});
+			Assert.Equal(2, limit);
+			string shown = Ui.TakeDialogs().Single();
+			Assert.Contains("limited to  1 - 2", shown);
+		}
+	}
+}
