@@ -1677,7 +1677,7 @@ namespace Garvito.FTP
                         // A partial download is deleted locally, except when the abort came during
                         // decryption, after the download had already finished.
                         if (file.Direction == TransferDirection.DOWNLOAD && prevStatus != TransferStatus.Decrypting)
-                            File.Delete(file.LocalPath + file.RemoteName);
+                            File.Delete((file.LocalPath.EndsWith("\\") ? file.LocalPath : file.LocalPath + "\\") + file.RemoteName);
                     }
 
                     if (_transferLog.IsInfoEnabled)

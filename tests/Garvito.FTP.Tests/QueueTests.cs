@@ -11,6 +11,7 @@ using Garvito.FTP.Client.Status;
 using Garvito.FTP.IO;
 using Infragistics.Win.IGControls;
 using Infragistics.Win.UltraWinDataSource;
+using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
@@ -71,7 +72,7 @@ namespace Garvito.FTP.Tests
 		string RemoteFile(string name) { return TestServers.FtpRoot + _w.Remote + "/" + name; }
 
 		// Queued as the local browser's upload of a selected file hands it to the main window.
-		UploadFile Upload(string name, byte[] content, Action<UploadFile> before = null)
+		UploadFile Upload(string name, byte[] content, Hold hold = null)
 		{
 			string path = Path.Combine(_w.Local, name);
 			File.WriteAllBytes(path, content);
@@ -80,19 +81,20 @@ namespace Garvito.FTP.Tests
 			file.RemoteName = name;
 			file.RemotePath = _w.Connection.ServerDirectory;
 			file.Size = content.Length;
-			if (before != null) before(file);
+			if (hold != null) hold.On(file);
 			Ui.Run(() => Call(_w.Form, "_localBrowse_FileForTransfer", null, new FileForTransferEventArgs(_w.Connection, file)));
 			return file;
 		}
 
 		// Queued as a server file dropped on the local folder tree reaches the main window.
-		DownloadFile Download(string name, long size)
+		DownloadFile Download(string name, long size, Hold hold = null)
 		{
 			DownloadFile file = new DownloadFile();
 			file.RemoteName = name;
 			file.RemotePath = _w.Remote;
 			file.Size = size;
 			file.LocalPath = _w.Local;
+			if (hold != null) hold.On(file);
 			Ui.Run(() => Call(_w.Form, "serverPane_FileForTransferDroppedOnTreeview", null, new FileForTransferEventArgs(_w.Connection, file)));
 			return file;
 		}
@@ -100,7 +102,7 @@ namespace Garvito.FTP.Tests
 		bool QueueEmpty() { return Ui.WaitFor(() => _status.DataSource.Rows.Count == 0); }
 
 		// Picks an item of the queue grid's context menu, with the files' rows selected.
-		void Menu(string text, params FTPFile[] files)
+		internal void Menu(string text, params FTPFile[] files)
 		{
 			Ui.Run(delegate
 			{
@@ -115,6 +117,30 @@ namespace Garvito.FTP.Tests
 			});
 		}
 
+		// Holds a transfer at its first progress report, so a menu item can act on it while it is under way.
+		internal class Hold
+		{
+			readonly ManualResetEvent _held = new ManualResetEvent(false), _release = new ManualResetEvent(false);
+			public void On(FTPFile file) { file.BytesTransferredStatus += delegate { _held.Set(); _release.WaitOne(); }; }
+
+			// Picks the menu item, then lets the transfer go on once the file has the status the item gives it.
+			public void Menu(QueueTests test, FTPFile file, string text, TransferStatus status, Action whileHeld = null)
+			{
+				try
+				{
+					Assert.True(_held.WaitOne(20000));
+					if (whileHeld != null) whileHeld();
+					test.Menu(text, file);
+					Assert.True(Ui.WaitFor(() => file.Status == status));
+					Thread.Sleep(300);
+				}
+				finally
+				{
+					_release.Set();
+				}
+			}
+		}
+
 		static string TransferLog()
 		{
 			using (StreamReader reader = new StreamReader(File.Open(Path.Combine("logs", "TransferLog.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
@@ -122,6 +148,13 @@ namespace Garvito.FTP.Tests
 		}
 
 		static byte[] Bytes(int size, char c) { return Enumerable.Repeat((byte)c, size).ToArray(); }
+
+		static byte[] Random(int size)
+		{
+			byte[] content = new byte[size];
+			new Random(size).NextBytes(content);
+			return content;
+		}
 
 		[Fact]
 		public void PausedQueueShowsTotalsThenUploadsAndDownloadsAndLogsThem()
@@ -274,22 +307,10 @@ namespace Garvito.FTP.Tests
 		[Fact]
 		public void StoppedUploadRestartsAndFinishes()
 		{
-			byte[] content = new byte[2 << 20];
-			new Random(5).NextBytes(content);
-			ManualResetEvent held = new ManualResetEvent(false), release = new ManualResetEvent(false);
-			// The first progress report holds the transfer, so Stop comes while it is under way.
-			UploadFile file = Upload("q2-stop.bin", content, f => f.BytesTransferredStatus += delegate { held.Set(); release.WaitOne(); });
-			try
-			{
-				Assert.True(held.WaitOne(20000));
-				Menu("Stop", file);
-				Assert.True(Ui.WaitFor(() => file.Status == TransferStatus.Stopped));
-				Thread.Sleep(300);
-			}
-			finally
-			{
-				release.Set();
-			}
+			byte[] content = Random(2 << 20);
+			Hold hold = new Hold();
+			UploadFile file = Upload("q2-stop.bin", content, hold);
+			hold.Menu(this, file, "Stop", TransferStatus.Stopped);
 			Assert.True(Ui.WaitFor(() => (string)file.DataRow["Status"] == "Stopped"));
 			Ui.Run(delegate
 			{
@@ -303,6 +324,25 @@ namespace Garvito.FTP.Tests
 			Assert.True(QueueEmpty());
 			Assert.Equal(TransferStatus.Finished, file.Status);
 			Assert.Equal(content, File.ReadAllBytes(RemoteFile("q2-stop.bin")));
+		}
+
+		[Fact]
+		public void RemovingTransferringFilesAbortsThemAndDeletesWhatWasWritten()
+		{
+			byte[] content = Random(2 << 20);
+			File.WriteAllBytes(RemoteFile("q2-abort-down.bin"), content);
+			string local = Path.Combine(_w.Local, "q2-abort-down.bin");
+			Hold hold = new Hold();
+			DownloadFile down = Download("q2-abort-down.bin", content.Length, hold);
+			hold.Menu(this, down, "Remove From Queue", TransferStatus.Aborted, () => Assert.True(File.Exists(local)));
+			Assert.True(QueueEmpty());
+			Assert.True(Ui.WaitFor(() => !File.Exists(local)));
+
+			hold = new Hold();
+			UploadFile up = Upload("q2-abort-up.bin", content, hold);
+			hold.Menu(this, up, "Remove From Queue", TransferStatus.Aborted, () => Assert.True(File.Exists(RemoteFile("q2-abort-up.bin"))));
+			Assert.True(QueueEmpty());
+			Assert.True(Ui.WaitFor(() => !File.Exists(RemoteFile("q2-abort-up.bin"))));
 		}
 
 		[Fact]
@@ -356,7 +396,7 @@ namespace Garvito.FTP.Tests
 		}
 
 		[Fact]
-		public void UnlicensedConnectionLimitShowsLicenceNotification()
+		public void UnlicensedLimitsShowLicenceNotification()
 		{
 			Ui.TakeDialogs();
 			decimal limit = Ui.Run(delegate
@@ -371,8 +411,30 @@ namespace Garvito.FTP.Tests
 				}
 			});
 			Assert.Equal(2, limit);
-			string shown = Ui.TakeDialogs().Single();
-			Assert.Contains("limited to  1 - 2", shown);
+			Assert.Contains("limited to  1 - 2", Ui.TakeDialogs().Single());
+
+			// Server tabs: more connections are opened until the notification stops one.
+			UltraDockManager dock = (UltraDockManager)Field(_w.Form, "_dockManager");
+			Func<ServerPane[]> tabs = () => Ui.Run(() => dock.ControlPanes.Select(p => p.Control).OfType<ServerPane>().ToArray());
+			string shown = null;
+			for (int i = 0; i < 6 && shown == null; i++)
+			{
+				int before = tabs().Length;
+				Ui.Run(() => Call(_w.Form, "AddConnection", _w.Favorite));
+				shown = Ui.TakeDialogs().SingleOrDefault();
+				Assert.Equal(before + (shown == null ? 1 : 0), tabs().Length);
+			}
+			Assert.Contains("restricted to 2 server tabs", shown);
+
+			// Closing the extra tabs takes their rows out of the Connections pane.
+			UltraDataSource connections = ((ConnectionPane)Field(_w.Form, "_connectionPane")).DataSource;
+			Ui.Run(delegate
+			{
+				foreach (DockableControlPane pane in dock.ControlPanes.Where(p => p.Control is ServerPane && ((ServerPane)p.Control).Connection != _w.Connection))
+					Call(_w.Form, "_dockManager_AfterPaneButtonClick", dock, new PaneButtonEventArgs(pane, PaneButton.Close));
+			});
+			Assert.Single(tabs());
+			Assert.True(Ui.WaitFor(() => connections.Rows.Count == 1));
 		}
 	}
 }
