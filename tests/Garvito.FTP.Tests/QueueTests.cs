@@ -141,10 +141,18 @@ namespace Garvito.FTP.Tests
 			}
 		}
 
-		static string TransferLog()
+		static string LogPath { get { return Path.Combine("logs", "TransferLog.txt"); } }
+
+		static long LogLength() { return File.Exists(LogPath) ? new FileInfo(LogPath).Length : 0; }
+
+		// What the transfer log gained since it had the given length.
+		static string TransferLog(long from)
 		{
-			using (StreamReader reader = new StreamReader(File.Open(Path.Combine("logs", "TransferLog.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-				return reader.ReadToEnd();
+			using (FileStream log = File.Open(LogPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+			{
+				log.Position = from;
+				return new StreamReader(log).ReadToEnd();
+			}
 		}
 
 		static byte[] Bytes(int size, char c) { return Enumerable.Repeat((byte)c, size).ToArray(); }
@@ -163,21 +171,29 @@ namespace Garvito.FTP.Tests
 			UltraDataSource summary = ((SummaryPane)Field(_w.Form, "_summaryPane")).DataSource;
 			UltraDataSource connections = ((ConnectionPane)Field(_w.Form, "_connectionPane")).DataSource;
 
+			long logStart = LogLength();
 			Menu("Pause Queue");
-			UploadFile up = Upload("q1-up.txt", Bytes(3000, 'u'));
-			DownloadFile down = Download("q1-down.txt", 5000);
-			Assert.True(Ui.WaitFor(() => (string)summary.Rows[0]["Total Files"] == "2" && (string)summary.Rows[0]["Total Size"] == "8 KB"));
-			Assert.True(Ui.WaitFor(() => (string)connections.Rows[0]["Total File Size"] == "8 KB"));
-			Ui.Run(delegate
+			UploadFile up;
+			DownloadFile down;
+			try
 			{
-				Assert.Equal(2, _status.DataSource.Rows.Count);
-				Assert.Equal("Waiting", up.DataRow["Status"]);
-				Assert.Equal("Upload", up.DataRow["Direction"]);
-				Assert.Equal("Download", down.DataRow["Direction"]);
-				Assert.Equal("127.0.0.1", connections.Rows[0]["Remote Host"]);
-			});
-
-			Menu("Restart Queue");
+				up = Upload("q1-up.txt", Bytes(3000, 'u'));
+				down = Download("q1-down.txt", 5000);
+				Assert.True(Ui.WaitFor(() => (string)summary.Rows[0]["Total Files"] == "2" && (string)summary.Rows[0]["Total Size"] == "8 KB"));
+				Assert.True(Ui.WaitFor(() => (string)connections.Rows[0]["Total File Size"] == "8 KB"));
+				Ui.Run(delegate
+				{
+					Assert.Equal(2, _status.DataSource.Rows.Count);
+					Assert.Equal("Waiting", up.DataRow["Status"]);
+					Assert.Equal("Upload", up.DataRow["Direction"]);
+					Assert.Equal("Download", down.DataRow["Direction"]);
+					Assert.Equal("127.0.0.1", connections.Rows[0]["Remote Host"]);
+				});
+			}
+			finally
+			{
+				Menu("Restart Queue");
+			}
 			Assert.True(QueueEmpty());
 			Assert.Equal(Bytes(3000, 'u'), File.ReadAllBytes(RemoteFile("q1-up.txt")));
 			Assert.Equal(Bytes(5000, 'd'), File.ReadAllBytes(Path.Combine(_w.Local, "q1-down.txt")));
@@ -193,8 +209,9 @@ namespace Garvito.FTP.Tests
 			});
 			string viewer = Ui.TakeDialogs().Single();
 			Assert.StartsWith("Log Viewer", viewer);
-			Assert.Contains("127.0.0.1, Upload, q1-up.txt, 3000, Success", viewer);
-			Assert.Contains("127.0.0.1, Download, q1-down.txt, 5000, Success", viewer);
+			string[] lines = TransferLog(logStart).Split('\n');
+			Assert.Contains(lines.Single(l => l.Contains("127.0.0.1, Upload, q1-up.txt, 3000, Success")).Trim(), viewer);
+			Assert.Contains(lines.Single(l => l.Contains("127.0.0.1, Download, q1-down.txt, 5000, Success")).Trim(), viewer);
 		}
 
 		[Fact]
@@ -288,6 +305,7 @@ namespace Garvito.FTP.Tests
 			UltraTabControl tabs = (UltraTabControl)Field(_w.Form, "_tabStatusPane");
 			Ui.Run(() => tabs.SelectedTab = tabs.Tabs[0]);
 
+			long logStart = LogLength();
 			DownloadFile missing = Download("q4-missing.txt", 100);
 			Assert.True(Ui.WaitFor(() => errors.Rows.Cast<UltraDataRow>().Any(r => (string)r["File Name"] == "q4-missing.txt")));
 			Assert.True(QueueEmpty());
@@ -298,7 +316,7 @@ namespace Garvito.FTP.Tests
 				Assert.Equal("Download", errors.Rows[0]["Direction"]);
 				Assert.Equal(Color.Red, tabs.Tabs[3].Appearance.BackColor);
 			});
-			string log = TransferLog();
+			string log = TransferLog(logStart);
 			Assert.Contains("Download, q4-missing.txt, 100, Failed - Retrying", log);
 			Assert.Contains("Download, q4-missing.txt, 100, Failed, ", log);
 			Assert.False(File.Exists(Path.Combine(_w.Local, "q4-missing.txt")));
