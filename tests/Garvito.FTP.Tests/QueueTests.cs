@@ -123,21 +123,29 @@ namespace Garvito.FTP.Tests
 			readonly ManualResetEvent _held = new ManualResetEvent(false), _release = new ManualResetEvent(false);
 			public void On(FTPFile file) { file.BytesTransferredStatus += delegate { _held.Set(); _release.WaitOne(); }; }
 
-			// Picks the menu item, then lets the transfer go on once the file has the status the item gives it.
-			public void Menu(QueueTests test, FTPFile file, string text, TransferStatus status, Action whileHeld = null)
+			public void While(Action action)
 			{
 				try
 				{
 					Assert.True(_held.WaitOne(20000));
-					if (whileHeld != null) whileHeld();
-					test.Menu(text, file);
-					Assert.True(Ui.WaitFor(() => file.Status == status));
-					Thread.Sleep(300);
+					action();
 				}
 				finally
 				{
 					_release.Set();
 				}
+			}
+
+			// Picks the menu item, then lets the transfer go on once the file has the status the item gives it.
+			public void Menu(QueueTests test, FTPFile file, string text, TransferStatus status, Action first = null)
+			{
+				While(delegate
+				{
+					if (first != null) first();
+					test.Menu(text, file);
+					Assert.True(Ui.WaitFor(() => file.Status == status));
+					Thread.Sleep(300);
+				});
 			}
 		}
 
@@ -212,6 +220,22 @@ namespace Garvito.FTP.Tests
 			string[] lines = TransferLog(logStart).Split('\n');
 			Assert.Contains(lines.Single(l => l.Contains("127.0.0.1, Upload, q1-up.txt, 3000, Success")).Trim(), viewer);
 			Assert.Contains(lines.Single(l => l.Contains("127.0.0.1, Download, q1-down.txt, 5000, Success")).Trim(), viewer);
+		}
+
+		[Fact]
+		public void NextFileWaitsWhileTheConnectionLimitIsUsed()
+		{
+			Hold hold = new Hold();
+			UploadFile first = Upload("q1-first.bin", Random(1 << 20), hold);
+			UploadFile second = Upload("q1-second.txt", Bytes(100, 's'));
+			hold.While(delegate
+			{
+				Thread.Sleep(1000);
+				Assert.Equal(TransferStatus.Waiting, second.Status);
+			});
+			Assert.True(QueueEmpty());
+			Assert.Equal(TransferStatus.Finished, first.Status);
+			Assert.Equal(TransferStatus.Finished, second.Status);
 		}
 
 		[Fact]
@@ -303,7 +327,9 @@ namespace Garvito.FTP.Tests
 		{
 			UltraDataSource errors = ((ErrorPane)Field(_w.Form, "_errorPane")).DataSource;
 			UltraTabControl tabs = (UltraTabControl)Field(_w.Form, "_tabStatusPane");
-			Ui.Run(() => tabs.SelectedTab = tabs.Tabs[0]);
+			// Looking at the Errors tab clears its mark.
+			Ui.Run(delegate { tabs.SelectedTab = tabs.Tabs[3]; tabs.SelectedTab = tabs.Tabs[0]; });
+			Assert.NotEqual(Color.Red, Ui.Run(() => tabs.Tabs[3].Appearance.BackColor));
 
 			long logStart = LogLength();
 			DownloadFile missing = Download("q4-missing.txt", 100);
