@@ -55,6 +55,8 @@ namespace Garvito.FTP.Client
       Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane1 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("ead9d582-843a-4f13-9bbb-7e356e872021"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("bcf64b12-f178-4540-865b-3b40dcb12b89"), -1);
       Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane2 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedRight, new System.Guid("96d15554-a0c0-4f94-af15-a8e38ca382e5"));
       Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane2 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("9f4450c6-4772-411c-b9c8-c72e728dc32c"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("96d15554-a0c0-4f94-af15-a8e38ca382e5"), -1);
+      Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane3 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedLeft, new System.Guid("5b0e2a41-9c37-4d8e-a1f6-3e7c0d2b9f14"));
+      Infragistics.Win.UltraWinDock.DockableControlPane dockableControlPane3 = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("c3d1f0a8-6e24-47b9-8a5d-0f9e2c7b4a61"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("5b0e2a41-9c37-4d8e-a1f6-3e7c0d2b9f14"), -1);
       Infragistics.Win.UltraWinTabControl.UltraTab ultraTab1 = new Infragistics.Win.UltraWinTabControl.UltraTab();
       Infragistics.Win.UltraWinTabControl.UltraTab ultraTab2 = new Infragistics.Win.UltraWinTabControl.UltraTab();
       Infragistics.Win.UltraWinTabControl.UltraTab ultraTab3 = new Infragistics.Win.UltraWinTabControl.UltraTab();
@@ -395,9 +397,17 @@ namespace Garvito.FTP.Client
       dockAreaPane2.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
             dockableControlPane2});
       dockAreaPane2.Size = new System.Drawing.Size(400, 400);
+      dockableControlPane3.Control = this.ultraGroupBox1;
+      dockableControlPane3.Key = "HISTORY";
+      dockableControlPane3.Settings.AllowClose = Infragistics.Win.DefaultableBoolean.False;
+      dockableControlPane3.Text = "History";
+      dockAreaPane3.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
+            dockableControlPane3});
+      dockAreaPane3.Size = new System.Drawing.Size(150, 566);
       this._dockManager.DockAreas.AddRange(new Infragistics.Win.UltraWinDock.DockAreaPane[] {
             dockAreaPane1,
-            dockAreaPane2});
+            dockAreaPane2,
+            dockAreaPane3});
       this._dockManager.HostControl = this;
       this._dockManager.WindowStyle = Infragistics.Win.UltraWinDock.WindowStyle.Office2007;
       // 
@@ -603,7 +613,7 @@ namespace Garvito.FTP.Client
       this.ultraGroupBox1.Controls.Add(this._panelHistoryList);
       this.ultraGroupBox1.Controls.Add(this.label1);
       this.ultraGroupBox1.Controls.Add(this._quickJobs);
-      this.ultraGroupBox1.Dock = System.Windows.Forms.DockStyle.Left;
+      this.ultraGroupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
       this.ultraGroupBox1.Location = new System.Drawing.Point(0, 34);
       this.ultraGroupBox1.Name = "ultraGroupBox1";
       this.ultraGroupBox1.Size = new System.Drawing.Size(150, 566);
@@ -1024,7 +1034,6 @@ namespace Garvito.FTP.Client
       this.Controls.Add(this.windowDockingArea2);
       this.Controls.Add(this.windowDockingArea1);
       this.Controls.Add(this.windowDockingArea3);
-      this.Controls.Add(this.ultraGroupBox1);
       this.Controls.Add(this.ultraGroupBox2);
       this.Controls.Add(this._MainFormUnpinnedTabAreaTop);
       this.Controls.Add(this._MainFormUnpinnedTabAreaBottom);

@@ -469,6 +469,7 @@ namespace Garvito.FTP.Tests
 				Assert.Equal(before + (shown == null ? 1 : 0), tabs().Length);
 			}
 			Assert.Contains("restricted to 2 server tabs", shown);
+			Assert.Equal(2, tabs().Length);
 
 			// Closing the extra tabs takes their rows out of the Connections pane.
 			UltraDataSource connections = ((ConnectionPane)Field(_w.Form, "_connectionPane")).DataSource;

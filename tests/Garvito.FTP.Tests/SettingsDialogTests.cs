@@ -11,8 +11,14 @@ using Xunit;
 namespace Garvito.FTP.Tests
 {
 	/// <summary>G1: the Settings dialog, through its own handlers.</summary>
-	public class SettingsDialogTests
+	public class SettingsDialogTests : IDisposable
 	{
+		// The saved settings (a proxy among them) would reach the connections of later tests.
+		public void Dispose()
+		{
+			File.Delete(_file);
+		}
+
 		static readonly string _file = Path.Combine(Application.StartupPath, "settings", "GlobalSettings.xml");
 
 		static T Field<T>(object o, string name)
