@@ -1581,6 +1581,10 @@ namespace Garvito.FTP
                         // Decryption runs on its own thread only so Abort and Stop can end it.
                         // This handler waits for it before marking the file Finished.
                         _decryptThread.Join();
+
+                        //if the decryption failed or was stopped, it has been dealt with, just leave.
+                        if (file.Status != TransferStatus.Decrypting)
+                            return;
                     }
                 }
             }
@@ -1677,7 +1681,7 @@ namespace Garvito.FTP
                         // A partial download is deleted locally, except when the abort came during
                         // decryption, after the download had already finished.
                         if (file.Direction == TransferDirection.DOWNLOAD && prevStatus != TransferStatus.Decrypting)
-                            File.Delete(file.LocalPath + file.RemoteName);
+                            File.Delete((file.LocalPath.EndsWith("\\") ? file.LocalPath : file.LocalPath + "\\") + file.RemoteName);
                     }
 
                     if (_transferLog.IsInfoEnabled)
