@@ -395,8 +395,11 @@ namespace Garvito.FTP.IO
                 // Empty parts are dropped, so a trailing backslash makes no difference. Keys are
                 // rebuilt one part at a time: "C:\Temp\Sub" tries "C:", then "C:\Temp", then
                 // "C:\Temp\Sub". These match the two-character drive keys and the FullName keys of
-                // folder nodes.
-                string[] pathParts = fullPath.Split(new string[] { "\\" }, StringSplitOptions.RemoveEmptyEntries);
+                // folder nodes, so they are joined with the system's separator; a Unix path such as
+                // "/tmp/x" tries "/" (its drive key), "/tmp", then "/tmp/x".
+                string separator = Path.DirectorySeparatorChar.ToString();
+                List<string> pathParts = new List<string>(fullPath.Split(new string[] { "\\", "/" }, StringSplitOptions.RemoveEmptyEntries));
+                if (fullPath.StartsWith("/")) { pathParts.Insert(0, "/"); }
                 string currentPath = string.Empty;
                 // When the Desktop root is active, the drives under My Computer are loaded first
                 // so the drive-letter key can be found. ActiveNode must not be null here.
@@ -404,7 +407,7 @@ namespace Garvito.FTP.IO
                 {
                     this.PopulateChildFolders(this._treeDirectories.GetNodeByKey("MyComputer"));
                 }
-                for (int i = 0; i < pathParts.Length; i++)
+                for (int i = 0; i < pathParts.Count; i++)
                 {
                     currentPath += pathParts[i];
                     UltraTreeNode currentNode = this._treeDirectories.GetNodeByKey(currentPath);
@@ -413,7 +416,7 @@ namespace Garvito.FTP.IO
                         // Intermediate nodes have their children loaded so the next key exists.
                         // Only the last node is selected, and that selection drives the
                         // navigation.
-                        if (i + 1 < pathParts.Length)
+                        if (i + 1 < pathParts.Count)
                         {
                             this.PopulateChildFolders(currentNode);
                         }
@@ -424,7 +427,7 @@ namespace Garvito.FTP.IO
                         currentNode.BringIntoView();
                         currentNode.Expanded = true;
                     }
-                    currentPath += "\\";
+                    if (!currentPath.EndsWith(separator)) { currentPath += separator; }
                 }
             }
             catch (Exception)

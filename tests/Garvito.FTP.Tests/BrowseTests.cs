@@ -1,0 +1,196 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Garvito.FTP.IO;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+
+namespace Garvito.FTP.Tests
+{
+	public class BrowseTests
+	{
+		const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Private).GetValue(o); }
+		static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Private, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args); }
+
+		static string[] Names(UltraListView list) { return list.Items.Cast<UltraListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray(); }
+
+		static T Show<T>(T control) where T : Control
+		{
+			Form form = new Form { Size = new System.Drawing.Size(900, 600) };
+			control.Dock = DockStyle.Fill;
+			form.Controls.Add(control);
+			form.Show();
+			return control;
+		}
+
+		static void Tool(object pane, string manager, string handler, string key)
+		{
+			UltraToolbarsManager toolbar = Field<UltraToolbarsManager>(pane, manager);
+			Call(pane, handler, toolbar, new ToolClickEventArgs(toolbar.Tools[key]));
+		}
+
+		/// <summary>Ends an in-place edit of the item with this text, as the list view does.</summary>
+		static void Rename(UltraListView list, string from, string to)
+		{
+			UltraListViewItem item = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == from);
+			ListView lv = Field<ListView>(list, "Lv");
+			typeof(ListView).GetMethod("OnAfterLabelEdit", Private).Invoke(lv, new object[] { new LabelEditEventArgs(Field<ListViewItem>(item, "Li").Index, to) });
+		}
+
+		/// <summary>Clicks the message box button with this text.</summary>
+		static Func<Form, bool> Answer(string button)
+		{
+			return form =>
+			{
+				Button b = form.Controls.OfType<Button>().FirstOrDefault(c => c.Text.Replace("&", "") == button);
+				if (b == null) return false;
+				b.PerformClick();
+				return true;
+			};
+		}
+
+		[Fact]
+		public void LocalBrowserListsMakesRenamesAndDeletes()
+		{
+			string dir = TestServers.NewFolder("local");
+			Directory.CreateDirectory(Path.Combine(dir, "sub"));
+			File.WriteAllText(Path.Combine(dir, "sub", "inner.bin"), "x");
+			File.WriteAllBytes(Path.Combine(dir, "data.txt"), new byte[1500]);
+
+			LocalBrowse browse = Ui.Run(() => Show(new LocalBrowse()));
+			UltraListView list = Field<UltraListView>(browse, "_listFiles");
+			Ui.Run(() => browse.SetDirectory(dir));
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2), "listing");
+			Ui.Run(() =>
+			{
+				UltraListViewItem sub = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "sub");
+				UltraListViewItem file = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "data.txt");
+				Assert.Equal("File Folder", sub.SubItems[1].Value);
+				Assert.Null(sub.SubItems[0].Value);
+				Assert.Equal(2L, file.SubItems[0].Value);
+				Assert.Equal("TXT File", file.SubItems[1].Value);
+				Assert.Equal(dir + "\\", browse.CurrentDirectory);
+				Infragistics.Win.UltraWinStatusBar.UltraStatusBar status = Field<Infragistics.Win.UltraWinStatusBar.UltraStatusBar>(browse, "_statusBar");
+				Assert.Equal("2 Files/Folders", status.Panels[0].Text);
+				Assert.Equal("Total Size: 2 KB", status.Panels[1].Text);
+				// A double-click on a folder opens it; Up goes back.
+				Call(browse, "_listFiles_ItemDoubleClick", list, new ItemDoubleClickEventArgs(sub));
+			});
+			Assert.True(Ui.WaitFor(() => Names(list).SequenceEqual(new[] { "inner.bin" })), "double-click");
+			Ui.Run(() => Tool(browse, "_toolbarLocalFiles", "_toolbarLocalFiles_ToolClick", "Up Directory"));
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2), "up");
+
+			// New Directory makes "New Folder" on disk and opens its name for editing; the typed name renames it.
+			Ui.Run(() => Tool(browse, "_toolbarLocalFiles", "_toolbarLocalFiles_ToolClick", "New Directory"));
+			Assert.True(Directory.Exists(Path.Combine(dir, "New Folder")));
+			Ui.Run(() => Rename(list, "New Folder", "Made"));
+			Assert.True(Ui.WaitFor(() => Directory.Exists(Path.Combine(dir, "Made"))), "renamed");
+			Assert.False(Directory.Exists(Path.Combine(dir, "New Folder")));
+
+			// Delete asks first; No keeps the file, Yes deletes it.
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 3), "after rename");
+			Ui.OnDialog = Answer("No");
+			Ui.Run(() =>
+			{
+				list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "data.txt"));
+				Tool(browse, "_toolbarLocalFiles", "_toolbarLocalFiles_ToolClick", "Delete");
+			});
+			Assert.True(File.Exists(Path.Combine(dir, "data.txt")));
+			Ui.OnDialog = Answer("Yes");
+			try
+			{
+				Assert.True(Ui.WaitFor(() => list.Items.Count == 3), "after refresh");
+				Ui.Run(() =>
+				{
+					list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "data.txt"));
+					Tool(browse, "_toolbarLocalFiles", "_toolbarLocalFiles_ToolClick", "Delete");
+				});
+			}
+			finally { Ui.OnDialog = null; }
+			Assert.False(File.Exists(Path.Combine(dir, "data.txt")));
+			Assert.Contains(Ui.TakeDialogs(), d => d.Contains("Are you sure you want to delete"));
+		}
+
+		[Fact]
+		public void ServerPaneListsMakesRenamesDeletesAndChangesPermissions()
+		{
+			string remote = "/browse-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			string disk = TestServers.FtpRoot + remote;
+			Directory.CreateDirectory(Path.Combine(disk, "old"));
+			File.WriteAllText(Path.Combine(disk, "perm.txt"), "mode");
+			FavoriteSettings favorite = TestServers.Favorite("browse", false);
+			favorite.RemoteDirectory = remote;
+
+			ServerPane pane = Ui.Run(() => Show(new ServerPane(new GlobalConnectionManager(), favorite)));
+			UltraListView list = pane.List;
+			Ui.Run(() => pane.Activate());
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2), "start folder listed");
+			Assert.Equal(new[] { "old", "perm.txt" }, Ui.Run(() => Names(list)));
+
+			// New Directory makes "New Folder" on the server; the typed name renames it.
+			Ui.Run(() => Tool(pane, "_toolbar", "_toolbar_ToolClick", "New Directory"));
+			Assert.True(Directory.Exists(Path.Combine(disk, "New Folder")));
+			Ui.Run(() => Rename(list, "New Folder", "Made"));
+			Assert.True(Ui.WaitFor(() => Directory.Exists(Path.Combine(disk, "Made"))), "renamed");
+
+			// Delete (after its confirm) removes the folder tree.
+			File.WriteAllText(Path.Combine(disk, "old", "inside.txt"), "x");
+			Ui.OnDialog = Answer("Yes");
+			try
+			{
+				Ui.Run(() =>
+				{
+					list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "old"));
+					Tool(pane, "_toolbar", "_toolbar_ToolClick", "Delete");
+				});
+				Assert.True(Ui.WaitFor(() => !Directory.Exists(Path.Combine(disk, "old")) && list.Enabled), "deleted");
+			}
+			finally { Ui.OnDialog = null; }
+			Assert.Equal(new[] { "Made", "perm.txt" }, Ui.Run(() => Names(list)));
+
+			// Change Permissions: the dialog opens on the file's mode; OK sends SITE CHMOD.
+			Ui.TakeDialogs();
+			bool ownerRead = false;
+			Ui.OnDialog = form =>
+			{
+				if (!(form is CHMOD)) return false;
+				ownerRead = Field<CheckBox>(form, "_chkOwnerRead").Checked;
+				Field<CheckBox>(form, "_chkOwnerExecute").Checked = true;
+				Field<CheckBox>(form, "_chkGroupWrite").Checked = false;
+				Field<CheckBox>(form, "_chkPublicRead").Checked = false;
+				Call(form, "_btnOk_Click", form, EventArgs.Empty);
+				return true;
+			};
+			try
+			{
+				Ui.Run(() =>
+				{
+					UltraListViewItem item = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "perm.txt");
+					list.SelectedItems.Clear();
+					list.SelectedItems.Add(item);
+					Call(pane, "MenuItem_Click", new Infragistics.Win.IGControls.IGMenuItem("Change Permissions") { Tag = item }, EventArgs.Empty);
+				});
+			}
+			finally { Ui.OnDialog = null; }
+			Assert.Equal("Change Permissions", Ui.TakeDialogs().Single().Split(':')[0]);
+			Assert.True(ownerRead);
+
+			// Refresh lists again: the new folder is there and the file shows its new mode.
+			Ui.Run(() => Tool(pane, "_toolbar", "_toolbar_ToolClick", "Refresh"));
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2 && Names(list)[0] == "Made"), "refreshed");
+			Assert.Equal("-rwxr-----", Ui.Run(() => list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "perm.txt").SubItems[4].Value));
+
+			// The command log shows the commands sent and the replies.
+			string log = Ui.Run(() => string.Join("\n", Field<FtpLog>(pane, "_ftpLog").Items.Cast<object>()));
+			Assert.Contains("Command MKD New Folder", log);
+			Assert.Contains("Command SITE CHMOD 740", log);
+			Assert.Contains("Reply: 250", log);
+		}
+	}
+}
