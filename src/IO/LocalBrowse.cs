@@ -2291,7 +2291,16 @@ namespace Garvito.FTP.IO
                 {
                     // Open the file with its associated application
                     //
-                    System.Diagnostics.Process.Start(file.FullName);
+                    // Mono's shell execute finds xdg-open but never runs it, so on Unix the file
+                    // is handed to xdg-open itself.
+                    if (Path.DirectorySeparatorChar == '/')
+                    {
+                        System.Diagnostics.Process.Start("xdg-open", "\"" + file.FullName + "\"");
+                    }
+                    else
+                    {
+                        System.Diagnostics.Process.Start(file.FullName);
+                    }
                 }
             }
             catch (Exception ex)

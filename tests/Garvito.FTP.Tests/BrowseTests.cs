@@ -118,6 +118,72 @@ namespace Garvito.FTP.Tests
 		}
 
 		[Fact]
+		public void DoubleClickOpensLocalFileWithTheSystemsProgram()
+		{
+			// The system's program for text files, as xdg-open finds it: a desktop entry that copies the file.
+			string dir = TestServers.NewFolder("open");
+			string xdg = Path.Combine(dir, "xdg");
+			Directory.CreateDirectory(Path.Combine(xdg, "applications"));
+			File.WriteAllText(Path.Combine(xdg, "mark.sh"), "cp \"$1\" \"$1.opened\"\n");
+			File.WriteAllText(Path.Combine(xdg, "applications", "mark.desktop"), "[Desktop Entry]\nType=Application\nName=Mark\nExec=sh " + xdg + "/mark.sh %f\nMimeType=text/plain;\n");
+			File.WriteAllText(Path.Combine(xdg, "mimeapps.list"), "[Default Applications]\ntext/plain=mark.desktop\n");
+			File.WriteAllText(Path.Combine(dir, "note.txt"), "open me");
+
+			LocalBrowse browse = Ui.Run(() => Show(new LocalBrowse()));
+			UltraListView list = Field<UltraListView>(browse, "_listFiles");
+			Ui.Run(() => browse.SetDirectory(dir));
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2), "listing");
+			Environment.SetEnvironmentVariable("XDG_DATA_HOME", xdg);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", xdg);
+			try
+			{
+				Ui.Run(() => Call(browse, "_listFiles_ItemDoubleClick", list, new ItemDoubleClickEventArgs(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "note.txt"))));
+				Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(dir, "note.txt.opened"))), "opened");
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
+				Ui.Run(() => browse.FindForm().Close());
+			}
+		}
+
+		/// <summary>Opens the list's menu for empty space and clicks an item by its path of texts.</summary>
+		static void ViewMenu(LocalBrowse browse, params string[] path)
+		{
+			Call(browse, "PopulateListViewContextMenu", (object)Field<UltraListView>(browse, "_listFiles").View);
+			Menu menu = Field<Menu>(browse, "_contextFiles");
+			foreach (string text in path)
+				menu = menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == text);
+			((MenuItem)menu).PerformClick();
+		}
+
+		[Fact]
+		public void LocalViewChoicesKeptInSettings()
+		{
+			Ui.Run(() =>
+			{
+				LocalBrowse browse = Show(new LocalBrowse());
+				ViewMenu(browse, "List");
+				ViewMenu(browse, "Arrange Icons By", "Size");
+				ViewMenu(browse, "Arrange Icons By", "Show Groups");
+				browse.FindForm().Close();
+
+				LocalBrowse again = Show(new LocalBrowse());
+				UltraListView list = Field<UltraListView>(again, "_listFiles");
+				Assert.Equal(UltraListViewStyle.List, list.View);
+				Assert.True(list.ShowGroups);
+				Assert.Equal(Sorting.Descending, list.SubItemColumns["Size"].Sorting);
+				// Back to the defaults for the other tests: Details, no groups, by name.
+				ViewMenu(again, "Details");
+				ViewMenu(again, "Arrange Icons By", "Show Groups");
+				ViewMenu(again, "Arrange Icons By", "Name");
+				ViewMenu(again, "Arrange Icons By", "Name");
+				again.FindForm().Close();
+			});
+		}
+
+		[Fact]
 		public void ServerPaneListsMakesRenamesDeletesAndChangesPermissions()
 		{
 			string remote = "/browse-" + Guid.NewGuid().ToString("N").Substring(0, 6);
