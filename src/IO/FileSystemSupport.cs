@@ -421,9 +421,7 @@ namespace Garvito.FTP.IO
 				
 				if(directory != null)
 				{		
-					serverSidePath = String.Format("{0}\\{1}", 
-						directory.Parent.FullName,
-						newName);
+					serverSidePath = Path.Combine(directory.Parent.FullName, newName);
 
 					Directory.Move(directory.FullName, serverSidePath);	
 
@@ -435,9 +433,7 @@ namespace Garvito.FTP.IO
 				}
 				else if(file != null)
 				{							
-					serverSidePath = String.Format("{0}\\{1}",
-						file.DirectoryName,
-						newName);
+					serverSidePath = Path.Combine(file.DirectoryName, newName);
 
 					Directory.Move(file.FullName, serverSidePath);	
 
@@ -470,9 +466,7 @@ namespace Garvito.FTP.IO
 				
 				if(directory != null)
 				{		
-					serverSidePath = String.Format("{0}\\{1}", 
-						directory.Parent.FullName,
-						newName);
+					serverSidePath = Path.Combine(directory.Parent.FullName, newName);
 
 					Directory.Move(directory.FullName, serverSidePath);	
 
@@ -482,9 +476,7 @@ namespace Garvito.FTP.IO
 				}
 				else if(file != null)
 				{							
-					serverSidePath = String.Format("{0}\\{1}",
-						file.DirectoryName,
-						newName);
+					serverSidePath = Path.Combine(file.DirectoryName, newName);
 
 					Directory.Move(file.FullName, serverSidePath);
 					

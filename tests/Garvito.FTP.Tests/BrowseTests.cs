@@ -93,19 +93,19 @@ namespace Garvito.FTP.Tests
 			Assert.True(Ui.WaitFor(() => Directory.Exists(Path.Combine(dir, "Made"))), "renamed");
 			Assert.False(Directory.Exists(Path.Combine(dir, "New Folder")));
 
-			// Delete asks first; No keeps the file, Yes deletes it.
+			// Delete asks first: Yes deletes the folder just renamed, No keeps the file.
 			Assert.True(Ui.WaitFor(() => list.Items.Count == 3), "after rename");
-			Ui.OnDialog = Answer("No");
-			Ui.Run(() =>
-			{
-				list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "data.txt"));
-				Tool(browse, "_toolbarLocalFiles", "_toolbarLocalFiles_ToolClick", "Delete");
-			});
-			Assert.True(File.Exists(Path.Combine(dir, "data.txt")));
 			Ui.OnDialog = Answer("Yes");
 			try
 			{
-				Assert.True(Ui.WaitFor(() => list.Items.Count == 3), "after refresh");
+				Ui.Run(() =>
+				{
+					list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "Made"));
+					Tool(browse, "_toolbarLocalFiles", "_toolbarLocalFiles_ToolClick", "Delete");
+				});
+				Assert.False(Directory.Exists(Path.Combine(dir, "Made")));
+				Assert.True(Ui.WaitFor(() => list.Items.Count == 2), "after refresh");
+				Ui.OnDialog = Answer("No");
 				Ui.Run(() =>
 				{
 					list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "data.txt"));
@@ -113,7 +113,7 @@ namespace Garvito.FTP.Tests
 				});
 			}
 			finally { Ui.OnDialog = null; }
-			Assert.False(File.Exists(Path.Combine(dir, "data.txt")));
+			Assert.True(File.Exists(Path.Combine(dir, "data.txt")));
 			Assert.Contains(Ui.TakeDialogs(), d => d.Contains("Are you sure you want to delete"));
 		}
 
