@@ -484,6 +484,8 @@ namespace Infragistics.Win.UltraWinListView
 				if (!t.Cancel && !string.IsNullOrEmpty(t.ToolTipText)) _tip.Show(t.ToolTipText, Lv, p.X, p.Y + 20, 5000);
 			};
 			Lv.MouseLeave += (s, e) => _tip.Hide(Lv);
+			// F2 edits the active item's text when editing is allowed.
+			Lv.KeyDown += (s, e) => { if (e.KeyCode == Keys.F2 && Lv.LabelEdit && ActiveItem != null) ActiveItem.BeginEdit(); };
 			Lv.Resize += (s, e) => { if (_view == UltraListViewStyle.SingleColumn && Lv.Columns.Count > 0) Lv.Columns[0].Width = Lv.ClientSize.Width - 4; };
 		}
 

@@ -177,6 +177,22 @@ namespace Infragistics.Win.UltraWinTree
 			RaiseAfterSelect(n);
 		}
 
+		// Removing the selected node selects the removed nodes' parent, unreported (the TreeView would
+		// select the next node shown and report each step).
+		internal void Removing(Action a, UltraTreeNode parent)
+		{
+			TreeNode s = Tv.SelectedNode, r = s;
+			bool q = _quiet;
+			_quiet = true;
+			try
+			{
+				a();
+				while (r?.Parent != null) r = r.Parent;
+				if (s != null && (Tv.SelectedNode != s || !Tv.Nodes.Contains(r))) { Tv.SelectedNode = parent?.Node; _active = parent; }
+			}
+			finally { _quiet = q; }
+		}
+
 		void RaiseAfterSelect(UltraTreeNode n)
 		{
 			if (EventManager.IsEnabled(TreeEventIds.AfterSelect)) AfterSelect?.Invoke(this, new SelectEventArgs(new SelectedNodesCollection(n)));
@@ -327,7 +343,7 @@ namespace Infragistics.Win.UltraWinTree
 			Ui(() =>
 			{
 				if (!_list.Remove(node)) return;
-				node.Node.Remove();
+				Removing(() => node.Node.Remove());
 				node.Owner = null;
 				SyncDummy();
 			});
@@ -339,7 +355,7 @@ namespace Infragistics.Win.UltraWinTree
 			{
 				foreach (UltraTreeNode n in _list) n.Owner = null;
 				_list.Clear();
-				Inner.Clear();
+				Removing(() => Inner.Clear());
 				_dummy = null;
 				SyncDummy();
 			});
@@ -370,6 +386,12 @@ namespace Infragistics.Win.UltraWinTree
 		{
 			UltraTree t = Tree;
 			if (t != null) t.Ui(a); else a();
+		}
+
+		void Removing(Action a)
+		{
+			UltraTree t = Tree;
+			if (t != null) t.Removing(a, ParentNode); else a();
 		}
 
 		public IEnumerator GetEnumerator() { return _list.ToArray().GetEnumerator(); }

@@ -11,18 +11,22 @@ using Xunit;
 
 namespace Garvito.FTP.Tests
 {
-	public class BrowseTests
+	public class BrowseTests : IDisposable
 	{
 		const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+		readonly System.Collections.Generic.List<Form> _forms = new System.Collections.Generic.List<Form>();
+
+		public void Dispose() { Ui.Run(() => _forms.ForEach(f => f.Close())); }
 
 		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Private).GetValue(o); }
 		static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Private, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args); }
 
 		static string[] Names(UltraListView list) { return list.Items.Cast<UltraListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray(); }
 
-		static T Show<T>(T control) where T : Control
+		T Show<T>(T control) where T : Control
 		{
 			Form form = new Form { Size = new System.Drawing.Size(900, 600) };
+			_forms.Add(form);
 			control.Dock = DockStyle.Fill;
 			form.Controls.Add(control);
 			form.Show();
@@ -86,6 +90,24 @@ namespace Garvito.FTP.Tests
 			Ui.Run(() => Tool(browse, "_toolbarLocalFiles", "_toolbarLocalFiles_ToolClick", "Up Directory"));
 			Assert.True(Ui.WaitFor(() => list.Items.Count == 2), "up");
 
+			// F2 on the folder open in the tree renames it; the tree goes back to its parent, which Refresh lists.
+			UltraTree tree = Field<UltraTree>(browse, "_treeDirectories");
+			Ui.Run(() => tree.GetNodeByKey(Path.Combine(dir, "sub")).Selected = true);
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 1), "tree select");
+			Ui.Run(() =>
+			{
+				Call(browse, "_treeDirectories_KeyDown", tree, new KeyEventArgs(Keys.F2));
+				TreeView tv = Field<TreeView>(tree, "Tv");
+				typeof(TreeView).GetMethod("OnAfterLabelEdit", Private).Invoke(tv, new object[] { new NodeLabelEditEventArgs(tv.SelectedNode, "sub2") });
+			});
+			Assert.True(Ui.WaitFor(() => Directory.Exists(Path.Combine(dir, "sub2"))), "tree rename");
+			Ui.Run(() =>
+			{
+				Assert.Equal(dir + "\\", browse.CurrentDirectory);
+				Tool(browse, "_toolbarLocalFiles", "_toolbarLocalFiles_ToolClick", "Refresh");
+			});
+			Assert.True(Ui.WaitFor(() => Names(list).SequenceEqual(new[] { "data.txt", "sub2" })), "refresh");
+
 			// New Directory makes "New Folder" on disk and opens its name for editing; the typed name renames it.
 			Ui.Run(() => Tool(browse, "_toolbarLocalFiles", "_toolbarLocalFiles_ToolClick", "New Directory"));
 			Assert.True(Directory.Exists(Path.Combine(dir, "New Folder")));
@@ -144,7 +166,6 @@ namespace Garvito.FTP.Tests
 			{
 				Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
 				Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
-				Ui.Run(() => browse.FindForm().Close());
 			}
 		}
 
@@ -167,7 +188,6 @@ namespace Garvito.FTP.Tests
 				ViewMenu(browse, "List");
 				ViewMenu(browse, "Arrange Icons By", "Size");
 				ViewMenu(browse, "Arrange Icons By", "Show Groups");
-				browse.FindForm().Close();
 
 				LocalBrowse again = Show(new LocalBrowse());
 				UltraListView list = Field<UltraListView>(again, "_listFiles");
@@ -179,7 +199,6 @@ namespace Garvito.FTP.Tests
 				ViewMenu(again, "Arrange Icons By", "Show Groups");
 				ViewMenu(again, "Arrange Icons By", "Name");
 				ViewMenu(again, "Arrange Icons By", "Name");
-				again.FindForm().Close();
 			});
 		}
 
