@@ -207,7 +207,7 @@ namespace Infragistics.Win.Misc
 				PopupControl.Visible = true;
 				_drop.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = PopupControl.Size });
 				// the control may be scaled (size and place) once shown
-				EventHandler fit = (s, e) => { _drop.Items[0].Size = PopupControl.Size; PopupControl.Location = Point.Empty; };
+				EventHandler fit = (s, e) => { if (_drop.Items.Count == 0) return; _drop.Items[0].Size = PopupControl.Size; PopupControl.Location = Point.Empty; };
 				PopupControl.SizeChanged += fit;
 				PopupControl.LocationChanged += fit;
 			}

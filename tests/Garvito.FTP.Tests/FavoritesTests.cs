@@ -241,19 +241,60 @@ namespace Garvito.FTP.Tests
 			return Field<Infragistics.Win.UltraWinDock.UltraDockManager>(form, "_dockManager").ControlPanes.Select(p => p.Control).OfType<ServerPane>().ToArray();
 		}
 
-		/// <summary>A click on a favourite in the quick favourites popup opens a server tab that connects
-		/// and lists the server's start folder.</summary>
-		[Theory]
-		[InlineData(false)]
-		[InlineData(true)]
-		public void QuickFavoriteClickConnectsInServerTab(bool sftp)
+		/// <summary>A favourite over a local server in a fresh structure, with a file in the server's start
+		/// folder.</summary>
+		static FavoriteSettings SavedFavorite(string name, bool sftp)
 		{
-			string name = "quick-" + (sftp ? "sftp" : "ftp");
 			File.WriteAllText(Path.Combine(sftp ? TestServers.SftpHome : TestServers.FtpRoot, name + ".txt"), "x");
 			FavoritesManager manager = NewManager();
 			FavoriteSettings fav = TestServers.Favorite(name, sftp);
 			fav.Save();
 			manager.AddFavorite(manager.GetFavoriteFolder(), fav);
+			return fav;
+		}
+
+		/// <summary>Waits for the one server tab to list the start folder's file; returns it.</summary>
+		static ServerPane ConnectedTab(MainForm form, string file)
+		{
+			Assert.True(Ui.WaitFor(() => ServerPanes(form).Length == 1));
+			ServerPane pane = Ui.Run(() => ServerPanes(form)[0]);
+			Assert.True(Ui.WaitFor(() => Names(pane.List).Contains(file)));
+			Assert.True(pane.Connection.IsConnected);
+			return pane;
+		}
+
+		/// <summary>Connect in the favourites manager opened from the main window opens a server tab that
+		/// connects over the favourite's protocol and lists the start folder.</summary>
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void ManagerConnectOpensServerTab(bool sftp)
+		{
+			string name = "connect-" + (sftp ? "sftp" : "ftp");
+			SavedFavorite(name, sftp);
+			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
+			try
+			{
+				Answer(new Dictionary<string, Action<Form>>
+				{
+					{ "Favorites Manager", f => { SelectItem(Listed((Favorites)f).Single(i => i.Text == name)); Tool((Favorites)f, "Connect"); } },
+				});
+				Ui.Run(() => Call(form, "_officeBar_ToolClick", form, new ToolClickEventArgs(new ButtonTool("Favorites"))));
+				ServerPane pane = ConnectedTab(form, name + ".txt");
+				Assert.Equal(sftp ? "SFTP" : "FTP", ((FavoriteSettings)pane.Settings).Protocol);
+			}
+			finally
+			{
+				Ui.OnDialog = null;
+				Ui.Run(() => form.Close());
+			}
+		}
+
+		/// <summary>A click on a favourite in the quick favourites popup opens its server tab.</summary>
+		[Fact]
+		public void QuickFavoriteClickConnects()
+		{
+			SavedFavorite("quick", false);
 			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
 			try
 			{
@@ -262,14 +303,10 @@ namespace Garvito.FTP.Tests
 					Call(form, "_btnQuickHistoryFavorites_Click", form, EventArgs.Empty);
 					QuickFavorites quick = Field<QuickFavorites>(form, "_quickFavorites");
 					UltraTree tree = Field<UltraTree>(quick, "_treeFavorites");
-					tree.Nodes[0].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == name).Selected = true;
+					tree.Nodes[0].Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "quick").Selected = true;
 					Call(quick, "_treeFavorites_Click", tree, EventArgs.Empty);
 				});
-				ServerPane pane = Ui.Run(() => ServerPanes(form).Single());
-				bool listed = Ui.WaitFor(() => pane.List.Items.Cast<UltraListViewItem>().Any(i => i.Text == name + ".txt"));
-				Assert.True(listed, Ui.Run(() => pane.Connection.IsConnected + " " + pane.Connection.ServerDirectory + " " + string.Join(",", pane.List.Items.Cast<UltraListViewItem>().Select(i => i.Text))));
-				Assert.True(pane.Connection.IsConnected);
-				Assert.Equal(sftp ? "SFTP" : "FTP", ((FavoriteSettings)pane.Settings).Protocol);
+				ConnectedTab(form, "quick.txt");
 			}
 			finally
 			{
@@ -277,13 +314,16 @@ namespace Garvito.FTP.Tests
 			}
 		}
 
-		/// <summary>A remote folder for one test, made on the server's disk: its path as the server
-		/// names it and its path on this machine.</summary>
-		static string[] NewRemoteFolder(string name, bool sftp)
+		/// <summary>A remote folder for one test (with the subfolders named), made on the server's disk
+		/// and open to the SFTP user: its path as the server names it and its path on this machine.</summary>
+		static string[] NewRemoteFolder(string name, bool sftp, params string[] subfolders)
 		{
 			string rel = name + "-" + Guid.NewGuid().ToString("N").Substring(0, 6);
 			string disk = Path.Combine(sftp ? TestServers.SftpHome : TestServers.FtpRoot, rel);
 			Directory.CreateDirectory(disk);
+			foreach (string sub in subfolders)
+				Directory.CreateDirectory(Path.Combine(disk, sub));
+			System.Diagnostics.Process.Start("chmod", "-R a+rwx " + disk).WaitForExit();
 			return new[] { (sftp ? TestServers.SftpHome : "") + "/" + rel, disk };
 		}
 
@@ -347,8 +387,7 @@ namespace Garvito.FTP.Tests
 			File.WriteAllText(Path.Combine(local, "a.txt"), "a");
 			Directory.CreateDirectory(Path.Combine(local, "sub"));
 			File.WriteAllText(Path.Combine(local, "sub", "b.txt"), "b");
-			string[] remote = NewRemoteFolder("dropup", sftp);
-			Directory.CreateDirectory(Path.Combine(remote[1], "into"));
+			string[] remote = NewRemoteFolder("dropup", sftp, "into");
 			FavoriteSettings fav = TestServers.Favorite("dropup", sftp);
 			fav.LocalDirectory = local;
 			fav.RemoteDirectory = remote[0];
