@@ -206,10 +206,11 @@ namespace Infragistics.Win.Misc
 				_drop = new ToolStripDropDown { Padding = Padding.Empty };
 				PopupControl.Visible = true;
 				_drop.Items.Add(new ToolStripControlHost(PopupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = PopupControl.Size });
-				// the control may be scaled (size and place) once shown
+				// the control sits in the popup's corner (not at its designer place) and may be scaled once shown
 				EventHandler fit = (s, e) => { if (_drop.Items.Count == 0) return; _drop.Items[0].Size = PopupControl.Size; PopupControl.Location = Point.Empty; };
 				PopupControl.SizeChanged += fit;
 				PopupControl.LocationChanged += fit;
+				fit(null, EventArgs.Empty);
 			}
 			_drop.Show(screenLocation);
 		}

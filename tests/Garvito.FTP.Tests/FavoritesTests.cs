@@ -461,5 +461,46 @@ namespace Garvito.FTP.Tests
 				Ui.Run(() => form.Close());
 			}
 		}
+
+		/// <summary>With two server tabs open, the local browser's Upload tool offers both in its
+		/// connection picker and uploads the selection to the one picked.</summary>
+		[Fact]
+		public void UploadToolUploadsSelectionToPickedServerTab()
+		{
+			string local = TestServers.NewFolder("pick");
+			File.WriteAllText(Path.Combine(local, "p.txt"), "p");
+			string[] ftp = NewRemoteFolder("pick", false), sftp = NewRemoteFolder("pick", true);
+			FavoriteSettings favFtp = TestServers.Favorite("pick-ftp", false), favSftp = TestServers.Favorite("pick-sftp", true);
+			favFtp.RemoteDirectory = ftp[0];
+			favSftp.RemoteDirectory = sftp[0];
+			favSftp.LocalDirectory = local;
+			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
+			try
+			{
+				Ui.Run(() => { Call(form, "AddConnection", favFtp); Call(form, "AddConnection", favSftp); });
+				LocalBrowse browse = Field<LocalBrowse>(form, "_localBrowse");
+				Assert.True(Ui.WaitFor(() => Names(browse.List).Contains("p.txt") && ServerPanes(form).All(p => p.Connection.IsConnected)));
+				UltraTree picker = Field<UltraTree>(browse, "_treeConnections");
+				Ui.Run(() =>
+				{
+					Select(browse.List, "p.txt");
+					Call(browse, "_toolbarLocalFiles_ToolClick", browse, new ToolClickEventArgs(new ButtonTool("Upload")));
+				});
+				Assert.Equal(new[] { "pick-ftp", "pick-sftp" }, Ui.Run(() => picker.Nodes.Cast<UltraTreeNode>().Select(n => n.Text).OrderBy(n => n).ToArray()));
+				Ui.Run(() =>
+				{
+					// The node picked is shown inside the popup.
+					UltraTreeNode node = picker.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "pick-sftp");
+					Assert.True(picker.Parent.RectangleToScreen(picker.Parent.ClientRectangle).Contains(picker.PointToScreen(Middle(node))));
+					node.Selected = true;
+				});
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(sftp[1], "p.txt"), "p")));
+				Assert.False(File.Exists(Path.Combine(ftp[1], "p.txt")));
+			}
+			finally
+			{
+				Ui.Run(() => form.Close());
+			}
+		}
 }
 }
