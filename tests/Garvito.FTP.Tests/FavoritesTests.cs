@@ -171,9 +171,14 @@ namespace Garvito.FTP.Tests
 				Assert.False(File.Exists(Path.Combine("favorites", file2)));
 				Assert.Empty(Ui.Run(() => Listed(form)));
 
-				// Delete the folder.
+				// Delete the folder, with a favourite in it: its file goes too.
+				FavoriteSettings inside = TestServers.Favorite("inside", false);
+				inside.Save();
+				manager.AddFavorite(manager.FavoriteStructure.SelectSingleNode("//folder[@name='Work']"), inside);
+				Assert.True(File.Exists(Path.Combine("favorites", "inside.xml")));
 				Ui.Run(() => { Folder(form, "Work").Selected = true; Tool(form, "Delete Folder"); });
 				Assert.Null(Structure().SelectSingleNode("//folder"));
+				Assert.False(File.Exists(Path.Combine("favorites", "inside.xml")));
 				Assert.Null(Ui.Run(() => Folder(form, "Work")));
 			}
 			finally
@@ -462,10 +467,17 @@ namespace Garvito.FTP.Tests
 			}
 		}
 
+		static MenuItem UploadItem(LocalBrowse browse, string tab)
+		{
+			MenuItem upload = Field<ContextMenu>(browse, "_contextFiles").MenuItems.Cast<MenuItem>().Single(m => m.Text == "Upload");
+			return upload.MenuItems.Cast<MenuItem>().Single(m => m.Text == tab);
+		}
+
 		/// <summary>With two server tabs open, the local browser's Upload tool offers both in its
-		/// connection picker and uploads the selection to the one picked.</summary>
+		/// connection picker and uploads the selection to the one picked; the list's and the tree's
+		/// menus upload the selection and the folder to the tab chosen there.</summary>
 		[Fact]
-		public void UploadToolUploadsSelectionToPickedServerTab()
+		public void UploadToolAndMenusUploadToChosenServerTab()
 		{
 			string local = TestServers.NewFolder("pick");
 			File.WriteAllText(Path.Combine(local, "p.txt"), "p");
@@ -496,6 +508,20 @@ namespace Garvito.FTP.Tests
 				});
 				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(sftp[1], "p.txt"), "p")));
 				Assert.False(File.Exists(Path.Combine(ftp[1], "p.txt")));
+
+				// The list's and the tree's context menus offer each tab under Upload.
+				Ui.Run(() =>
+				{
+					Call(browse, "PopulateListViewContextMenu", browse.List.SelectedItems[0]);
+					UploadItem(browse, "pick-ftp").PerformClick();
+				});
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(ftp[1], "p.txt"), "p")));
+				Ui.Run(() =>
+				{
+					Call(browse, "PopulateTreeViewContextMenu", browse.Tree.GetNodeByKey(local));
+					UploadItem(browse, "pick-ftp").PerformClick();
+				});
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(ftp[1], Path.GetFileName(local), "p.txt"), "p")));
 			}
 			finally
 			{
