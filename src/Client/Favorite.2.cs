@@ -137,10 +137,10 @@ namespace Garvito.FTP.Client
 			_settings.FileExists = _cboFileExists.Text;
 			_settings.TransferType = _cboTransferType.Text;
 			_settings.TransferRetries = (int)_numTransferRetries.Value;
-			// Runs after Name is assigned, since it uses the new name. Each node name from the top
-			// of the tree down to _node is joined by dots, then the bookmark name and ".xml"
-			// follow. For example, with no folder node and the name "Work", the result is
-			// ".Work.xml".
+			// Runs after Name is assigned, since it uses the new name. Each node's name (a folder's
+			// own name) from the top of the tree down to _node is joined by dots, then the bookmark
+			// name and ".xml" follow. For example, with no folder node and the name "Work", the
+			// result is ".Work.xml".
 			_settings.FileOnDiskName = BuildFileOnDiskName(_node) + "." + _settings.Name + ".xml";
 			_settings.ToUpper = _optToUpper.Checked;
 			_settings.ToLower = _optToLower.Checked;
@@ -176,7 +176,7 @@ namespace Garvito.FTP.Client
 					return string.Empty;
 
 				if(node.ParentNode != null)
-					filename += BuildFileOnDiskName(node.ParentNode) + "." + node.Name;
+					filename += BuildFileOnDiskName(node.ParentNode) + "." + (node.Attributes["name"] != null ? node.Attributes["name"].Value : node.Name);
 				else
 					filename = node.Name;
 			}

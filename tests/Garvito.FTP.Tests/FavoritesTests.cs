@@ -219,6 +219,32 @@ namespace Garvito.FTP.Tests
 			}
 		}
 
+		/// <summary>The name check is per folder, so two folders may each hold a favourite of the same
+		/// name: each keeps its own settings file.</summary>
+		[Fact]
+		public void SameNameInTwoFoldersKeepsTwoSettingsFiles()
+		{
+			FavoritesManager manager = NewManager();
+			XmlNode work = manager.AddFolder(manager.GetFavoriteFolder(), "Work");
+			XmlNode home = manager.AddFolder(manager.GetFavoriteFolder(), "Home");
+			Favorites form = Ui.Run(() => { Favorites f = new Favorites(manager); f.Show(); return f; });
+			try
+			{
+				foreach (string folder in new[] { "Work", "Home" })
+				{
+					Answer(new Dictionary<string, Action<Form>> { { "Favorite Settings", FillFavorite("srv", folder.ToLower() + ".example", "u", 21, "FTP") } });
+					Ui.Run(() => { Folder(form, folder).Selected = true; Tool(form, "Add Favorite"); });
+				}
+				Assert.Equal("work.example", ((FavoriteSettings)FavoriteSettings.Load(work.SelectSingleNode("favorite").Attributes["fileName"].Value)).Host);
+				Assert.Equal("home.example", ((FavoriteSettings)FavoriteSettings.Load(home.SelectSingleNode("favorite").Attributes["fileName"].Value)).Host);
+			}
+			finally
+			{
+				Ui.OnDialog = null;
+				Ui.Run(() => form.Close());
+			}
+		}
+
 		[Fact]
 		public void EleventhFavoriteRefusedWhileUnlicensed()
 		{
