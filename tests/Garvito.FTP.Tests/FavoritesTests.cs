@@ -14,9 +14,15 @@ using Xunit;
 
 namespace Garvito.FTP.Tests
 {
-	public class FavoritesTests
+	public class FavoritesTests : IDisposable
 	{
 		const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+		// Each test leaves an empty favourites structure behind for the tests after it.
+		public void Dispose()
+		{
+			File.Delete(StructureFile);
+		}
 
 		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
 		static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
@@ -93,22 +99,25 @@ namespace Garvito.FTP.Tests
 			item.Control.ActiveItem = item;
 		}
 
-		/// <summary>Drops what the drag source offers on the control at the node's middle, through the
-		/// drag-and-drop manager the program hooked on it.</summary>
-		internal static void Drop(Control target, object data, System.Drawing.Point client)
+		/// <summary>Drops what a drag source offers on the control at a point of it, through the
+		/// drag-and-drop manager the program hooked on the control.</summary>
+		static void Drop(Control target, object data, System.Drawing.Point client)
 		{
 			System.Drawing.Point p = target.PointToScreen(client);
 			IDataObject obj = data as IDataObject ?? new DataObject(data);
 			typeof(Control).GetMethod("OnDragDrop", Any).Invoke(target, new object[] { new DragEventArgs(obj, 0, p.X, p.Y, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.Move) });
 		}
 
-		internal static object Dragged(DragDropManager.IDragSource source)
+		/// <summary>The data a drag source offers when a drag starts.</summary>
+		static object Dragged(DragDropManager.IDragSource source)
 		{
 			DragDropManager.DragOperationStartingInfo start = new DragDropManager.DragOperationStartingInfo();
 			source.OnDragOperationStarting(start);
 			return start.Data;
 		}
 
+		/// <summary>The favourites manager's tools, each through the dialog it opens: FavoriteStructure.xml
+		/// and the favourite's settings file follow every step.</summary>
 		[Fact]
 		public void ManagerAddsFolderAndFavoriteEditsMovesAndDeletesThem()
 		{
@@ -187,7 +196,8 @@ namespace Garvito.FTP.Tests
 				Ui.Run(() => form.Close());
 			}
 		}
-	
+
+		/// <summary>OK names what is missing or taken and saves nothing.</summary>
 		[Fact]
 		public void FavoriteDialogOkRefusesMissingNameHostUserAndNameTakenInFolder()
 		{
@@ -245,6 +255,8 @@ namespace Garvito.FTP.Tests
 			}
 		}
 
+		/// <summary>Unlicensed, Add Favorite with ten favourites shows the licence notification instead of
+		/// the dialog.</summary>
 		[Fact]
 		public void EleventhFavoriteRefusedWhileUnlicensed()
 		{
@@ -267,7 +279,7 @@ namespace Garvito.FTP.Tests
 			}
 		}
 
-		internal static ServerPane[] ServerPanes(MainForm form)
+		static ServerPane[] ServerPanes(MainForm form)
 		{
 			return Field<Infragistics.Win.UltraWinDock.UltraDockManager>(form, "_dockManager").ControlPanes.Select(p => p.Control).OfType<ServerPane>().ToArray();
 		}
@@ -368,8 +380,7 @@ namespace Garvito.FTP.Tests
 			local = Field<LocalBrowse>(form, "_localBrowse");
 			ServerPane p = pane;
 			LocalBrowse l = local;
-			Assert.True(Ui.WaitFor(() => listed.All(n => Names(p.List).Contains(n) || Names(l.List).Contains(n))),
-				Ui.Run(() => l.CurrentDirectory + " | " + string.Join(",", Names(l.List)) + " | " + p.Connection.ServerDirectory + " | " + string.Join(",", Names(p.List))));
+			Assert.True(Ui.WaitFor(() => listed.All(n => Names(p.List).Contains(n) || Names(l.List).Contains(n))));
 			return form;
 		}
 
@@ -396,8 +407,10 @@ namespace Garvito.FTP.Tests
 			return null;
 		}
 
+		/// <summary>A point on the node, brought into view.</summary>
 		static System.Drawing.Point Middle(UltraTreeNode n)
 		{
+			n.BringIntoView();
 			return new System.Drawing.Point(n.Bounds.X + 5, n.Bounds.Y + n.Bounds.Height / 2);
 		}
 
@@ -554,5 +567,5 @@ namespace Garvito.FTP.Tests
 				Ui.Run(() => form.Close());
 			}
 		}
-}
+	}
 }
