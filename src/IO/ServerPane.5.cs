@@ -352,9 +352,8 @@ namespace Garvito.FTP.IO
 					}
 					else
 					{
-						// The existence check always uses a fixed root rather than the node's own
-						// parent path, so it only detects collisions under that folder.
-						exists = _connection.Exists("/var/www/html/" + newName);
+						// The new name is looked for beside the folder, in its parent.
+						exists = _connection.Exists(ftpFile.Path.Substring(0, ftpFile.Path.LastIndexOf("/")) + "/" + newName);
 					}
 				}
 				if (validate)

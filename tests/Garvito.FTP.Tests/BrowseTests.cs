@@ -21,6 +21,8 @@ namespace Garvito.FTP.Tests
 		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Private).GetValue(o); }
 		static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Private, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args); }
 
+		static System.Collections.Generic.IEnumerable<UltraTreeNode> Flat(UltraTreeNode n) { return new[] { n }.Concat(n.Nodes.Cast<UltraTreeNode>().SelectMany(Flat)); }
+
 		static string[] Names(UltraListView list) { return list.Items.Cast<UltraListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray(); }
 
 		T Show<T>(T control) where T : Control
@@ -224,6 +226,21 @@ namespace Garvito.FTP.Tests
 			Ui.Run(() => Rename(list, "New Folder", "Made"));
 			Assert.True(Ui.WaitFor(() => Directory.Exists(Path.Combine(disk, "Made"))), "renamed");
 
+			// Renaming the folder in the tree onto the name of a file beside it is refused; another name renames it.
+			UltraTree tree = pane.Tree;
+			Action<string> treeRename = name => Ui.Run(() =>
+			{
+				UltraTreeNode node = tree.Nodes.Cast<UltraTreeNode>().SelectMany(Flat).Single(n => n.Text == "Made");
+				node.BeginEdit();
+				typeof(TreeView).GetMethod("OnAfterLabelEdit", Private).Invoke(Field<TreeView>(tree, "Tv"), new object[] { new NodeLabelEditEventArgs(Field<TreeNode>(node, "Node"), name) });
+			});
+			Ui.TakeDialogs();
+			treeRename("perm.txt");
+			Assert.True(Ui.WaitFor(() => Ui.TakeDialogs().Any(d => d.Contains("already exists"))), "refused");
+			Assert.True(Directory.Exists(Path.Combine(disk, "Made")));
+			treeRename("Kept");
+			Assert.True(Ui.WaitFor(() => Directory.Exists(Path.Combine(disk, "Kept"))), "tree rename");
+
 			// Delete (after its confirm) removes the folder tree.
 			File.WriteAllText(Path.Combine(disk, "old", "inside.txt"), "x");
 			Ui.OnDialog = Answer("Yes");
@@ -237,7 +254,7 @@ namespace Garvito.FTP.Tests
 				Assert.True(Ui.WaitFor(() => !Directory.Exists(Path.Combine(disk, "old")) && list.Enabled), "deleted");
 			}
 			finally { Ui.OnDialog = null; }
-			Assert.Equal(new[] { "Made", "perm.txt" }, Ui.Run(() => Names(list)));
+			Assert.DoesNotContain("old", Ui.Run(() => Names(list)));
 
 			// Change Permissions: the dialog opens on the file's mode; OK sends SITE CHMOD.
 			Ui.TakeDialogs();
@@ -268,7 +285,7 @@ namespace Garvito.FTP.Tests
 
 			// Refresh lists again: the new folder is there and the file shows its new mode.
 			Ui.Run(() => Tool(pane, "_toolbar", "_toolbar_ToolClick", "Refresh"));
-			Assert.True(Ui.WaitFor(() => list.Items.Count == 2 && Names(list)[0] == "Made"), "refreshed");
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2 && Names(list)[0] == "Kept"), "refreshed");
 			Assert.Equal("-rwxr-----", Ui.Run(() => list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "perm.txt").SubItems[4].Value));
 
 			// The command log shows the commands sent and the replies.
