@@ -7,6 +7,7 @@ using Garvito.FTP.IO;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
+using EnterpriseDT.Net.Ftp;
 using Xunit;
 
 namespace Garvito.FTP.Tests
@@ -202,6 +203,42 @@ namespace Garvito.FTP.Tests
 				ViewMenu(again, "Arrange Icons By", "Name");
 				ViewMenu(again, "Arrange Icons By", "Name");
 			});
+		}
+
+		[Fact]
+		public void ServerTabQueuesDownloadsOfFilesAndFolderTrees()
+		{
+			string remote = "/down-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			string disk = TestServers.FtpRoot + remote;
+			Directory.CreateDirectory(Path.Combine(disk, "tree", "inner"));
+			File.WriteAllText(Path.Combine(disk, "tree", "a.txt"), "a");
+			File.WriteAllText(Path.Combine(disk, "tree", "inner", "b.txt"), "b");
+			File.WriteAllText(Path.Combine(disk, "top.txt"), "top");
+			FavoriteSettings favorite = TestServers.Favorite("down", false);
+			favorite.RemoteDirectory = remote;
+
+			// What the main window hands to the transfer queue: one download per file, its folder kept below the local one.
+			System.Collections.Generic.List<string> queued = new System.Collections.Generic.List<string>();
+			ServerPane pane = Ui.Run(() => Show(new ServerPane(new GlobalConnectionManager(), favorite)));
+			pane.FileForTransfer += (s, e) =>
+			{
+				Assert.Same(pane.Connection, e.Connection);
+				Assert.Equal(TransferDirection.DOWNLOAD, e.File.Direction);
+				queued.Add(e.File.RemotePath + "|" + e.File.RemoteName + "|" + e.File.RemoteDirectory);
+			};
+			UltraListView list = pane.List;
+			Ui.Run(() => pane.Activate());
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2), "start folder listed");
+			Ui.Run(() =>
+			{
+				list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "tree"));
+				Tool(pane, "_toolbar", "_toolbar_ToolClick", "Download");
+				list.SelectedItems.Clear();
+				UltraListViewItem top = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "top.txt");
+				list.SelectedItems.Add(top);
+				Call(pane, "_listFiles_ItemDoubleClick", list, new ItemDoubleClickEventArgs(top));
+			});
+			Assert.Equal(new[] { remote + "/tree|a.txt|tree", remote + "/tree/inner|b.txt|tree/inner", remote + "|top.txt|" }, queued);
 		}
 
 		[Fact]
