@@ -24,6 +24,9 @@ namespace Garvito.FTP.Tests
 
 		static System.Collections.Generic.IEnumerable<UltraTreeNode> Flat(UltraTreeNode n) { return new[] { n }.Concat(n.Nodes.Cast<UltraTreeNode>().SelectMany(Flat)); }
 
+		/// <summary>The file's text once the transfer writing it has let go of it.</summary>
+		static string Read(string file) { try { return File.ReadAllText(file); } catch (IOException) { return null; } }
+
 		static string[] Names(UltraListView list) { return list.Items.Cast<UltraListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray(); }
 
 		T Show<T>(T control) where T : Control
@@ -239,6 +242,36 @@ namespace Garvito.FTP.Tests
 				Call(pane, "_listFiles_ItemDoubleClick", list, new ItemDoubleClickEventArgs(top));
 			});
 			Assert.Equal(new[] { remote + "/tree|a.txt|tree", remote + "/tree/inner|b.txt|tree/inner", remote + "|top.txt|" }, queued);
+		}
+
+		[Fact]
+		public void ServerTabTransferModeAppliesToItsDownloads()
+		{
+			string local = TestServers.NewFolder("mode");
+			string remote = "/mode-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			Directory.CreateDirectory(TestServers.FtpRoot + remote);
+			File.WriteAllText(TestServers.FtpRoot + remote + "/lines.dat", "a\nb\n");
+			FavoriteSettings favorite = TestServers.Favorite("mode", false);
+			favorite.RemoteDirectory = remote;
+			favorite.LocalDirectory = local;
+
+			// A server tab of the main window, its downloads going through the queue into the local browser's folder.
+			Garvito.FTP.Client.MainForm form = Ui.Run(() => { Garvito.FTP.Client.MainForm f = new Garvito.FTP.Client.MainForm(); _forms.Add(f); f.Show(); Call(f, "AddConnection", favorite); return f; });
+			ServerPane pane = Ui.Run(() => Field<Infragistics.Win.UltraWinDock.UltraDockManager>(form, "_dockManager").ControlPanes.Cast<Infragistics.Win.UltraWinDock.DockableControlPane>().Select(p => p.Control).OfType<ServerPane>().Single());
+			Assert.True(Ui.WaitFor(() => pane.List.Items.Count == 1), "start folder listed");
+			Action<string> download = mode => Ui.Run(() =>
+			{
+				Tool(pane, "_toolbar", "_toolbar_ToolClick", mode);
+				UltraListViewItem item = pane.List.Items[0];
+				pane.List.SelectedItems.Add(item);
+				Call(pane, "_listFiles_ItemDoubleClick", pane.List, new ItemDoubleClickEventArgs(item));
+			});
+			string file = Path.Combine(local, "lines.dat");
+			download("ASCII");
+			Assert.True(Ui.WaitFor(() => Read(file) == "a\r\nb\r\n"), "ASCII");
+			File.Delete(file);
+			download("Binary");
+			Assert.True(Ui.WaitFor(() => Read(file) == "a\nb\n"), "Binary");
 		}
 
 		[Fact]
