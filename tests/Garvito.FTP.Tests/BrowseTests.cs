@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,14 +16,14 @@ namespace Garvito.FTP.Tests
 	public class BrowseTests : IDisposable
 	{
 		const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-		readonly System.Collections.Generic.List<Form> _forms = new System.Collections.Generic.List<Form>();
+		readonly List<Form> _forms = new List<Form>();
 
 		public void Dispose() { Ui.Run(() => _forms.ForEach(f => f.Close())); }
 
 		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Private).GetValue(o); }
 		static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Private, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args); }
 
-		static System.Collections.Generic.IEnumerable<UltraTreeNode> Flat(UltraTreeNode n) { return new[] { n }.Concat(n.Nodes.Cast<UltraTreeNode>().SelectMany(Flat)); }
+		static IEnumerable<UltraTreeNode> Flat(UltraTreeNode n) { return new[] { n }.Concat(n.Nodes.Cast<UltraTreeNode>().SelectMany(Flat)); }
 
 		/// <summary>The file's text once the transfer writing it has let go of it.</summary>
 		static string Read(string file) { try { return File.ReadAllText(file); } catch (IOException) { return null; } }
@@ -221,7 +222,7 @@ namespace Garvito.FTP.Tests
 			favorite.RemoteDirectory = remote;
 
 			// What the main window hands to the transfer queue: one download per file, its folder kept below the local one.
-			System.Collections.Generic.List<string> queued = new System.Collections.Generic.List<string>();
+			List<string> queued = new List<string>();
 			ServerPane pane = Ui.Run(() => Show(new ServerPane(new GlobalConnectionManager(), favorite)));
 			pane.FileForTransfer += (s, e) =>
 			{
