@@ -102,8 +102,9 @@ namespace Garvito.FTP.Tests
 				Assert.Equal(0, caller.ExitCode);
 
 				string one = Path.Combine(arrived, "one.txt"), two = Path.Combine(arrived, "two.txt");
-				Assert.True(Ui.WaitFor(() => File.Exists(one) && new FileInfo(one).Length == 18 && File.Exists(two) && new FileInfo(two).Length == 6), "downloads");
-				Assert.Equal("first dropped file", File.ReadAllText(one));
+				// A file is read only once the download has let go of it.
+				Func<string, string> text = path => { try { return File.ReadAllText(path); } catch (IOException) { return null; } };
+				Assert.True(Ui.WaitFor(() => text(one) == "first dropped file" && text(two) != null && text(two).Length == 6), "downloads");
 			}
 			finally
 			{
