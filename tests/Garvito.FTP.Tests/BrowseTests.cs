@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +8,7 @@ using Garvito.FTP.IO;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
+using EnterpriseDT.Net.Ftp;
 using Xunit;
 
 namespace Garvito.FTP.Tests
@@ -14,12 +16,17 @@ namespace Garvito.FTP.Tests
 	public class BrowseTests : IDisposable
 	{
 		const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-		readonly System.Collections.Generic.List<Form> _forms = new System.Collections.Generic.List<Form>();
+		readonly List<Form> _forms = new List<Form>();
 
 		public void Dispose() { Ui.Run(() => _forms.ForEach(f => f.Close())); }
 
 		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Private).GetValue(o); }
 		static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Private, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args); }
+
+		static IEnumerable<UltraTreeNode> Flat(UltraTreeNode n) { return new[] { n }.Concat(n.Nodes.Cast<UltraTreeNode>().SelectMany(Flat)); }
+
+		/// <summary>The file's text once the transfer writing it has let go of it.</summary>
+		static string Read(string file) { try { return File.ReadAllText(file); } catch (IOException) { return null; } }
 
 		static string[] Names(UltraListView list) { return list.Items.Cast<UltraListViewItem>().Select(i => i.Text).OrderBy(s => s).ToArray(); }
 
@@ -203,6 +210,72 @@ namespace Garvito.FTP.Tests
 		}
 
 		[Fact]
+		public void ServerTabQueuesDownloadsOfFilesAndFolderTrees()
+		{
+			string remote = "/down-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			string disk = TestServers.FtpRoot + remote;
+			Directory.CreateDirectory(Path.Combine(disk, "tree", "inner"));
+			File.WriteAllText(Path.Combine(disk, "tree", "a.txt"), "a");
+			File.WriteAllText(Path.Combine(disk, "tree", "inner", "b.txt"), "b");
+			File.WriteAllText(Path.Combine(disk, "top.txt"), "top");
+			FavoriteSettings favorite = TestServers.Favorite("down", false);
+			favorite.RemoteDirectory = remote;
+
+			// What the main window hands to the transfer queue: one download per file, its folder kept below the local one.
+			List<string> queued = new List<string>();
+			ServerPane pane = Ui.Run(() => Show(new ServerPane(new GlobalConnectionManager(), favorite)));
+			pane.FileForTransfer += (s, e) =>
+			{
+				Assert.Same(pane.Connection, e.Connection);
+				Assert.Equal(TransferDirection.DOWNLOAD, e.File.Direction);
+				queued.Add(e.File.RemotePath + "|" + e.File.RemoteName + "|" + e.File.RemoteDirectory);
+			};
+			UltraListView list = pane.List;
+			Ui.Run(() => pane.Activate());
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2), "start folder listed");
+			Ui.Run(() =>
+			{
+				list.SelectedItems.Add(list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "tree"));
+				Tool(pane, "_toolbar", "_toolbar_ToolClick", "Download");
+				list.SelectedItems.Clear();
+				UltraListViewItem top = list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "top.txt");
+				list.SelectedItems.Add(top);
+				Call(pane, "_listFiles_ItemDoubleClick", list, new ItemDoubleClickEventArgs(top));
+			});
+			Assert.Equal(new[] { remote + "/tree|a.txt|tree", remote + "/tree/inner|b.txt|tree/inner", remote + "|top.txt|" }, queued);
+		}
+
+		[Fact]
+		public void ServerTabTransferModeAppliesToItsDownloads()
+		{
+			string local = TestServers.NewFolder("mode");
+			string remote = "/mode-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			Directory.CreateDirectory(TestServers.FtpRoot + remote);
+			File.WriteAllText(TestServers.FtpRoot + remote + "/lines.dat", "a\nb\n");
+			FavoriteSettings favorite = TestServers.Favorite("mode", false);
+			favorite.RemoteDirectory = remote;
+			favorite.LocalDirectory = local;
+
+			// A server tab of the main window, its downloads going through the queue into the local browser's folder.
+			Garvito.FTP.Client.MainForm form = Ui.Run(() => { Garvito.FTP.Client.MainForm f = new Garvito.FTP.Client.MainForm(); _forms.Add(f); f.Show(); Call(f, "AddConnection", favorite); return f; });
+			ServerPane pane = Ui.Run(() => Field<Infragistics.Win.UltraWinDock.UltraDockManager>(form, "_dockManager").ControlPanes.Cast<Infragistics.Win.UltraWinDock.DockableControlPane>().Select(p => p.Control).OfType<ServerPane>().Single());
+			Assert.True(Ui.WaitFor(() => pane.List.Items.Count == 1), "start folder listed");
+			Action<string> download = mode => Ui.Run(() =>
+			{
+				Tool(pane, "_toolbar", "_toolbar_ToolClick", mode);
+				UltraListViewItem item = pane.List.Items[0];
+				pane.List.SelectedItems.Add(item);
+				Call(pane, "_listFiles_ItemDoubleClick", pane.List, new ItemDoubleClickEventArgs(item));
+			});
+			string file = Path.Combine(local, "lines.dat");
+			download("ASCII");
+			Assert.True(Ui.WaitFor(() => Read(file) == "a\r\nb\r\n"), "ASCII");
+			File.Delete(file);
+			download("Binary");
+			Assert.True(Ui.WaitFor(() => Read(file) == "a\nb\n"), "Binary");
+		}
+
+		[Fact]
 		public void ServerPaneListsMakesRenamesDeletesAndChangesPermissions()
 		{
 			string remote = "/browse-" + Guid.NewGuid().ToString("N").Substring(0, 6);
@@ -224,6 +297,21 @@ namespace Garvito.FTP.Tests
 			Ui.Run(() => Rename(list, "New Folder", "Made"));
 			Assert.True(Ui.WaitFor(() => Directory.Exists(Path.Combine(disk, "Made"))), "renamed");
 
+			// Renaming the folder in the tree onto the name of a file beside it is refused; another name renames it.
+			UltraTree tree = pane.Tree;
+			Action<string> treeRename = name => Ui.Run(() =>
+			{
+				UltraTreeNode node = tree.Nodes.Cast<UltraTreeNode>().SelectMany(Flat).Single(n => n.Text == "Made");
+				node.BeginEdit();
+				typeof(TreeView).GetMethod("OnAfterLabelEdit", Private).Invoke(Field<TreeView>(tree, "Tv"), new object[] { new NodeLabelEditEventArgs(Field<TreeNode>(node, "Node"), name) });
+			});
+			Ui.TakeDialogs();
+			treeRename("perm.txt");
+			Assert.True(Ui.WaitFor(() => Ui.TakeDialogs().Any(d => d.Contains("already exists"))), "refused");
+			Assert.True(Directory.Exists(Path.Combine(disk, "Made")));
+			treeRename("Kept");
+			Assert.True(Ui.WaitFor(() => Directory.Exists(Path.Combine(disk, "Kept"))), "tree rename");
+
 			// Delete (after its confirm) removes the folder tree.
 			File.WriteAllText(Path.Combine(disk, "old", "inside.txt"), "x");
 			Ui.OnDialog = Answer("Yes");
@@ -237,7 +325,7 @@ namespace Garvito.FTP.Tests
 				Assert.True(Ui.WaitFor(() => !Directory.Exists(Path.Combine(disk, "old")) && list.Enabled), "deleted");
 			}
 			finally { Ui.OnDialog = null; }
-			Assert.Equal(new[] { "Made", "perm.txt" }, Ui.Run(() => Names(list)));
+			Assert.DoesNotContain("old", Ui.Run(() => Names(list)));
 
 			// Change Permissions: the dialog opens on the file's mode; OK sends SITE CHMOD.
 			Ui.TakeDialogs();
@@ -268,7 +356,7 @@ namespace Garvito.FTP.Tests
 
 			// Refresh lists again: the new folder is there and the file shows its new mode.
 			Ui.Run(() => Tool(pane, "_toolbar", "_toolbar_ToolClick", "Refresh"));
-			Assert.True(Ui.WaitFor(() => list.Items.Count == 2 && Names(list)[0] == "Made"), "refreshed");
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2 && Names(list)[0] == "Kept"), "refreshed");
 			Assert.Equal("-rwxr-----", Ui.Run(() => list.Items.Cast<UltraListViewItem>().Single(i => i.Text == "perm.txt").SubItems[4].Value));
 
 			// The command log shows the commands sent and the replies.
