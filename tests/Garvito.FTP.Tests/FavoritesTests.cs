@@ -375,6 +375,9 @@ namespace Garvito.FTP.Tests
 		static MainForm OpenTab(FavoriteSettings fav, out ServerPane pane, out LocalBrowse local, params string[] listed)
 		{
 			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
+			// A window big enough for the drops (an earlier test may have saved a small one), and the
+			// pointer in it: the drag sources tell a drop in the window from one outside by its place.
+			Ui.Run(() => { form.Bounds = new System.Drawing.Rectangle(0, 0, 1200, 900); Cursor.Position = new System.Drawing.Point(600, 450); });
 			Ui.Run(() => Call(form, "AddConnection", fav));
 			pane = Ui.Run(() => ServerPanes(form).Single());
 			local = Field<LocalBrowse>(form, "_localBrowse");
