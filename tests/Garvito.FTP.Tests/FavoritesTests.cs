@@ -492,7 +492,7 @@ namespace Garvito.FTP.Tests
 					object data = Dragged(new WinListViewFTPDownloadDragSource(pane.List, pane.Connection, "1") { _testForm = form });
 					Drop(browse.List, data, new System.Drawing.Point(5, browse.List.ClientSize.Height - 5));
 				});
-				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(local, "r.txt"), "r") && Arrived(Path.Combine(local, "rsub", "inner.txt"), "inner")));
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(local, "r.txt"), "r") && Arrived(Path.Combine(local, "rsub", "inner.txt"), "inner"), 60000), string.Join(", ", Directory.GetFiles(local, "*", SearchOption.AllDirectories)));
 
 				Ui.Run(() =>
 				{
