@@ -494,14 +494,17 @@ namespace Garvito.FTP.Tests
 				});
 				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(local, "r.txt"), "r") && Arrived(Path.Combine(local, "rsub", "inner.txt"), "inner"), 60000), string.Join(", ", Directory.GetFiles(local, "*", SearchOption.AllDirectories)));
 
+				// The folder is dragged once the tab has listed it, as it is after a click: one
+				// connection lists for the tab and for the drop.
+				Ui.Run(() => Node(pane.Tree.Nodes, n => n.Text == "rsub").Selected = true);
+				Assert.True(Ui.WaitFor(() => Names(pane.List).Contains("inner.txt")));
 				Ui.Run(() =>
 				{
-					Node(pane.Tree.Nodes, n => n.Text == "rsub").Selected = true;
 					object data = Dragged(new WinTreeViewFTPDownloadDragSource(pane.Tree, pane.Connection, "1") { _testForm = form });
 					browse.Tree.GetNodeByKey(local).Expanded = true;
 					Drop(browse.Tree, data, Middle(Node(browse.Tree.Nodes, n => n.Text == "target")));
 				});
-				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(local, "target", "rsub", "inner.txt"), "inner")));
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(local, "target", "rsub", "inner.txt"), "inner")), string.Join(" | ", Ui.TakeDialogs()) + " / " + string.Join(", ", Directory.GetFiles(local, "*", SearchOption.AllDirectories)));
 			}
 			finally
 			{
