@@ -536,7 +536,8 @@ namespace Garvito.FTP.Tests
 			{
 				Ui.Run(() => { Call(form, "AddConnection", favFtp); Call(form, "AddConnection", favSftp); });
 				LocalBrowse browse = Field<LocalBrowse>(form, "_localBrowse");
-				Assert.True(Ui.WaitFor(() => Names(browse.List).Contains("p.txt") && ServerPanes(form).All(p => p.Connection.IsConnected)));
+				// Each tab is in its start folder, where a single file is uploaded.
+				Assert.True(Ui.WaitFor(() => Names(browse.List).Contains("p.txt") && ServerPanes(form).All(p => p.Connection.IsConnected && new[] { ftp[0], sftp[0] }.Contains(p.Connection.ServerDirectory))));
 				UltraTree picker = Field<UltraTree>(browse, "_treeConnections");
 				Ui.Run(() =>
 				{
