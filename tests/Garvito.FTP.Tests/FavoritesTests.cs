@@ -528,6 +528,8 @@ namespace Garvito.FTP.Tests
 			File.WriteAllText(Path.Combine(local, "p.txt"), "p");
 			string[] ftp = NewRemoteFolder("pick", false), sftp = NewRemoteFolder("pick", true);
 			FavoriteSettings favFtp = TestServers.Favorite("pick-ftp", false), favSftp = TestServers.Favorite("pick-sftp", true);
+			File.WriteAllText(Path.Combine(ftp[1], "start.txt"), "s");
+			File.WriteAllText(Path.Combine(sftp[1], "start.txt"), "s");
 			favFtp.RemoteDirectory = ftp[0];
 			favSftp.RemoteDirectory = sftp[0];
 			favSftp.LocalDirectory = local;
@@ -536,8 +538,9 @@ namespace Garvito.FTP.Tests
 			{
 				Ui.Run(() => { Call(form, "AddConnection", favFtp); Call(form, "AddConnection", favSftp); });
 				LocalBrowse browse = Field<LocalBrowse>(form, "_localBrowse");
-				// Each tab is in its start folder, where a single file is uploaded.
-				Assert.True(Ui.WaitFor(() => Names(browse.List).Contains("p.txt") && ServerPanes(form).All(p => p.Connection.IsConnected && new[] { ftp[0], sftp[0] }.Contains(p.Connection.ServerDirectory))));
+				// Each tab has listed its start folder (the tab changes folder while it fills its
+				// tree), where a single file is uploaded.
+				Assert.True(Ui.WaitFor(() => Names(browse.List).Contains("p.txt") && ServerPanes(form).All(p => p.Connection.IsConnected && Names(p.List).Contains("start.txt"))));
 				UltraTree picker = Field<UltraTree>(browse, "_treeConnections");
 				Ui.Run(() =>
 				{
