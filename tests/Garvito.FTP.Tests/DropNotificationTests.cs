@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Diagnostics;
+using System.Linq;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -70,13 +71,19 @@ namespace Garvito.FTP.Tests
 				ServerPane pane = Ui.Run(() => (((Infragistics.Win.UltraWinDock.UltraDockManager)Field(form, "_dockManager")).PaneFromKey(key) as Infragistics.Win.UltraWinDock.DockableControlPane).Control as ServerPane);
 				Assert.True(Ui.WaitFor(() => tree ? Node(pane.Tree.Nodes, "/dropsrc") != null : pane.List.Items.Count == 2), "server listing");
 
+				// The folder is dragged once the tab has listed it, as after a click.
+				if (tree)
+				{
+					Ui.Run(() => Node(pane.Tree.Nodes, "/dropsrc").Selected = true);
+					Assert.True(Ui.WaitFor(() => pane.List.Items.Cast<UltraListViewItem>().Any(i => i.Text == "one.txt")), "folder listing");
+				}
+
 				// The user drags from the server tab and lets go outside the window.
 				string batch = Ui.Run(() =>
 				{
 					IDragSource source;
 					if (tree)
 					{
-						Node(pane.Tree.Nodes, "/dropsrc").Selected = true;
 						source = new WinTreeViewFTPDownloadDragSource(pane.Tree, pane.Connection, key) { _testForm = form };
 					}
 					else
