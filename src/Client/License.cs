@@ -118,7 +118,7 @@ namespace Garvito.FTP.Client
 			try
 			{
 				// Try to open the basic products and purchasing web page.
-				System.Diagnostics.Process.Start("http://www.vendor.example/products.cfm");
+				Garvito.FTP.IO.FileSystemSupport.Open("http://www.vendor.example/products.cfm");
 			}
 			catch
 			{

@@ -43,12 +43,12 @@ namespace Garvito.FTP.Client
 		private void _btnUpgradeNow_Click(object sender, EventArgs e)
 		{
 			// Opens the purchase page in the default browser.
-			System.Diagnostics.Process.Start("http://www.vendor.example/products_client_purchase.cfm?refer=prog");
+			Garvito.FTP.IO.FileSystemSupport.Open("http://www.vendor.example/products_client_purchase.cfm?refer=prog");
 		}
 
 		private void _btnViewFeatures_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.vendor.example/products_client.cfm?#comparison");
+			Garvito.FTP.IO.FileSystemSupport.Open("http://www.vendor.example/products_client.cfm?#comparison");
 		}
 
 		private void _btnClose_Click(object sender, EventArgs e)
@@ -58,7 +58,7 @@ namespace Garvito.FTP.Client
 
         private void ultraLabel5_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor.example/products_client_purchase.cfm?refer=prog");
+            Garvito.FTP.IO.FileSystemSupport.Open("http://www.vendor.example/products_client_purchase.cfm?refer=prog");
         }
 	}
 }

@@ -195,6 +195,13 @@ namespace Garvito.FTP.Client
         #region Quick Job Events
         void _quickJobs_JobSelected(object sender, Jobs.JobSelectedEventArgs e)
         {
+            // Quick jobs raise this on a pool thread: Run Job is made on the window's own thread.
+            if (InvokeRequired)
+            {
+                this.BeginInvoke(new Jobs.JobSelectedHandler(_quickJobs_JobSelected), new object[] { sender, e });
+                return;
+            }
+
             // Shown modally, so this handler returns only after the job dialog closes.
             RunJob runJobForm = new RunJob(e.Job);
             runJobForm.ShowDialog();
@@ -331,25 +338,25 @@ namespace Garvito.FTP.Client
                     this.UpdateUILicenseInfo();
                     break;
                 case "Visit our Website":
-                    Process.Start("http://www.vendor.example/products_ftpclient.cfm");
+                    FileSystemSupport.Open("http://www.vendor.example/products_ftpclient.cfm");
                     break;
                 case "Buy Online":
-                    Process.Start("http://www.vendor.example/products_ftpclient_purchase.cfm");
+                    FileSystemSupport.Open("http://www.vendor.example/products_ftpclient_purchase.cfm");
                     break;
                 case "Report a Bug":
-                    Process.Start("http://www.vendor.example/products_comments.cfm?prod=ftpclient&type=bug");
+                    FileSystemSupport.Open("http://www.vendor.example/products_comments.cfm?prod=ftpclient&type=bug");
                     break;
                 case "Suggest a Feature":
-                    Process.Start("http://www.vendor.example/products_comments.cfm?prod=ftpclient&type=feature");
+                    FileSystemSupport.Open("http://www.vendor.example/products_comments.cfm?prod=ftpclient&type=feature");
                     break;
                 case "Check for Updates":
-                    Process.Start(String.Format("http://www.vendor.example/programs_update.cfm?program=17&version={0}", Assembly.GetExecutingAssembly().GetName().Version.ToString()));
+                    FileSystemSupport.Open(String.Format("http://www.vendor.example/programs_update.cfm?program=17&version={0}", Assembly.GetExecutingAssembly().GetName().Version.ToString()));
                     break;
                 case "Forums":
-                    Process.Start("http://www.vendor.example/forum/viewforum.php?f=6");
+                    FileSystemSupport.Open("http://www.vendor.example/forum/viewforum.php?f=6");
                     break;
                 case "Help Manual":
-                    Process.Start(Application.StartupPath + "\\manual\\garlaVo.chm");
+                    FileSystemSupport.Open(Application.StartupPath + "\\manual\\garlaVo.chm");
                     break;
                 case "View Log":
                     LogViewer logViewerForm = new LogViewer("TransferLog.txt");

@@ -95,6 +95,22 @@ namespace Garvito.FTP.IO
 			}
 		}
 
+		/// <summary>
+		/// Hands a file or URL to the system's program for it. Mono's shell execute finds xdg-open
+		/// but never runs it, so on Unix the target is handed to xdg-open itself.
+		/// </summary>
+		public static void Open(string target)
+		{
+			if (Path.DirectorySeparatorChar == '/')
+			{
+				System.Diagnostics.Process.Start("xdg-open", "\"" + target.Replace('\\', '/') + "\"");
+			}
+			else
+			{
+				System.Diagnostics.Process.Start(target);
+			}
+		}
+
 		public static string[] GetLogicalDrives()
 		{
 			return Directory.GetLogicalDrives();

@@ -2290,17 +2290,7 @@ namespace Garvito.FTP.IO
                 else if (file != null)
                 {
                     // Open the file with its associated application
-                    //
-                    // Mono's shell execute finds xdg-open but never runs it, so on Unix the file
-                    // is handed to xdg-open itself.
-                    if (Path.DirectorySeparatorChar == '/')
-                    {
-                        System.Diagnostics.Process.Start("xdg-open", "\"" + file.FullName + "\"");
-                    }
-                    else
-                    {
-                        System.Diagnostics.Process.Start(file.FullName);
-                    }
+                    FileSystemSupport.Open(file.FullName);
                 }
             }
             catch (Exception ex)

@@ -73,6 +73,7 @@ namespace Garvito.FTP.IO
 		private bool _pressed;
 		private Point _down;
 		private DragEventArgs _last;
+		private DragAction _lastAction;
 
 		public DragDropManager(IDragSource source)
 		{
@@ -98,7 +99,7 @@ namespace Garvito.FTP.IO
 				c.MouseDown += MouseDown;
 				c.MouseMove += MouseMove;
 				c.MouseUp += (s, e) => _pressed = false;
-				c.QueryContinueDrag += (s, e) => _source.OnDragOperationContinuing(new DragOperationContinuingInfo());
+				c.QueryContinueDrag += (s, e) => { _lastAction = e.Action; _source.OnDragOperationContinuing(new DragOperationContinuingInfo()); };
 				c.GiveFeedback += GiveFeedback;
 			}
 			else
@@ -140,8 +141,16 @@ namespace Garvito.FTP.IO
 			_source.OnDragOperationStarting(start);
 			if (start.Data == null) return;
 			IDataObject data = start.Data as IDataObject ?? new DataObject(start.Data);
-			DragDropEffects result = ((Control)sender).DoDragDrop(data, DragDropEffects.Copy | DragDropEffects.Move);
-			_source.OnDragOperationCompleting(new DragOperationCompletingInfo(data, result == DragDropEffects.None));
+			// The drag runs once the control's own mouse handling is over, as a drop may remove the
+			// dragged items. Mono gives None for a drop that another program's window took, so a drag
+			// whose last action was Drop counts as dropped.
+			Control control = (Control)sender;
+			control.BeginInvoke((MethodInvoker)delegate
+			{
+				_lastAction = DragAction.Continue;
+				DragDropEffects result = control.DoDragDrop(data, DragDropEffects.Copy | DragDropEffects.Move);
+				_source.OnDragOperationCompleting(new DragOperationCompletingInfo(data, result == DragDropEffects.None && _lastAction != DragAction.Drop));
+			});
 		}
 
 		private void GiveFeedback(object sender, GiveFeedbackEventArgs e)

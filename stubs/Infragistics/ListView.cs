@@ -484,9 +484,9 @@ namespace Infragistics.Win.UltraWinListView
 				if (!t.Cancel && !string.IsNullOrEmpty(t.ToolTipText)) _tip.Show(t.ToolTipText, Lv, p.X, p.Y + 20, 5000);
 			};
 			Lv.MouseLeave += (s, e) => _tip.Hide(Lv);
-			// F2 edits the active item's text when editing is allowed; of the clicks, only the left one does
-			// (Mono's list view would also start on the right click whose handler selected the item).
-			Lv.KeyDown += (s, e) => { if (e.KeyCode == Keys.F2 && Lv.LabelEdit && ActiveItem != null) ActiveItem.BeginEdit(); };
+			// F2 edits the active item's text when it is selected and editing is allowed; of the clicks, only
+			// the left one does (Mono's list view would also start on the right click whose handler selected the item).
+			Lv.KeyDown += (s, e) => { if (e.KeyCode == Keys.F2 && Lv.LabelEdit && ActiveItem != null && Lv.FocusedItem.Selected) ActiveItem.BeginEdit(); };
 			Lv.MouseDown += (s, e) => { if (e.Button != MouseButtons.Left) Lv.LabelEdit = false; };
 			Lv.MouseUp += (s, e) => Lv.LabelEdit = ItemSettings.AllowEdit == DefaultableBoolean.True;
 			Lv.Resize += (s, e) => { if (_view == UltraListViewStyle.SingleColumn && Lv.Columns.Count > 0) Lv.Columns[0].Width = Lv.ClientSize.Width - 4; };

@@ -146,6 +146,34 @@ namespace Garvito.FTP.Tests
 			Assert.Contains(Ui.TakeDialogs(), d => d.Contains("Are you sure you want to delete"));
 		}
 
+		/// <summary>With the mouse and keys: F2 right after a click on a folder in the tree, with nothing
+		/// selected in the list, renames nothing; F2 on a clicked file renames it.</summary>
+		[Fact]
+		public void F2AfterTreeClickRenamesNothingAndOnAClickedFileRenamesIt()
+		{
+			string dir = TestServers.NewFolder("f2"), sub = Path.Combine(dir, "sub");
+			Directory.CreateDirectory(sub);
+			File.WriteAllText(Path.Combine(sub, "d.txt"), "d");
+			LocalBrowse browse = Ui.Run(() => { LocalBrowse b = Show(new LocalBrowse()); b.FindForm().Location = new System.Drawing.Point(30, 30); return b; });
+			UltraListView list = Field<UltraListView>(browse, "_listFiles");
+			UltraTree tree = Field<UltraTree>(browse, "_treeDirectories");
+			Ui.Run(() => browse.SetDirectory(dir));
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 1 && tree.GetNodeByKey(sub) != null), "listing");
+			Action<object> click = item => { System.Drawing.Point p = Ui.At(item); Ui.Xdo("mousemove " + p.X + " " + p.Y + " click 1"); };
+			Action<string> rename = name => { Ui.Xdo("key F2"); Ui.Xdo("type " + name); Ui.Xdo("key Return"); };
+
+			// The list takes the focus once it has listed the folder clicked in the tree.
+			click(Ui.Run(() => tree.GetNodeByKey(sub)));
+			Assert.True(Ui.WaitFor(() => Names(list).SequenceEqual(new[] { "d.txt" }) && list.SelectedItems.Count == 0), "tree click");
+			rename("tree.txt");
+			Assert.True(File.Exists(Path.Combine(sub, "d.txt")));
+			Assert.Equal(new[] { sub }, Directory.GetDirectories(dir));
+
+			click(Ui.Run(() => list.Items[0]));
+			rename("e.txt");
+			Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(sub, "e.txt"))), "renamed");
+		}
+
 		[Fact]
 		public void DoubleClickOpensLocalFileWithTheSystemsProgram()
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Drawing;
@@ -46,12 +47,14 @@ namespace Garvito.FTP.Tests
 			return null;
 		}
 
-		// The list drags both files of the folder, the tree the folder itself (its files go to a
-		// folder of its name in the target).
+		// The list drags a file, the tree the folder itself (its files go to a folder of its name in
+		// the target), with the mouse onto a window of another program that takes the drop. A drag
+		// ended with Esc writes no drop information.
 		[Theory]
-		[InlineData(false)]
-		[InlineData(true)]
-		public void DragToOutsideThenExampleCallerQueuesBothFilesIntoTarget(bool tree)
+		[InlineData(false, false)]
+		[InlineData(true, false)]
+		[InlineData(false, true)]
+		public void DragToOutsideThenExampleCallerQueuesBothFilesIntoTarget(bool tree, bool escape)
 		{
 			string remoteDir = Path.Combine(TestServers.FtpRoot, "dropsrc");
 			Directory.CreateDirectory(remoteDir);
@@ -60,8 +63,20 @@ namespace Garvito.FTP.Tests
 			string target = TestServers.NewFolder("droptarget");
 			string arrived = tree ? Path.Combine(target, "dropsrc") : target;
 
+			// The other program's window, right of the main window.
+			List<string> dropped = new List<string>();
+			Process window = Process.Start(new ProcessStartInfo("mono", "DropWindow.exe 950 150") { UseShellExecute = false, RedirectStandardOutput = true });
+			window.OutputDataReceived += (s, e) => { lock (dropped) if (e.Data != null) dropped.Add(e.Data); };
+			window.BeginOutputReadLine();
+			Func<string[]> lines = () => { lock (dropped) return dropped.ToArray(); };
+			string batchRoot = Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.Personal)) + "/.ftpclient" + new Garvito.FTP.Client.Properties.Settings().DropBatchDirectory.Replace('\\', '/');
+			Func<string[]> batches = () => Directory.Exists(batchRoot) ? Directory.GetDirectories(batchRoot) : new string[0];
+			string[] before = batches();
+
+			Assert.True(Ui.WaitFor(() => lines().Contains("ready")), "drop window");
+
 			ForgetDropServer();
-			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
+			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); f.Bounds = new Rectangle(0, 0, 900, 700); return f; });
 			try
 			{
 				FavoriteSettings fav = TestServers.Favorite("dropfav", false);
@@ -72,50 +87,47 @@ namespace Garvito.FTP.Tests
 				Assert.True(Ui.WaitFor(() => tree ? Node(pane.Tree.Nodes, "/dropsrc") != null : pane.List.Items.Count == 2), "server listing");
 
 				// The folder is dragged once the tab has listed it, as after a click.
+				object item;
 				if (tree)
 				{
 					Ui.Run(() => Node(pane.Tree.Nodes, "/dropsrc").Selected = true);
 					Assert.True(Ui.WaitFor(() => pane.List.Items.Cast<UltraListViewItem>().Any(i => i.Text == "one.txt")), "folder listing");
+					item = Ui.Run(() => Node(pane.Tree.Nodes, "/dropsrc"));
 				}
-
-				// The user drags from the server tab and lets go outside the window.
-				string batch = Ui.Run(() =>
+				else
 				{
-					IDragSource source;
-					if (tree)
-					{
-						source = new WinTreeViewFTPDownloadDragSource(pane.Tree, pane.Connection, key) { _testForm = form };
-					}
-					else
-					{
-						foreach (UltraListViewItem item in pane.List.Items)
-							pane.List.SelectedItems.Add(item);
-						source = new WinListViewFTPDownloadDragSource(pane.List, pane.Connection, key) { _testForm = form };
-					}
-					DragOperationStartingInfo start = new DragOperationStartingInfo();
-					source.OnDragOperationStarting(start);
-					form.Bounds = new Rectangle(200, 200, 500, 400);
-					Cursor.Position = new Point(20, 20);
-					source.OnDragOperationCompleting((DragOperationCompletingInfo)Activator.CreateInstance(typeof(DragOperationCompletingInfo), Any, null, new object[] { start.Data, false }, null));
-					return ((string[])((IDataObject)start.Data).GetData("FileDrop"))[0].Replace('\\', '/');
-				});
-				Assert.True(File.Exists(Path.Combine(batch, "DropInfo.xml")), batch);
+					item = Ui.Run(() => pane.List.Items.Cast<UltraListViewItem>().Single(i => i.Text == "one.txt"));
+				}
+				Ui.Drag(Ui.At(item), new Point(1050, 250), escape);
+
+				string[] batch = null;
+				Assert.True(Ui.WaitFor(() => (batch = batches().Except(before).ToArray()).Length == 1), "batch folder");
+				if (escape)
+				{
+					System.Threading.Thread.Sleep(1000);
+					Assert.False(File.Exists(Path.Combine(batch[0], "DropInfo.xml")));
+					Assert.DoesNotContain(lines(), l => l.Contains(".ftpdbclient"));
+					return;
+				}
+				Assert.True(Ui.WaitFor(() => lines().Any(l => l.Replace('\\', '/') == batch[0])), "dropped on the window: " + string.Join(", ", lines()));
+				Assert.True(Ui.WaitFor(() => File.Exists(Path.Combine(batch[0], "DropInfo.xml"))), batch[0]);
 
 				// Explorer copies the batch folder into the target and its extension calls the example.
-				string dropped = Path.Combine(target, Path.GetFileName(batch));
-				Directory.CreateDirectory(dropped);
-				Process caller = Process.Start(new ProcessStartInfo("mono", "DropCaller.exe \"" + dropped + "\"") { UseShellExecute = false });
+				string copied = Path.Combine(target, Path.GetFileName(batch[0]));
+				Directory.CreateDirectory(copied);
+				Process caller = Process.Start(new ProcessStartInfo("mono", "DropCaller.exe \"" + copied + "\"") { UseShellExecute = false });
 				Assert.True(caller.WaitForExit(20000));
 				Assert.Equal(0, caller.ExitCode);
 
 				string one = Path.Combine(arrived, "one.txt"), two = Path.Combine(arrived, "two.txt");
 				// A file is read only once the download has let go of it.
 				Func<string, string> text = path => { try { return File.ReadAllText(path); } catch (IOException) { return null; } };
-				Assert.True(Ui.WaitFor(() => text(one) == "first dropped file" && text(two) != null && text(two).Length == 6), "downloads");
+				Assert.True(Ui.WaitFor(() => text(one) == "first dropped file" && (!tree || text(two) == "second")), "downloads");
 			}
 			finally
 			{
 				Ui.Run(() => form.Close());
+				window.Kill();
 			}
 		}
 	}

@@ -197,6 +197,45 @@ namespace Garvito.FTP.Tests
 			}
 		}
 
+		/// <summary>With the mouse, as a user drags: the list's last row dropped on another folder is moved
+		/// there, and the window stays.</summary>
+		[Fact]
+		public void LastRowDraggedWithTheMouseOntoAFolderIsMoved()
+		{
+			FavoritesManager manager = NewManager();
+			XmlNode work = manager.AddFolder(manager.GetFavoriteFolder(), "Work");
+			foreach (string name in new[] { "dragfirst", "draglast" })
+			{
+				FavoriteSettings fav = TestServers.Favorite(name, false);
+				fav.Save();
+				manager.AddFavorite(work, fav);
+			}
+			Favorites form = Ui.Run(() =>
+			{
+				Favorites f = new Favorites(manager) { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(40, 40) };
+				f.Show();
+				Folder(f, "Work").Selected = true;
+				return f;
+			});
+			try
+			{
+				Assert.True(Ui.WaitFor(() => Listed(form).Length == 2), "listing");
+				Ui.TakeDialogs();
+				UltraListView list = Ui.Run(() => Field<UltraListView>(form, "_listFavorites"));
+				ListViewItem last = Ui.Run(() => Field<ListView>(list, "Lv").Items.Cast<ListViewItem>().Last());
+				Ui.Drag(Ui.At(last.Tag), Ui.At(Ui.Run(() => Folder(form, "Favorites"))));
+				Assert.True(Ui.WaitFor(() => Structure().SelectSingleNode("/favoriteManager/favorites/favorite[@name='draglast']") != null), "moved");
+				Assert.NotNull(Structure().SelectSingleNode("//folder[@name='Work']/favorite[@name='dragfirst']"));
+				System.Threading.Thread.Sleep(500);
+				Assert.True(Ui.Run(() => form.Visible));
+				Assert.Empty(Ui.TakeDialogs());
+			}
+			finally
+			{
+				Ui.Run(() => form.Close());
+			}
+		}
+
 		/// <summary>OK names what is missing or taken and saves nothing.</summary>
 		[Fact]
 		public void FavoriteDialogOkRefusesMissingNameHostUserAndNameTakenInFolder()

@@ -307,35 +307,44 @@ namespace Garvito.FTP.Tests
 		}
 
 		[Fact]
-		public void QuickJobsPanelListsJobsAndAClickHandsOnThatJob()
+		public void QuickJobClickedInMainWindowRunsAndViewLogShowsItsLog()
 		{
 			ClearJobs();
-			SaveJob("Quick One", "/tmp/none.txt", "/");
-			Form host = null;
-			QuickJobs quick = null;
-			Job selected = null;
+			TestServers.Favorite("jobfav", false).Save();
+			string local = Path.Combine(TestServers.NewFolder("quickjob"), "quick.txt");
+			File.WriteAllText(local, "quick");
+			Directory.CreateDirectory(TestServers.FtpRoot + "/quickjob");
+			SaveJob("Quick One", local, "/quickjob");
+			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
+			RunJob run = null;
+			Ui.OnDialog = f => f is RunJob;
 			try
 			{
 				Ui.Run(() =>
 				{
-					host = new Form();
-					quick = new QuickJobs();
-					host.Controls.Add(quick);
-					host.Show();
-					quick.JobSelected += (sender, e) => selected = e.Job;
+					QuickJobs quick = F<QuickJobs>(form, "_quickJobs");
 					Call(quick, "QuickJobs_Enter");
 					UltraTreeNode node = Assert.Single(F<UltraTree>(quick, "_treeJobs").Nodes.Cast<UltraTreeNode>());
 					Assert.Equal("Quick One", node.Text);
 					node.Selected = true;
 					Call(quick, "_treeJobs_Click");
 				});
-				Assert.True(Ui.WaitFor(() => selected != null));
-				Assert.Equal("Quick One", selected.Name);
+				Assert.True(Ui.WaitFor(() => (run = Application.OpenForms.OfType<RunJob>().SingleOrDefault()) != null), "Run Job opens");
+				Assert.True(Ui.WaitFor(() => F<Infragistics.Win.Misc.UltraLabel>(run, "_lblStatus").Text == "Finished"));
+				Assert.Equal("quick", File.ReadAllText(TestServers.FtpRoot + "/quickjob/quick.txt"));
+				// Run Job, and the Log Viewer it opens, are made on the main window's thread.
+				Assert.False(Ui.Run(() => run.InvokeRequired));
+				Ui.TakeDialogs();
+				Ui.Run(() => Call(run, "_btnViewLog_Click"));
+				string log = Assert.Single(Ui.TakeDialogs(), d => d.StartsWith("Log Viewer"));
+				Assert.Contains("Transfer from - " + local, log);
 			}
 			finally
 			{
-				Ui.Run(() => host.Close());
+				Ui.OnDialog = null;
+				Ui.Run(() => { if (run != null) run.Close(); form.Close(); });
 			}
+			Assert.Empty(Ui.Run(() => Application.OpenForms.OfType<RunJob>().ToArray()));
 		}
 	}
 }

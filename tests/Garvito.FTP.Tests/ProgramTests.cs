@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Garvito.FTP.Client;
 using Garvito.FTP.IO;
 using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
 
@@ -71,6 +72,42 @@ namespace Garvito.FTP.Tests
 		public void JobSwitchWithNoJobFileExitsTwo()
 		{
 			Assert.Equal(2, RunExe("/J", "no job " + Guid.NewGuid().ToString("N")));
+		}
+
+		[Fact]
+		public void WebLinkAndHelpManualToolsHandTheirTargetToTheSystemAndTheWindowStays()
+		{
+			// A recording xdg-open, first on PATH.
+			string dir = TestServers.NewFolder("opener");
+			string opened = Path.Combine(dir, "opened.txt");
+			File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + opened + "\n");
+			Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
+			string path = Environment.GetEnvironmentVariable("PATH");
+			Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+			MainForm form = Ui.Run(() => { MainForm f = new MainForm(); f.Show(); return f; });
+			try
+			{
+				Func<string[]> lines = () => File.Exists(opened) ? File.ReadAllLines(opened) : new string[0];
+				string[] tools = { "Forums", "Help Manual" };
+				for (int i = 0; i < tools.Length; i++)
+				{
+					Ui.Run(() =>
+					{
+						UltraToolbarsManager bar = (UltraToolbarsManager)Field(form, "_officeBar");
+						form.GetType().GetMethod("_officeBar_ToolClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { bar, new ToolClickEventArgs(bar.Tools[tools[i]]) });
+					});
+					Assert.True(Ui.WaitFor(() => lines().Length == i + 1), "opener called for " + tools[i]);
+				}
+				Assert.Equal("http://www.vendor.example/forum/viewforum.php?f=6", lines()[0]);
+				Assert.Equal(Path.Combine(Application.StartupPath, "manual", "garlaVo.chm"), lines()[1]);
+				Assert.True(File.Exists(lines()[1]));
+				Assert.True(Ui.Run(() => form.Visible));
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+				Ui.Run(() => form.Close());
+			}
 		}
 
 		[Fact]

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -118,6 +121,52 @@ namespace Garvito.FTP.Tests
 			T result = default(T);
 			Run(delegate { result = func(); });
 			return result;
+		}
+
+		/// <summary>Real pointer and key input on the test's display (xdotool), with a pause after each
+		/// step for the windows to take it.</summary>
+		public static void Xdo(string args)
+		{
+			// Mono keeps an open popup as the one that takes the process's next click or key; one left by
+			// an earlier test's window, since closed and disposed, is let go first.
+			Run(() =>
+			{
+				FieldInfo capture = typeof(Application).GetField("keyboard_capture", BindingFlags.NonPublic | BindingFlags.Static);
+				if (capture.GetValue(null) is Control popup && popup.IsDisposed)
+					capture.SetValue(null, null);
+			});
+			using (Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
+				p.WaitForExit();
+			Thread.Sleep(150);
+		}
+
+		/// <summary>A press of the left button at one screen point, moved in steps to another and let go
+		/// there, as a user drags; with escape, Esc is pressed halfway, while the pointer (and so, with no
+		/// window manager, the keyboard) is still on the source's window.</summary>
+		public static void Drag(Point from, Point to, bool escape = false)
+		{
+			Xdo("mousemove " + from.X + " " + from.Y);
+			Xdo("mousedown 1");
+			for (int i = 1; i <= 8; i++)
+			{
+				Xdo("mousemove " + (from.X + (to.X - from.X) * i / 8) + " " + (from.Y + (to.Y - from.Y) * i / 8));
+				if (escape && i == 4)
+					Xdo("key Escape");
+			}
+			Xdo("mouseup 1");
+		}
+
+		/// <summary>The screen point on a list item's or tree node's text, where a user points at it.</summary>
+		public static Point At(object item)
+		{
+			return Run(() =>
+			{
+				object inner = item.GetType().GetField(item is Infragistics.Win.UltraWinTree.UltraTreeNode ? "Node" : "Li", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item);
+				TreeNode node = inner as TreeNode;
+				Rectangle r = node != null ? node.Bounds : ((ListViewItem)inner).Bounds;
+				Control c = node != null ? (Control)node.TreeView : ((ListViewItem)inner).ListView;
+				return c.PointToScreen(new Point(r.X + Math.Min(20, r.Width / 2), r.Y + r.Height / 2));
+			});
 		}
 
 		/// <summary>Waits, with the UI thread free to work, until the condition (read on the UI thread) holds.</summary>
