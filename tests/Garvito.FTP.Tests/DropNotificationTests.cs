@@ -14,7 +14,6 @@ using Garvito.FTP.IO;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
-using static Garvito.FTP.IO.DragDropManager;
 
 namespace Garvito.FTP.Tests
 {
