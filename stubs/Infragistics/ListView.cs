@@ -424,6 +424,10 @@ namespace Infragistics.Win.UltraWinListView
 		readonly Control _header;
 		UltraListViewStyle _view;
 		MouseButtons _headerButton;
+		ListViewItem _pressed;
+		ListViewItem[] _pressedSelection;
+		Point _pressedAt;
+		readonly Timer _edit = new Timer();
 
 		public UltraListView()
 		{
@@ -434,6 +438,16 @@ namespace Infragistics.Win.UltraWinListView
 			MainColumn.Owner = this;
 			ItemSettings.Changed = () => Lv.LabelEdit = ItemSettings.AllowEdit == DefaultableBoolean.True;
 			UIElement = new ListViewMainElement(this);
+			// A press on a selected item leaves only that item selected (Mono's list view): a drag from it
+			// carries the selection that the press found; it is set again before the host's handlers start the drag.
+			Lv.MouseMove += (s, e) =>
+			{
+				Size size = SystemInformation.DragSize;
+				if (_pressedSelection == null || new Rectangle(_pressedAt.X - size.Width / 2, _pressedAt.Y - size.Height / 2, size.Width, size.Height).Contains(Control.MousePosition)) return;
+				foreach (ListViewItem i in _pressedSelection) i.Selected = true;
+				_pressedSelection = null;
+				Lv.LabelEdit = ItemSettings.AllowEdit == DefaultableBoolean.True;
+			};
 			Host(Lv);
 			Columns();
 			// Mono's list view draws its column headers in a private child control: a right click
@@ -487,8 +501,26 @@ namespace Infragistics.Win.UltraWinListView
 			// F2 edits the active item's text when it is selected and editing is allowed; of the clicks, only
 			// the left one does (Mono's list view would also start on the right click whose handler selected the item).
 			Lv.KeyDown += (s, e) => { if (e.KeyCode == Keys.F2 && Lv.LabelEdit && ActiveItem != null && Lv.FocusedItem.Selected) ActiveItem.BeginEdit(); };
-			Lv.MouseDown += (s, e) => { if (e.Button != MouseButtons.Left) Lv.LabelEdit = false; };
-			Lv.MouseUp += (s, e) => Lv.LabelEdit = ItemSettings.AllowEdit == DefaultableBoolean.True;
+			// A click (a press and a release with no drag) on a selected item edits its text once no second
+			// click has followed it; the press does not.
+			_edit.Interval = SystemInformation.DoubleClickTime;
+			_edit.Tick += (s, e) => { _edit.Stop(); (_pressed.Tag as UltraListViewItem)?.BeginEdit(); };
+			Lv.MouseDown += (s, e) =>
+			{
+				_edit.Stop();
+				ListViewItem at = Lv.GetItemAt(e.X, e.Y);
+				_pressed = e.Button == MouseButtons.Left && e.Clicks == 1 && ModifierKeys == Keys.None && at != null && at.Selected ? at : null;
+				_pressedSelection = _pressed == null ? null : new ListViewItem[Lv.SelectedItems.Count];
+				if (_pressed != null) Lv.SelectedItems.CopyTo(_pressedSelection, 0);
+				_pressedAt = Control.MousePosition;
+				if (e.Button != MouseButtons.Left || _pressed != null) Lv.LabelEdit = false;
+			};
+			Lv.MouseUp += (s, e) =>
+			{
+				Lv.LabelEdit = ItemSettings.AllowEdit == DefaultableBoolean.True;
+				if (_pressedSelection != null && Lv.LabelEdit) _edit.Start();
+				_pressedSelection = null;
+			};
 			Lv.Resize += (s, e) => { if (_view == UltraListViewStyle.SingleColumn && Lv.Columns.Count > 0) Lv.Columns[0].Width = Lv.ClientSize.Width - 4; };
 		}
 

@@ -46,9 +46,9 @@ namespace Garvito.FTP.Tests
 			return null;
 		}
 
-		// The list drags a file, the tree the folder itself (its files go to a folder of its name in
-		// the target), with the mouse onto a window of another program that takes the drop. A drag
-		// ended with Esc writes no drop information.
+		// The list drags its two selected files by one of them, the tree the folder itself (its files go
+		// to a folder of its name in the target), with the mouse onto a window of another program that
+		// takes the drop. A drag ended with Esc writes no drop information.
 		[Theory]
 		[InlineData(false, false)]
 		[InlineData(true, false)]
@@ -96,6 +96,8 @@ namespace Garvito.FTP.Tests
 				else
 				{
 					item = Ui.Run(() => pane.List.Items.Cast<UltraListViewItem>().Single(i => i.Text == "one.txt"));
+					Point second = Ui.At(Ui.Run(() => pane.List.Items.Cast<UltraListViewItem>().Single(i => i.Text == "two.txt")));
+					Ui.Xdo("mousemove " + Ui.At(item).X + " " + Ui.At(item).Y + " click 1 mousemove " + second.X + " " + second.Y + " keydown ctrl click 1 keyup ctrl");
 				}
 				Ui.Drag(Ui.At(item), new Point(1050, 250), escape);
 
@@ -121,7 +123,7 @@ namespace Garvito.FTP.Tests
 				string one = Path.Combine(arrived, "one.txt"), two = Path.Combine(arrived, "two.txt");
 				// A file is read only once the download has let go of it.
 				Func<string, string> text = path => { try { return File.ReadAllText(path); } catch (IOException) { return null; } };
-				Assert.True(Ui.WaitFor(() => text(one) == "first dropped file" && (!tree || text(two) == "second")), "downloads");
+				Assert.True(Ui.WaitFor(() => text(one) == "first dropped file" && text(two) == "second"), "downloads");
 			}
 			finally
 			{

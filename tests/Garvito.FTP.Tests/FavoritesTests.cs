@@ -504,6 +504,37 @@ namespace Garvito.FTP.Tests
 			}
 		}
 
+		/// <summary>With the mouse, as a user does: two local files, clicked and Ctrl+clicked, dragged by one
+		/// of them onto the server list are both uploaded, and no rename box opens.</summary>
+		[Fact]
+		public void TwoSelectedLocalFilesDraggedWithTheMouseByOneBothUpload()
+		{
+			string local = TestServers.NewFolder("dragtwo");
+			File.WriteAllText(Path.Combine(local, "a.txt"), "a");
+			File.WriteAllText(Path.Combine(local, "b.txt"), "b");
+			string[] remote = NewRemoteFolder("dragtwo", false);
+			FavoriteSettings fav = TestServers.Favorite("dragtwo", false);
+			fav.LocalDirectory = local;
+			fav.RemoteDirectory = remote[0];
+			ServerPane pane;
+			LocalBrowse browse;
+			MainForm form = OpenTab(fav, out pane, out browse, "a.txt", "b.txt");
+			try
+			{
+				System.Drawing.Point a = Ui.At(Ui.Run(() => browse.List.Items.Cast<UltraListViewItem>().Single(i => i.Text == "a.txt")));
+				System.Drawing.Point b = Ui.At(Ui.Run(() => browse.List.Items.Cast<UltraListViewItem>().Single(i => i.Text == "b.txt")));
+				Ui.Xdo("mousemove " + a.X + " " + a.Y + " click 1");
+				Ui.Xdo("mousemove " + b.X + " " + b.Y + " keydown ctrl click 1 keyup ctrl");
+				Ui.Drag(a, Ui.Run(() => pane.List.PointToScreen(new System.Drawing.Point(5, pane.List.ClientSize.Height - 5))));
+				Assert.True(Ui.WaitFor(() => Arrived(Path.Combine(remote[1], "a.txt"), "a") && Arrived(Path.Combine(remote[1], "b.txt"), "b")));
+				Assert.False(Ui.Run(() => Field<TextBox>(Field<Control>(Field<ListView>(browse.List, "Lv"), "item_control"), "edit_text_box")?.Visible == true), "rename box");
+			}
+			finally
+			{
+				Ui.Run(() => form.Close());
+			}
+		}
+
 		/// <summary>Server files and a folder dragged onto the local browser's file list and folder tree
 		/// are queued and downloaded there.</summary>
 		[Theory]
