@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Shared;
@@ -510,8 +511,7 @@ namespace Infragistics.Win.UltraWinListView
 				_edit.Stop();
 				ListViewItem at = Lv.GetItemAt(e.X, e.Y);
 				_pressed = e.Button == MouseButtons.Left && e.Clicks == 1 && ModifierKeys == Keys.None && at != null && at.Selected ? at : null;
-				_pressedSelection = _pressed == null ? null : new ListViewItem[Lv.SelectedItems.Count];
-				if (_pressed != null) Lv.SelectedItems.CopyTo(_pressedSelection, 0);
+				_pressedSelection = _pressed?.ListView.SelectedItems.Cast<ListViewItem>().ToArray();
 				_pressedAt = Control.MousePosition;
 				if (e.Button != MouseButtons.Left || _pressed != null) Lv.LabelEdit = false;
 			};

@@ -96,8 +96,8 @@ namespace Garvito.FTP.Tests
 				else
 				{
 					item = Ui.Run(() => pane.List.Items.Cast<UltraListViewItem>().Single(i => i.Text == "one.txt"));
-					Point second = Ui.At(Ui.Run(() => pane.List.Items.Cast<UltraListViewItem>().Single(i => i.Text == "two.txt")));
-					Ui.Xdo("mousemove " + Ui.At(item).X + " " + Ui.At(item).Y + " click 1 mousemove " + second.X + " " + second.Y + " keydown ctrl click 1 keyup ctrl");
+					Point first = Ui.At(item), second = Ui.At(Ui.Run(() => pane.List.Items.Cast<UltraListViewItem>().Single(i => i.Text == "two.txt")));
+					Ui.Xdo("mousemove " + first.X + " " + first.Y + " click 1 mousemove " + second.X + " " + second.Y + " keydown ctrl click 1 keyup ctrl");
 				}
 				Ui.Drag(Ui.At(item), new Point(1050, 250), escape);
 
