@@ -196,10 +196,10 @@ namespace Garvito.FTP.Client
 				MessageBox.Show("You must enter a name before continuing.", "Missing Required Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return false;
 			}
-			// The name is checked only when it has changed, so an existing bookmark saved under
-			// its own name does not match itself. The comparison ignores case, so "Work" and
-			// "WORK" are treated as duplicates.
-			if(_txtName.Text != _settings.Name)
+			// The name is checked only when it has changed other than in letter case, so an existing
+			// bookmark saved under its own name does not match itself. The comparison ignores case,
+			// so "Work" and "WORK" are treated as duplicates.
+			if(_node != null && string.Compare(_txtName.Text, _settings.Name, true) != 0)
 			{
 				foreach(XmlNode xmlNode in _node.SelectNodes("*"))
 				{

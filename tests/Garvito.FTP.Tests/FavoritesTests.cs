@@ -261,6 +261,14 @@ namespace Garvito.FTP.Tests
 					Assert.Equal(DialogResult.Cancel, dialog.Result);
 					Assert.Null(settings.Name);
 				}
+				// A favourite renamed only in letter case does not clash with itself.
+				Favorite rename = Ui.Run(() => { Favorite f = new Favorite(TestServers.Favorite("Taken", false), manager.GetFavoriteFolder()); f.Show(); return f; });
+				Ui.Run(() =>
+				{
+					Field<Control>(rename, "_txtName").Text = "TAKEN";
+					Call(rename, "_btnOk_Click", rename, EventArgs.Empty);
+				});
+				Assert.Equal(DialogResult.OK, rename.Result);
 			}
 			finally
 			{
