@@ -570,7 +570,7 @@ namespace Garvito.FTP.Client
             this._numPort.Location = new System.Drawing.Point(304, 24);
             this._numPort.MaskDisplayMode = Infragistics.Win.UltraWinMaskedEdit.MaskMode.Raw;
             this._numPort.MaskInput = "nnnnnnnnn";
-            this._numPort.MaxValue = 99000;
+            this._numPort.MaxValue = 65535;
             this._numPort.Name = "_numPort";
             this._numPort.PromptChar = ' ';
             this._numPort.Size = new System.Drawing.Size(46, 21);
