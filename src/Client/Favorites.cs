@@ -33,10 +33,8 @@ namespace Garvito.FTP.Client
 
         public event FavoriteSelectedHandler FavoriteSelected
         {
-            // The wrapper is built from value.Invoke, so the add and remove wrappers share target
-            // and method and compare equal. That lets remove detach what add attached.
-            add { _favoriteSelected += new FavoriteSelectedHandler(value.Invoke); }
-            remove { _favoriteSelected -= new FavoriteSelectedHandler(value.Invoke); }
+            add { _favoriteSelected += value; }
+            remove { _favoriteSelected -= value; }
         }
 
         /// <summary>
@@ -193,6 +191,7 @@ namespace Garvito.FTP.Client
                         newTreeNode.Tag = newNode;
                         newTreeNode.Selected = true;
                     }
+                    dialog.Dispose();
                     break;
                 case "Delete Folder":
                     UltraTreeNode folderToBeDeleted = null;
@@ -254,6 +253,7 @@ namespace Garvito.FTP.Client
                                 // connect cast it back to read fileName.
                                 listItem.Tag = _favoriteManager.AddFavorite(favoriteFolderNode, settings);
                             }
+                            newFavorite.Dispose();
                         }
                         else
                         {
@@ -336,6 +336,7 @@ namespace Garvito.FTP.Client
                     e.Item.Tag = _favoriteManager.RenameFavorite(favoriteNode, settings);
                     e.Item.Value = settings.Name;
                 }
+                editFavorite.Dispose();
             }
         }
 
