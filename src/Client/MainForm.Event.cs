@@ -30,6 +30,12 @@ namespace Garvito.FTP.Client
         {
             ServerPane serverPane = sender as ServerPane;
 
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler(serverPane_InitializeConnectionFailed), new object[] { sender, e });
+                return;
+            }
+
             foreach (DockAreaPane pane in _dockManager.DockAreas)
             {
                 foreach (DockableControlPane pane2 in pane.Panes)
@@ -41,6 +47,7 @@ namespace Garvito.FTP.Client
                         // Invoke runs the close on the thread that owns the form and waits for it,
                         // since dock panes belong to that thread.
                         this.Invoke(new SafeRemoveServerPane(this._dockManager_AfterPaneButtonClick), new object[] { this, new PaneButtonEventArgs(pane2, PaneButton.Close) });
+                        return;
                     }
                 }
             }
@@ -126,7 +133,10 @@ namespace Garvito.FTP.Client
                     // DropInfo.xml.
                     doc.XmlResolver = null;
 
-                    doc.Load(new StreamReader(File.Open(xmlLocation + @"\DropInfo.xml", FileMode.Open, FileAccess.Read)));
+                    using (StreamReader reader = new StreamReader(File.Open(xmlLocation + @"\DropInfo.xml", FileMode.Open, FileAccess.Read)))
+                    {
+                        doc.Load(reader);
+                    }
 
                     XmlNodeList files = doc.SelectNodes("//dropItem");
 
@@ -639,7 +649,12 @@ namespace Garvito.FTP.Client
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
+                        if (_log.IsErrorEnabled)
+                        {
+                            _log.Error(ex.Message, ex);
+                        }
+
+                        MessageBox.Show("An error occurred while saving the favorite. Please try again.");
                     }
                 }
             }
@@ -677,6 +692,7 @@ namespace Garvito.FTP.Client
                                 // called directly, without Invoke.
                                 this._dockManager_AfterPaneButtonClick(this, new PaneButtonEventArgs(pane2, PaneButton.Close));
                                 _quickConnect.Focus();
+                                return;
                             }
                         }
                     }
@@ -750,9 +766,8 @@ namespace Garvito.FTP.Client
             //Set Window Size
             this.Size = new System.Drawing.Size(Properties.Settings.Default.MyWidth,  Properties.Settings.Default.MyHeight);
        
-            // A zero in either coordinate skips restoring the location, so a saved point of (0,
-            // 120) is not applied.
-            if (Properties.Settings.Default.MyLocX != 0 && Properties.Settings.Default.MyLocY != 0)
+            // Only a location of (0, 0) skips restoring, so a saved point of (0, 120) is applied.
+            if (Properties.Settings.Default.MyLocX != 0 || Properties.Settings.Default.MyLocY != 0)
             {           
                 this.Location = new System.Drawing.Point(Properties.Settings.Default.MyLocX, Properties.Settings.Default.MyLocY);              
             }
