@@ -514,7 +514,7 @@ namespace Garvito.FTP.Client
 			}
 			
 			dockAreaPane.Panes.Add(dockingWin);
-			dockAreaPane.SelectedTabIndex = dockAreaPane.Panes.Count;
+			dockAreaPane.SelectedTabIndex = dockAreaPane.Panes.Count - 1;
 		
 			//Enable the inner form to recieve key events
 			try
