@@ -47,10 +47,10 @@ namespace Garvito.FTP.Client
 
         public event FavoriteSelectedHandler FavoriteSelected
         {
-            // Each handler is wrapped in a new delegate; remove still works because delegates with
-            // the same target and method compare equal.
-            add { _favoriteSelected += new FavoriteSelectedHandler(value); }
-            remove { _favoriteSelected -= new FavoriteSelectedHandler(value); }
+            // Each handler is stored as given; remove works because delegates with the same
+            // target and method compare equal.
+            add { _favoriteSelected += value; }
+            remove { _favoriteSelected -= value; }
         }
 
         public override void Refresh()
@@ -65,7 +65,7 @@ namespace Garvito.FTP.Client
 
             // Opens and selects the first top-level node so the tree starts with its contents
             // visible.
-            UltraTreeNode n = _treeFavorites.Nodes[0];
+            UltraTreeNode n = _treeFavorites.Nodes.Count > 0 ? _treeFavorites.Nodes[0] : null;
             if (n != null)
             {
                 n.Expanded = true;
