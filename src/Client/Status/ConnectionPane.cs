@@ -85,6 +85,7 @@ namespace Garvito.FTP.Client.Status
                 {
                     components.Dispose();
                 }
+                _progressBar.Dispose();
             }
             base.Dispose(disposing);
         }
