@@ -279,6 +279,8 @@ namespace Infragistics.Win.UltraWinGrid
 		internal RowsCollection(UltraGrid grid, UltraDataSource src) { _grid = grid; _src = src; }
 		public int Count { get { return _src != null ? _src.Rows.Count : 0; } }
 		public UltraGridRow this[int index] { get { return new UltraGridRow(_grid, _src.Rows[index]); } }
+		// The stand-in shows rows in list order, so a list index is also the row's position.
+		public UltraGridRow GetRowWithListIndex(int listIndex) { return this[listIndex]; }
 		public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
 	}
 

@@ -220,9 +220,9 @@ namespace Garvito.FTP.Client.Status
             
             foreach(UltraGridRow row in rows)
             {
-                // The grid row's Index is used as the position in _statusData, so this relies on
-                // the grid rows and the data rows being in the same order.
-                UltraDataRow dataRow=_statusData.Rows[row.Index];
+                // The data row is taken from the grid row's list object, so sorting the grid does
+                // not change which file is read.
+                UltraDataRow dataRow=(UltraDataRow)row.ListObject;
                 FTPFile file=dataRow.Tag as FTPFile;
                 if(file!=null)
                 {
@@ -353,9 +353,9 @@ namespace Garvito.FTP.Client.Status
                 int index=0;
                 foreach(UltraGridRow row in selectedRows)
                 {
-                    // Same rule as in PopulateGridContextMenu: the grid row index is taken as the
-                    // position in _statusData.
-                    UltraDataRow dataRow=_statusData.Rows[row.Index];
+                    // Same rule as in PopulateGridContextMenu: the data row is the grid row's list
+                    // object.
+                    UltraDataRow dataRow=(UltraDataRow)row.ListObject;
                     FTPFile file=dataRow.Tag as FTPFile;
                     if(file!=null)
                     {
@@ -429,7 +429,7 @@ namespace Garvito.FTP.Client.Status
                                 _statusGrid.Selected.Rows.Clear();
                                 foreach(FTPFile file in selectedFiles)
                                     if(file!=null)
-                                        _statusGrid.Selected.Rows.Add(_statusGrid.Rows[file.DataRow.Index]);
+                                        _statusGrid.Selected.Rows.Add(_statusGrid.Rows.GetRowWithListIndex(file.DataRow.Index));
                             }
                         }
                         break;
@@ -454,7 +454,7 @@ namespace Garvito.FTP.Client.Status
                                 _statusGrid.Selected.Rows.Clear();
                                 foreach(FTPFile file in selectedFiles)
                                     if(file!=null)
-                                        _statusGrid.Selected.Rows.Add(_statusGrid.Rows[file.DataRow.Index]);
+                                        _statusGrid.Selected.Rows.Add(_statusGrid.Rows.GetRowWithListIndex(file.DataRow.Index));
                             }
                         }
                         break;
@@ -479,7 +479,7 @@ namespace Garvito.FTP.Client.Status
                                 _statusGrid.Selected.Rows.Clear();
                                 foreach(FTPFile file in selectedFiles)
                                     if(file!=null)
-                                        _statusGrid.Selected.Rows.Add(_statusGrid.Rows[file.DataRow.Index]);
+                                        _statusGrid.Selected.Rows.Add(_statusGrid.Rows.GetRowWithListIndex(file.DataRow.Index));
                             }
                         }
                         break;
@@ -500,7 +500,7 @@ namespace Garvito.FTP.Client.Status
                                 _statusGrid.Selected.Rows.Clear();
                                 foreach(FTPFile file in selectedFiles)
                                     if(file!=null)
-                                        _statusGrid.Selected.Rows.Add(_statusGrid.Rows[file.DataRow.Index]);
+                                        _statusGrid.Selected.Rows.Add(_statusGrid.Rows.GetRowWithListIndex(file.DataRow.Index));
                             }
                         }
                         break;
