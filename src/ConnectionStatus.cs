@@ -34,6 +34,7 @@ namespace Garvito.FTP
 		private long _cycles = 0;
 		private FTPFileCollection _files = new FTPFileCollection();
 		private TimeSpan _elapsedTime = new TimeSpan();
+		private TimeSpan _currentElapsedTime = new TimeSpan();
 		private bool _clearStatusValues = false;
 		private static readonly log4net.ILog _log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 		
@@ -217,7 +218,7 @@ namespace Garvito.FTP
 		{
 			get
 			{
-				return _elapsedTime;
+				return _currentElapsedTime;
 			}
 		}
 
@@ -269,6 +270,7 @@ namespace Garvito.FTP
 				return;
 			}
 
+			ShuttingDown = false;
 			_monitorThread = new Thread(new ThreadStart(this.MonitorFiles));
 			_monitorThread.Start();
 		}
@@ -389,7 +391,7 @@ namespace Garvito.FTP
 						_timeRemaining = timeToTransfer;
 						this.InTransferFileSize = inTransferFileSize;
 						this.BytesTransferred = bytesTransferred;
-						_elapsedTime = elapsedTime;
+						_currentElapsedTime = elapsedTime;
 
 						// Update the data rows.
 						_container.Invoke(_safeUpdateConnectionStats);
