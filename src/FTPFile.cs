@@ -264,14 +264,14 @@ namespace Garvito.FTP
 		{
 			get
 			{
-				lock (_dataLock)
+				lock (_transferLock)
 				{
 					return _startTime;
 				}
 			}
 			set
 			{
-				lock (_dataLock)
+				lock (_transferLock)
 				{
 					this._startTime = value;
 				}
@@ -545,7 +545,7 @@ namespace Garvito.FTP
 		{
 			get
 			{
-				lock (_dataLock)
+				lock (_transferLock)
 				{
 					return _timeElapsed;
 				}
@@ -559,14 +559,14 @@ namespace Garvito.FTP
 		{
 			get
 			{
-				lock (_dataLock)
+				lock (_transferLock)
 				{
 					return _bytesTransferred;
 				}
 			}
 			set
 			{
-				lock (_dataLock)
+				lock (_transferLock)
 				{
 					this._bytesTransferred = value;
 				}
@@ -664,7 +664,7 @@ namespace Garvito.FTP
 					FTPFileDecryptedHandler handler = (FTPFileDecryptedHandler)del;
 					if (handler != null)
 					{
-						handler.BeginInvoke(this, new FTPFileDecryptedEventArgs(success, name, path), new AsyncCallback(this.DecryptedFinishedCallback), null);
+						handler.BeginInvoke(this, new FTPFileDecryptedEventArgs(success, name, path), new AsyncCallback(this.DecryptedFinishedCallback), handler);
 					}
 				}
 			}
@@ -712,7 +712,7 @@ namespace Garvito.FTP
 						AbortedHandler handler = (AbortedHandler)del;
 						if (handler != null)
 						{
-							handler.BeginInvoke(this, new FTPFileActionEventArgs(TransferAction.Abort), new AsyncCallback(this.AbortCallback), null);
+							handler.BeginInvoke(this, new FTPFileActionEventArgs(TransferAction.Abort), new AsyncCallback(this.AbortCallback), handler);
 						}
 					}
 				}
@@ -751,7 +751,7 @@ namespace Garvito.FTP
 						StoppedHandler handler = (StoppedHandler)del;
 						if (handler != null)
 						{
-							handler.BeginInvoke(this, new FTPFileActionEventArgs(TransferAction.Stop), new AsyncCallback(this.StopCallback), null);
+							handler.BeginInvoke(this, new FTPFileActionEventArgs(TransferAction.Stop), new AsyncCallback(this.StopCallback), handler);
 						}
 					}
 				}
@@ -791,7 +791,7 @@ namespace Garvito.FTP
 						RestartedHandler handler = (RestartedHandler)del;
 						if (handler != null)
 						{
-							handler.BeginInvoke(this, new FTPFileActionEventArgs(TransferAction.Restart), new AsyncCallback(this.RestartCallback), null);
+							handler.BeginInvoke(this, new FTPFileActionEventArgs(TransferAction.Restart), new AsyncCallback(this.RestartCallback), handler);
 						}
 					}
 				}
@@ -821,7 +821,7 @@ namespace Garvito.FTP
 						DeletedHandler handler = (DeletedHandler)del;
 						if (handler != null)
 						{
-							handler.BeginInvoke(this, new FTPFileActionEventArgs(TransferAction.Delete), new AsyncCallback(this.DeleteCallback), null);
+							handler.BeginInvoke(this, new FTPFileActionEventArgs(TransferAction.Delete), new AsyncCallback(this.DeleteCallback), handler);
 						}
 					}
 				}
@@ -897,7 +897,17 @@ namespace Garvito.FTP
 			AbortedHandler handler = ar.AsyncState as AbortedHandler;
 			if (handler != null)
 			{
-				handler.EndInvoke(ar);
+				try
+				{
+					handler.EndInvoke(ar);
+				}
+				catch (Exception ex)
+				{
+					if (_log.IsErrorEnabled)
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 
@@ -906,7 +916,17 @@ namespace Garvito.FTP
 			StoppedHandler handler = ar.AsyncState as StoppedHandler;
 			if (handler != null)
 			{
-				handler.EndInvoke(ar);
+				try
+				{
+					handler.EndInvoke(ar);
+				}
+				catch (Exception ex)
+				{
+					if (_log.IsErrorEnabled)
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 
@@ -915,7 +935,17 @@ namespace Garvito.FTP
 			RestartedHandler handler = ar.AsyncState as RestartedHandler;
 			if (handler != null)
 			{
-				handler.EndInvoke(ar);
+				try
+				{
+					handler.EndInvoke(ar);
+				}
+				catch (Exception ex)
+				{
+					if (_log.IsErrorEnabled)
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 
@@ -924,7 +954,17 @@ namespace Garvito.FTP
 			DeletedHandler handler = ar.AsyncState as DeletedHandler;
 			if (handler != null)
 			{
-				handler.EndInvoke(ar);
+				try
+				{
+					handler.EndInvoke(ar);
+				}
+				catch (Exception ex)
+				{
+					if (_log.IsErrorEnabled)
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 
@@ -942,7 +982,17 @@ namespace Garvito.FTP
 			FTPFileTransferEventHandler handler = ar.AsyncState as FTPFileTransferEventHandler;
 			if (handler != null)
 			{
-				handler.EndInvoke(ar);
+				try
+				{
+					handler.EndInvoke(ar);
+				}
+				catch (Exception ex)
+				{
+					if (_log.IsErrorEnabled)
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 
@@ -951,7 +1001,17 @@ namespace Garvito.FTP
 			FTPFileDecryptedHandler handler = ar.AsyncState as FTPFileDecryptedHandler;
 			if (handler != null)
 			{
-				handler.EndInvoke(ar);
+				try
+				{
+					handler.EndInvoke(ar);
+				}
+				catch (Exception ex)
+				{
+					if (_log.IsErrorEnabled)
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 		#endregion
@@ -969,7 +1029,7 @@ namespace Garvito.FTP
 					FTPFileTransferEventHandler handler = (FTPFileTransferEventHandler)del;
 					if (handler != null)
 					{
-						handler.BeginInvoke(this, e, new AsyncCallback(this.TransferFinishedCallback), null);
+						handler.BeginInvoke(this, e, new AsyncCallback(this.TransferFinishedCallback), handler);
 					}
 				}
 			}
@@ -987,11 +1047,12 @@ namespace Garvito.FTP
 				_timeElapsed = _previousRunTime.Add(DateTime.Now.Subtract(_startTime));
 			}
 
-			if (this._bytesTransferredStatus != null)
+			BytesTransferredHandler bytesHandler = this._bytesTransferredStatus;
+			if (bytesHandler != null)
 			{
 				// Raised synchronously on the thread that raised the connection's event, so a slow
 				// subscriber delays the return to the connection.
-				this._bytesTransferredStatus(this, e);
+				bytesHandler(this, e);
 			}
 		}
 	}
