@@ -124,14 +124,15 @@ namespace Garvito.FTP
                 string datFile = this._path + this._directory + this._fileOnDiskName;
                 XmlTextWriter writer;
 
-                writer = new XmlTextWriter(File.Create(datFile), System.Text.Encoding.UTF8);
+                using (writer = new XmlTextWriter(File.Create(datFile), System.Text.Encoding.UTF8))
+                {
+                    if (writer == null)
+                        throw new Exception("The file could not be created.");
 
-                if (writer == null)
-                    throw new Exception("The file could not be created.");
-
-                writer.WriteRaw(Garvito.FTP.Serializer.Serialize(this, typeof(FavoriteSettings)));
-                writer.Flush();
-                writer.Close();
+                    writer.WriteRaw(Garvito.FTP.Serializer.Serialize(this, typeof(FavoriteSettings)));
+                    writer.Flush();
+                    writer.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -149,13 +150,15 @@ namespace Garvito.FTP
 
                 if (File.Exists(datFile))
                 {
-                    TextReader reader = new StreamReader(datFile);
-                    string xml = reader.ReadToEnd();
+                    using (TextReader reader = new StreamReader(datFile))
+                    {
+                        string xml = reader.ReadToEnd();
 
-                    if (xml.Length > 0)
-                        ret = Serializer.Deserialize(xml, typeof(FavoriteSettings)) as FavoriteSettings;
+                        if (xml.Length > 0)
+                            ret = Serializer.Deserialize(xml, typeof(FavoriteSettings)) as FavoriteSettings;
 
-                    reader.Close();
+                        reader.Close();
+                    }
                 }
 
                 ret.FileName = this._fileName;
