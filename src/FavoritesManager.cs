@@ -312,15 +312,17 @@ namespace Garvito.FTP
 			{
 				string filePath = directory.FullName + "\\" + fileName;
 				// File.Create overwrites an existing file of the same name.
-				XmlTextWriter tw = new XmlTextWriter(File.Create(filePath), System.Text.Encoding.UTF8);
-				if (tw == null)
+				using (XmlTextWriter tw = new XmlTextWriter(File.Create(filePath), System.Text.Encoding.UTF8))
 				{
-					throw new Exception("Could not create file!");
-				}
+					if (tw == null)
+					{
+						throw new Exception("Could not create file!");
+					}
 
-				// WriteRaw writes the string as given, so the caller must pass well-formed XML.
-				tw.WriteRaw(xml);
-				tw.Close();
+					// WriteRaw writes the string as given, so the caller must pass well-formed XML.
+					tw.WriteRaw(xml);
+					tw.Close();
+				}
 			}
 			catch (Exception ex)
 			{
@@ -359,35 +361,39 @@ namespace Garvito.FTP
 				// empty, the document is seeded in memory instead of being parsed.
 				file = new FileStream(_path, FileMode.OpenOrCreate);
 				TextReader tr = new StreamReader(file);
-
-				// Now we read the file to pop the file with XML
-				_favoriteStructure = new XmlDocument();
-				// No resolver is set, so external DTDs and entities in the favorites file are not
-				// fetched while loading.
-				_favoriteStructure.XmlResolver = null;
-				if (tr.ReadToEnd().Length != 0)
+				try
 				{
-					// ReadToEnd leaves the stream at its end, so it is rewound before Load or the
-					// parser would see no content.
-					file.Position = 0;
-					_favoriteStructure.Load(file);
-				}
-				else
-				{
-					_favoriteStructure.AppendChild(_favoriteStructure.CreateElement("favoriteManager"));
-				}
+					// Now we read the file to pop the file with XML
+					_favoriteStructure = new XmlDocument();
+					// No resolver is set, so external DTDs and entities in the favorites file are not
+					// fetched while loading.
+					_favoriteStructure.XmlResolver = null;
+					if (tr.ReadToEnd().Length != 0)
+					{
+						// ReadToEnd leaves the stream at its end, so it is rewound before Load or the
+						// parser would see no content.
+						file.Position = 0;
+						_favoriteStructure.Load(file);
+					}
+					else
+					{
+						_favoriteStructure.AppendChild(_favoriteStructure.CreateElement("favoriteManager"));
+					}
 
-				// First time initialization that adds the Favorites folder to the structure.
-				if (_favoriteStructure.SelectSingleNode("/favoriteManager/favorites") == null)
-				{
-					XmlElement favorite = _favoriteStructure.CreateElement("favorites");
-					favorite.SetAttribute("type", "folder");
-					favorite.SetAttribute("name", "Favorites");
-					_favoriteStructure.DocumentElement.AppendChild(favorite);
+					// First time initialization that adds the Favorites folder to the structure.
+					if (_favoriteStructure.SelectSingleNode("/favoriteManager/favorites") == null)
+					{
+						XmlElement favorite = _favoriteStructure.CreateElement("favorites");
+						favorite.SetAttribute("type", "folder");
+						favorite.SetAttribute("name", "Favorites");
+						_favoriteStructure.DocumentElement.AppendChild(favorite);
+					}
 				}
-
-				tr.Close();
-				file.Close();
+				finally
+				{
+					tr.Close();
+					file.Close();
+				}
 
 				// Saving here writes the seeded root and Favorites folder back to disk on first
 				// run.
