@@ -11,6 +11,8 @@ namespace Garvito.FTP
 	/// </summary>
 	public class GlobalConnectionManager
 	{
+		private static readonly log4net.ILog _log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
 		public GlobalConnectionManager()
 		{
 		}
@@ -50,12 +52,12 @@ namespace Garvito.FTP
 		{
 			add
 			{
-				_newTransferConnection+=new NewTransferConnectionHandler(value.Invoke);
+				_newTransferConnection+=value;
 			}
 
 			remove
 			{
-				_newTransferConnection-=new NewTransferConnectionHandler(value.Invoke);
+				_newTransferConnection-=value;
 			}
 		}
 
@@ -67,12 +69,12 @@ namespace Garvito.FTP
 		{
 			add
 			{
-				_transferConnectionClosed+=new TransferConnectionClosedHandler(value.Invoke);
+				_transferConnectionClosed+=value;
 			}
 
 			remove
 			{
-				_transferConnectionClosed-=new TransferConnectionClosedHandler(value.Invoke);
+				_transferConnectionClosed-=value;
 			}
 		}
 
@@ -89,12 +91,12 @@ namespace Garvito.FTP
 		{
 			add
 			{
-				_newUIConnection+=new NewUIConnectionHandler(value.Invoke);
+				_newUIConnection+=value;
 			}
 
 			remove
 			{
-				_newUIConnection-=new NewUIConnectionHandler(value.Invoke);
+				_newUIConnection-=value;
 			}
 		}
 
@@ -106,12 +108,12 @@ namespace Garvito.FTP
 		{
 			add
 			{
-				_uiConnectionClosed+=new UIConnectionClosedHandler(value.Invoke);
+				_uiConnectionClosed+=value;
 			}
 
 			remove
 			{
-				_uiConnectionClosed-=new UIConnectionClosedHandler(value.Invoke);
+				_uiConnectionClosed-=value;
 			}
 		}
 
@@ -404,6 +406,7 @@ namespace Garvito.FTP
 					serverConnections.Remove(connection);
 				}
 			}
+			connection.Closed -=new FTPConnectionEventHandler(newConnection_Closed);
             OnTransferConnectionClosed(connection);
 		}
 
@@ -448,7 +451,7 @@ namespace Garvito.FTP
 				foreach ( Delegate d in delegates )
 				{
 					NewTransferConnectionHandler nch = (NewTransferConnectionHandler)d;
-					nch.BeginInvoke( this, new TransferConnectionEventArgs(connection,true) , new AsyncCallback(NewTransferConnectionCallback) , null );
+					nch.BeginInvoke( this, new TransferConnectionEventArgs(connection,true) , new AsyncCallback(NewTransferConnectionCallback) , nch );
 				}
 			}
 		}
@@ -461,7 +464,7 @@ namespace Garvito.FTP
 				foreach ( Delegate d in delegates )
 				{
 					TransferConnectionClosedHandler tch = (TransferConnectionClosedHandler)d;
-					tch.BeginInvoke( this, new TransferConnectionEventArgs(connection,false) , new AsyncCallback(TransferConnectionClosedCallback) , null );
+					tch.BeginInvoke( this, new TransferConnectionEventArgs(connection,false) , new AsyncCallback(TransferConnectionClosedCallback) , tch );
 				}
 			}
 		}
@@ -471,7 +474,17 @@ namespace Garvito.FTP
 			NewTransferConnectionHandler nch = ar.AsyncState as NewTransferConnectionHandler;
 			if ( nch != null )
 			{
-				nch.EndInvoke(ar);
+				try
+				{
+					nch.EndInvoke(ar);
+				}
+				catch ( Exception ex )
+				{
+					if ( _log.IsErrorEnabled )
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 
@@ -480,7 +493,17 @@ namespace Garvito.FTP
 			TransferConnectionClosedHandler tch = ar.AsyncState as TransferConnectionClosedHandler;
 			if ( tch != null )
 			{
-				tch.EndInvoke(ar);
+				try
+				{
+					tch.EndInvoke(ar);
+				}
+				catch ( Exception ex )
+				{
+					if ( _log.IsErrorEnabled )
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 
@@ -493,7 +516,7 @@ namespace Garvito.FTP
 				foreach ( Delegate d in delegates )
 				{
 					NewUIConnectionHandler nch = (NewUIConnectionHandler)d;
-					nch.BeginInvoke( this, new UIConnectionEventArgs(connection,true) , new AsyncCallback(NewUIConnectionCallback) , null );
+					nch.BeginInvoke( this, new UIConnectionEventArgs(connection,true) , new AsyncCallback(NewUIConnectionCallback) , nch );
 				}
 			}
 		}
@@ -506,7 +529,7 @@ namespace Garvito.FTP
 				foreach ( Delegate d in delegates )
 				{
 					UIConnectionClosedHandler tch = (UIConnectionClosedHandler)d;
-					tch.BeginInvoke( this, new UIConnectionEventArgs(connection,false) , new AsyncCallback(UIConnectionClosedCallback) , null );
+					tch.BeginInvoke( this, new UIConnectionEventArgs(connection,false) , new AsyncCallback(UIConnectionClosedCallback) , tch );
 				}
 			}
 		}
@@ -516,7 +539,17 @@ namespace Garvito.FTP
 			NewUIConnectionHandler nch = ar.AsyncState as NewUIConnectionHandler;
 			if ( nch != null )
 			{
-				nch.EndInvoke(ar);
+				try
+				{
+					nch.EndInvoke(ar);
+				}
+				catch ( Exception ex )
+				{
+					if ( _log.IsErrorEnabled )
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 
@@ -525,7 +558,17 @@ namespace Garvito.FTP
 			UIConnectionClosedHandler tch = ar.AsyncState as UIConnectionClosedHandler;
 			if ( tch != null )
 			{
-				tch.EndInvoke(ar);
+				try
+				{
+					tch.EndInvoke(ar);
+				}
+				catch ( Exception ex )
+				{
+					if ( _log.IsErrorEnabled )
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 
