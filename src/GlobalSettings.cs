@@ -65,12 +65,17 @@ namespace Garvito.FTP
 			if( File.Exists(datFile) )
 			{
 				TextReader reader = new StreamReader(datFile);
-				string xml = reader.ReadToEnd();
+				try
+				{
+					string xml = reader.ReadToEnd();
 
-				if( xml.Length > 0 )					
-					ret = Serializer.Deserialize(xml, typeof( GlobalSettings ) ) as GlobalSettings;
-
-				reader.Close();
+					if( xml.Length > 0 )					
+						ret = Serializer.Deserialize(xml, typeof( GlobalSettings ) ) as GlobalSettings;
+				}
+				finally
+				{
+					reader.Close();
+				}
 			}
 
 			return ret;
