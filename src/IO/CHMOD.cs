@@ -674,8 +674,9 @@ namespace Garvito.FTP.IO
                     // permissions change only for files the server accepted.
                     file.Permissions = newPermissionText;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, "Could not change permissions for " + file.Name + ": " + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
 
