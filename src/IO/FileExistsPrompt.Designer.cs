@@ -249,6 +249,7 @@ namespace Garvito.FTP.IO
 
         private void _btnOk_Click(object sender, EventArgs e)
         {
+            _optAction_MouseUp(this._optAction, null);
             this.Close();
         }
 

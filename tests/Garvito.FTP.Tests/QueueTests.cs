@@ -310,6 +310,22 @@ namespace Garvito.FTP.Tests
 				Assert.Equal("Skip", _w.Favorite.FileExists);
 				Assert.Equal("old", File.ReadAllText(remote));
 
+				// "Do Not Overwrite" chosen with the keys, not the mouse, is what OK takes.
+				_w.Favorite.FileExists = "Prompt";
+				Ui.OnDialog = delegate(Form dialog)
+				{
+					FileExistsPrompt prompt = dialog as FileExistsPrompt;
+					if (prompt == null)
+						return false;
+					Field(prompt, "_optAction").GetType().GetProperty("CheckedIndex").SetValue(Field(prompt, "_optAction"), 1);
+					((Infragistics.Win.Misc.UltraButton)Field(prompt, "_btnOk")).PerformClick();
+					return true;
+				};
+				prompted = Upload("q3.txt", Bytes(10, 'n'));
+				Assert.True(QueueEmpty());
+				Assert.Equal(TransferStatus.Skipped, prompted.Status);
+				Assert.Equal("old", File.ReadAllText(remote));
+
 				_w.Favorite.FileExists = "Overwrite";
 				Upload("q3.txt", Bytes(10, 'n'));
 				Assert.True(QueueEmpty());
