@@ -964,7 +964,7 @@ namespace Garvito.FTP.IO
                 {
                     // The matching EndUpdate is in SafePopulateListView, which runs on the UI
                     // thread after the items have been added.
-                    _listFiles.BeginUpdate();
+                    this._listFiles.Invoke(new MethodInvoker(this._listFiles.BeginUpdate));
                     DirectoryInfo[] diList = this.FileSystemSupport.GetDirectories(node);
                     FileInfo[] filList = this.FileSystemSupport.GetFiles(node);
                     UltraListViewItem[] itemArrayDirectories = new UltraListViewItem[diList.Length];
@@ -1051,11 +1051,14 @@ namespace Garvito.FTP.IO
                 catch (Exception ex)
                 {
                     if (_log.IsErrorEnabled) _log.Error(ex.Message, ex);
+                    // A list whose window is already gone has nothing left to repaint.
+                    if (this._listFiles.IsHandleCreated)
+                        this._listFiles.BeginInvoke(new SafeLoadingLabelVisibleDelegate(SafeEndListUpdate), !(ex is ThreadAbortException));
                 }
             }
             else
             {
-                _listFiles.Items.Clear();
+                this._listFiles.Invoke(new MethodInvoker(this._listFiles.Items.Clear));
             }
         }
 
@@ -1305,20 +1308,20 @@ namespace Garvito.FTP.IO
             _listFiles.Refresh();
 
             string totalSize = string.Empty;
-            // Up to 1021 KB the total is shown as-is in KB. Below 1024000 KB it is divided by 1021
-            // and rounded up, so 5000 KB shows as 5 MB. Above that it is divided by 1024000 and
-            // rounded to one decimal, so 2048000 KB shows as 2.0 GB.
-            if (fileSize <= 1021)
+            // Below 1024 KB the total is shown as-is in KB. Below 1048576 KB it is divided by 1024
+            // and rounded up, so 5000 KB shows as 5 MB. Above that it is divided by 1048576 and
+            // rounded to one decimal, so 2097152 KB shows as 2.0 GB.
+            if (fileSize < 1024)
             {
                 totalSize = string.Format("Total Size: {0} KB", fileSize);
             }
-            else if (fileSize < 1024000)
+            else if (fileSize < 1048576)
             {
-                totalSize = string.Format("Total Size: {0} MB", (long)Math.Ceiling(fileSize / 1021.0));
+                totalSize = string.Format("Total Size: {0} MB", (long)Math.Ceiling(fileSize / 1024.0));
             }
             else
             {
-                totalSize = string.Format("Total Size: {0} GB", decimal.Round((decimal)(fileSize / 1024000.0), 1));
+                totalSize = string.Format("Total Size: {0} GB", decimal.Round((decimal)(fileSize / 1048576.0), 1));
             }
             // The left panel shows the total item count, folders included. The selection count
             // replaces it after the next key or mouse up.
@@ -1346,6 +1349,12 @@ namespace Garvito.FTP.IO
         private void SafeLoadingLabelVisible(bool visible)
         {
             this._lblLoading.Visible = visible;
+        }
+
+        private void SafeEndListUpdate(bool hideLabel)
+        {
+            _listFiles.EndUpdate(true);
+            if (hideLabel) { SetLoadingLabelVisible(false); }
         }
 
         /// <summary>
@@ -1641,9 +1650,13 @@ namespace Garvito.FTP.IO
                         {
                             // Without that property the whole file is decoded and scaled to
                             // exactly 32 by 32, whatever its aspect ratio.
-                            thumbImage = System.Drawing.Image.FromFile(file.FullName);
-                            thumbImage = thumbImage.GetThumbnailImage(32, 32, ThumbnailCallback, IntPtr.Zero);
+                            thumbImage.Dispose();
+                            using (Image fullImage = System.Drawing.Image.FromFile(file.FullName))
+                            {
+                                thumbImage = fullImage.GetThumbnailImage(32, 32, ThumbnailCallback, IntPtr.Zero);
+                            }
                         }
+                        stream.Dispose();
 
                         if (thumbImage != null)
                         {
@@ -1693,14 +1706,12 @@ namespace Garvito.FTP.IO
         /// <returns></returns>
         private DirectoryInfo CreateDirectory(string currentDirectory)
         {
-            // Names are tried as "New Folder", then "New Folder2" up to "New Folder9". There is no
-            // "New Folder1". If "New Folder" and "New Folder2" exist, "New Folder3" is created. If
-            // all nine exist, the loop ends on "New Folder9" and that existing directory is
-            // returned.
+            // Names are tried as "New Folder", then "New Folder2" and so on. There is no
+            // "New Folder1". If "New Folder" and "New Folder2" exist, "New Folder3" is created.
             int i = 1;
             string value = "New Folder";
             string newPath = value;
-            while (i < 10)
+            while (true)
             {
                 // The caller passes a path ending in a backslash, so the joined path mixes
                 // separators, as in "C:\Data\/New Folder". Windows accepts this.
@@ -1779,15 +1790,15 @@ namespace Garvito.FTP.IO
                 }
             }
 
-            // The same 1021 threshold and divisor as the listing total apply, but there is no GB
-            // tier, so 2048000 KB shows as 2006 MB.
-            if (bytes <= 1021)
+            // The same 1024 threshold and divisor as the listing total apply, but there is no GB
+            // tier, so 2048000 KB shows as 2000 MB.
+            if (bytes < 1024)
             {
                 _statusBar.Panels[1].Text = string.Format("Total Size: {0} KB", bytes);
             }
             else
             {
-                _statusBar.Panels[1].Text = string.Format("Total Size: {0} MB", (long)Math.Ceiling(bytes / 1021.0));
+                _statusBar.Panels[1].Text = string.Format("Total Size: {0} MB", (long)Math.Ceiling(bytes / 1024.0));
             }
             _statusBar.Panels[0].Text = string.Format("{0} {1}", _listFiles.SelectedItems.Count, "Files Selected");
 
@@ -2346,7 +2357,7 @@ namespace Garvito.FTP.IO
                             e.Cancel = true;
                         }
 
-                        if (directory != null || file != null)
+                        else if (directory != null || file != null)
                         {
                             // ApplyChanges takes the rename's result, so a failed rename drops the
                             // edited text.
@@ -2460,7 +2471,7 @@ namespace Garvito.FTP.IO
                     if (e.KeyData != Keys.Return)
                     {
                         // The handler deletes every selected item, not just the one in the Tag.
-                        if (e.KeyData == Keys.Delete && !list.ActiveItem.IsInEditMode && ALLOW_FILE_DELETE)
+                        if (e.KeyData == Keys.Delete && (list.ActiveItem == null || !list.ActiveItem.IsInEditMode) && ALLOW_FILE_DELETE)
                         {
                             IGMenuItem item = new IGMenuItem("Delete");
                             if (list.ActiveItem != null)
@@ -2628,7 +2639,9 @@ namespace Garvito.FTP.IO
                 UltraListViewItem item = _listFiles.ItemFromPoint(e.Location);
                 if (item != _toolTipItem)
                 {
+                    Image previewImage = _previewImage.Image as Image;
                     _previewImage.Image = null;
+                    if (previewImage != null) { previewImage.Dispose(); }
                     _imagePopup.Close();
                     _toolTipItem = null;
                     Cursor.Current = Cursors.Default;
@@ -2782,6 +2795,7 @@ namespace Garvito.FTP.IO
                     navigateTo = this._treeDirectories.SelectedNodes;
                     string currentPath = null;
                     DirectoryInfo dir = navigateTo[0].Tag as DirectoryInfo;
+                    if (dir == null) { break; }
                     if (dir != null)
                     {
                         currentPath = dir.FullName;
