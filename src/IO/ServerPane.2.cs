@@ -762,7 +762,7 @@ namespace Garvito.FTP.IO
                 // The split keeps empty entries, so a leading "/" gives an empty first element;
                 // this is why index 0 is skipped below. For example, "/home/user" gives "",
                 // "home", "user", and the nodes get paths "/home" and "/home/user".
-                strArray = this._connection.ServerDirectory.Split(new char[] { '/' });
+                strArray = workingDirectory.Split(new char[] { '/' });
             }
 
             UltraTreeNode parentNode = rootNode;
