@@ -679,10 +679,9 @@ namespace Garvito.FTP.IO {
             // currentDirectory, so the name check only holds when the two are the same.
             EnterpriseDT.Net.Ftp.FTPFile[] listing = _connection.GetFileInfos();
 
-            // Numbered names are tried in turn: "New Folder", "New Folder2" up to "New Folder10".
-            // When all are taken the loop ends and "New Folder10" is created anyway, even though
-            // it exists.
-            while (counter < 10) {
+            // Numbered names are tried in turn: "New Folder", "New Folder2" and so on, until a
+            // name is found that is not in the listing.
+            while (true) {
                 // find names that match
                 foreach (EnterpriseDT.Net.Ftp.FTPFile directoryIterator in listing) {
                     if (directoryIterator.Name == newName) {
