@@ -33,15 +33,15 @@ namespace Garvito.FTP.IO
                     }
                 }
                 // Sizes in column 0 are already in KB, so this threshold switches the unit to MB.
-                // For example, 2042 KB shows as Math.Ceiling(2042 / 1021) = 2 MB, and any
+                // For example, 2048 KB shows as Math.Ceiling(2048 / 1024) = 2 MB, and any
                 // remainder rounds up.
-                if (totalSize <= 1021)
+                if (totalSize < 1024)
                 {
                     _statusBar.Panels[1].Text = string.Format("Total Size: {0} KB", totalSize);
                 }
                 else
                 {
-                    _statusBar.Panels[1].Text = string.Format("Total Size: {0} MB", (long)Math.Ceiling((double)totalSize / 1021));
+                    _statusBar.Panels[1].Text = string.Format("Total Size: {0} MB", (long)Math.Ceiling((double)totalSize / 1024));
                 }
                 _statusBar.Panels[0].Text = _listFiles.SelectedItems.Count + " Files Selected";
                 if (_listFiles.SelectedItems.Count != 0)
