@@ -84,9 +84,9 @@ namespace Garvito.FTP.IO
         /// </summary>
         protected override void Dispose( bool disposing )
         {
-            // Everything in this block runs even when disposing is false, so it can be reached
-            // from a finalizer; any exception here is swallowed so that base.Dispose below is
-            // always reached.
+            // This block runs only on an explicit Dispose, never from a finalizer; any exception
+            // here is swallowed so that base.Dispose below is always reached.
+            if( disposing )
             try
             {
                 // A null or already disconnected connection is skipped, so disposing a pane that
