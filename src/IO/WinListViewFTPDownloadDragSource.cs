@@ -130,8 +130,7 @@ namespace Garvito.FTP.IO
             
 				if ( Directory.Exists( dragDir ) )
 					Directory.Delete( dragDir );
-				else
-					Directory.CreateDirectory( dragDir );
+				Directory.CreateDirectory( dragDir );
 
 				useShell = true;
 			}
@@ -269,7 +268,10 @@ namespace Garvito.FTP.IO
                     }
                 }
             }
-            catch{ }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 		}
 
         private long QueueDirectoryForDownload(FTPFile directory, string directoryName, XmlTextWriter writer)
@@ -311,7 +313,10 @@ namespace Garvito.FTP.IO
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("The folder " + directory.Path + " could not be listed, so its files are not in the batch: " + ex.Message);
+            }
 
             return totalFiles;
         }
