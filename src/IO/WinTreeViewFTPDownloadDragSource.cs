@@ -157,12 +157,10 @@ namespace Garvito.FTP.IO
 				dataQueuePath = dataQueuePath + _connectionId + "." + DateTime.Now.Year + DateTime.Now.Month + DateTime.Now.Day + DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond;
 				dataQueuePath = dataQueuePath + ".ftpdbclient";
 				// Directory.Delete without the recursive flag removes only an empty folder. When
-				// the folder already existed it ends up deleted, not created, yet createDataQueue
-				// is still set to true.
+				// the folder already existed and was empty it is deleted and then created again.
 				if (System.IO.Directory.Exists(dataQueuePath))
 					System.IO.Directory.Delete(dataQueuePath);
-				else
-					System.IO.Directory.CreateDirectory(dataQueuePath);
+				System.IO.Directory.CreateDirectory(dataQueuePath);
 				createDataQueue = true;
 			}
 			catch
@@ -354,8 +352,9 @@ namespace Garvito.FTP.IO
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("The folder " + directory.Path + " could not be listed, so its files are not in the batch: " + ex.Message);
 			}
 
 			return size;
