@@ -7,21 +7,21 @@ namespace Garvito.FTP.IPC
 	/// </summary>
 	public class FTPDropNotification : MarshalByRefObject, IFTPDropNotification
 	{
+		private static readonly log4net.ILog _log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 		private event IPCFileDropHandler _dropHandler;
 		
 		/// <summary>
-		/// Each handler is wrapped in a new delegate; removal still works because delegate equality
-		/// compares target and method.
+		/// Each handler is stored as given, so removing the same method detaches it.
 		/// </summary>
 		public event IPCFileDropHandler FileDropped
 		{
 			add
 			{
-				_dropHandler+=new IPCFileDropHandler(value);
+				_dropHandler+=value;
 			}
 			remove
 			{
-				_dropHandler-=new IPCFileDropHandler(value);
+				_dropHandler-=value;
 			}
 		}
 
@@ -36,7 +36,7 @@ namespace Garvito.FTP.IPC
 				Delegate[] handlers = _dropHandler.GetInvocationList();
 				foreach(IPCFileDropHandler dropHandler in handlers)
 				{
-					dropHandler.BeginInvoke(this, new IPCDropEventArgs(filePath),new AsyncCallback(DropFileCallBack), null);
+					dropHandler.BeginInvoke(this, new IPCDropEventArgs(filePath),new AsyncCallback(DropFileCallBack), dropHandler);
 				}
 			}
 		}
@@ -56,7 +56,17 @@ namespace Garvito.FTP.IPC
 			IPCFileDropHandler dropHandler = ar.AsyncState as IPCFileDropHandler;
 			if(dropHandler != null)
 			{
-				dropHandler.EndInvoke(ar);
+				try
+				{
+					dropHandler.EndInvoke(ar);
+				}
+				catch(Exception ex)
+				{
+					if(_log.IsErrorEnabled)
+					{
+						_log.Error(ex.Message, ex);
+					}
+				}
 			}
 		}
 	}
