@@ -144,12 +144,17 @@ namespace Garvito.FTP.Jobs {
 					Job job;
 					UltraDataRow row;
 					string type;
-					// Every file in the job folder is loaded as a job. An exception from Job.Load
-					// ends the whole listing in the catch below, leaving only the rows added so
-					// far.
+					// Every file in the job folder is loaded as a job. A file that Job.Load
+					// cannot read is logged and skipped, and the listing goes on.
 					foreach ( string file in System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal)) 
 						+ @"\.ftpclient" + _appSettings.JobDirectory) ) {
-						job = Job.Load(file);
+						try {
+							job = Job.Load(file);
+						} catch ( System.Exception loadErr ) {
+							if ( _log.IsErrorEnabled )
+								_log.Error(loadErr.Message, loadErr);
+							continue;
+						} // Try
 						// The row keeps the Job object in Tag. CopyJobOk counts jobs by reading
 						// these tags.
 						row = _dataJobs.Rows.Add(true);
@@ -207,6 +212,13 @@ namespace Garvito.FTP.Jobs {
 				// Set defaults on the schedule options
 				_optTaskFrequency.CheckedIndex = 0;
 				_numDailyRecur.Value = 1;
+				_chkSunday.Checked = false;
+				_chkMonday.Checked = false;
+				_chkTuesday.Checked = false;
+				_chkWednesday.Checked = false;
+				_chkThursday.Checked = false;
+				_chkFriday.Checked = false;
+				_chkSaturday.Checked = false;
 				_numDayOfMonth.Value = 1;
 				_optMonthlyTrigger.CheckedIndex = 0;
 				_cboDayOfWeek.Text = "Monday";
@@ -496,8 +508,8 @@ namespace Garvito.FTP.Jobs {
 							_timeStart.DateTime = new DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, 
 								weekly.StartHour, weekly.StartMinute, System.DateTime.Now.Second);
 							_numWeeklyRecur.Value = weekly.WeeksInterval;
-							// Weekday boxes are only set, never cleared, so boxes left checked by
-							// an earlier edit stay checked.
+							// Weekday boxes are only set here; ReInitializeWizard clears them
+							// before a job is loaded.
 							if ( (weekly.WeekDays & DaysOfTheWeek.Monday) == DaysOfTheWeek.Monday ) _chkMonday.Checked = true;
 							if ( (weekly.WeekDays & DaysOfTheWeek.Tuesday) == DaysOfTheWeek.Tuesday ) _chkTuesday.Checked = true;
 							if ( (weekly.WeekDays & DaysOfTheWeek.Wednesday) == DaysOfTheWeek.Wednesday ) _chkWednesday.Checked = true;
@@ -538,10 +550,9 @@ namespace Garvito.FTP.Jobs {
 							_optMonthlyTrigger.CheckedIndex = 0;
 							_timeStart.DateTime = new DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, 
 								monthly.StartHour, monthly.StartMinute, System.DateTime.Now.Second);
-							// The day is read from monthly.Days at the trigger's position in the
-							// task's trigger list, not at position 0. With one trigger both are 0;
-							// the wizard writes a single day per monthly trigger.
-							_numDayOfMonth.Value = monthly.Days[index];
+							// The day is read from the first entry of monthly.Days; the wizard
+							// writes a single day per monthly trigger.
+							_numDayOfMonth.Value = monthly.Days[0];
 							if ( monthly.EndDate != nullDateTime ) {
 								_chkExpire.Checked = true;
 								_dateExpire.DateTime = monthly.EndDate;
@@ -549,12 +560,14 @@ namespace Garvito.FTP.Jobs {
 						} // if						
 					} // for
 					task.Close();
+					task = null;
 				} // if
 			} catch ( System.Exception err ) {
 				if ( _log.IsErrorEnabled )
 					_log.Error(err.Message, err);
 				DisplayErrorMessage("An error was encountered, message: " + err.Message);
 			} finally {
+				if ( task != null ) task.Close();
 				if ( scheduledTasks != null ) scheduledTasks.Dispose();
 			} // Try			
 		} // Method - FillScheduleOptions

@@ -127,6 +127,8 @@ namespace Garvito.FTP.Tests
 					Assert.Equal("14:45", F<UltraDateTimeEditor>(m, "_timeStart").DateTime.ToString("HH:mm"));
 					Assert.Equal("tester", F<UltraTextEditor>(m, "_txtUserName").Text);
 					Call(m, "_btnFinish_Click");
+					// The wizard is reset for the next job: no weekday stays checked.
+					Assert.False(F<UltraCheckEditor>(m, "_chkMonday").Checked);
 				});
 				Assert.IsType<TaskScheduler.WeeklyTrigger>(Assert.Single(new TaskScheduler.ScheduledTasks().OpenTask("Weekly Upload").Triggers));
 				Assert.Equal("/wizard", Job.Load(JobTests.JobPath("Weekly Upload")).ReceiveLocations[0].Name);
