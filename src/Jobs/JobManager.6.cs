@@ -95,6 +95,10 @@ namespace Garvito.FTP.Jobs
                         System.Windows.Forms.MessageBox.Show("This task name already exists in the Windows Scheduler and cannot be used. Please choose a different name.", "Task Name Exists",MessageBoxButtons.OK,MessageBoxIcon.Information);
                         return;
                     }
+                    finally
+                    {
+                        tasks.Dispose();
+                    }
                     // A task that opens successfully means the name is taken. It is closed before
                     // returning.
                     if (task != null)
@@ -429,6 +433,10 @@ namespace Garvito.FTP.Jobs
                             MessageBox.Show(ex.Message);
                             return;
                         }
+                        finally
+                        {
+                            tasks.Dispose();
+                        }
                         job.Delete();
                         // With no jobs left, edit, delete and copy are disabled because they need
                         // a selected row.
@@ -496,6 +504,7 @@ namespace Garvito.FTP.Jobs
             }
 
             TaskScheduler.ScheduledTasks tasks = null;
+            Task originalTask = null;
 
             try
             {
@@ -516,7 +525,7 @@ namespace Garvito.FTP.Jobs
                     // only when a real end date is set.
                     DateTime defaultDate = new System.DateTime(1, 1, 1);
                     tasks = new ScheduledTasks();
-                    Task originalTask = tasks.OpenTask(job.Name);
+                    originalTask = tasks.OpenTask(job.Name);
                     // A new scheduler task is created under the copy's name. It runs this
                     // executable with /J "name" under the account entered in the copy dialog.
                     Task newTask = tasks.CreateTask(copy.JobName);
@@ -578,6 +587,7 @@ namespace Garvito.FTP.Jobs
                     newTask.Save();
                     newTask.Close();
                     originalTask.Close();
+                    originalTask = null;
 
                     // The same Job object is renamed to the copy's name and then saved, and
                     // LoadJobs refreshes the grid.
@@ -597,6 +607,10 @@ namespace Garvito.FTP.Jobs
             }
             finally
             {
+                if (originalTask != null)
+                {
+                    originalTask.Close();
+                }
                 if (tasks != null)
                 {
                     tasks.Dispose();
