@@ -11,6 +11,7 @@ namespace Garvito.FTP.Jobs
 {
     public partial class QuickJobs : UserControl
     {
+        private static readonly log4net.ILog _log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
         int _ids = 0;
 
         private JobSelectedHandler h;
@@ -55,11 +56,11 @@ namespace Garvito.FTP.Jobs
         {
             add
             {
-                h += new JobSelectedHandler(value.Invoke);
+                h += value;
             }
             remove
             {
-                h -= new JobSelectedHandler(value.Invoke);
+                h -= value;
             }
         }
 
@@ -147,7 +148,7 @@ namespace Garvito.FTP.Jobs
                 {
                     JobSelectedHandler handler = (JobSelectedHandler)del;
                     handler.BeginInvoke(this, new JobSelectedEventArgs(job),
-                        new AsyncCallback(JobSelectedCallback), null);
+                        new AsyncCallback(JobSelectedCallback), handler);
                 }
             }
         }
@@ -158,7 +159,16 @@ namespace Garvito.FTP.Jobs
             // retrieve the delegate
             JobSelectedHandler trackerDelegate = ar.AsyncState as JobSelectedHandler;
             if (trackerDelegate != null)
-                trackerDelegate.EndInvoke(ar);
+            {
+                try
+                {
+                    trackerDelegate.EndInvoke(ar);
+                }
+                catch (Exception ex)
+                {
+                    if (_log.IsErrorEnabled) _log.Error(ex.Message, ex);
+                }
+            }
 
 
 
