@@ -267,8 +267,9 @@ namespace Garvito.FTP.Jobs
 		
 		private void _btnViewLog_Click(System.Object sender, System.EventArgs e)
 		{
-			Garvito.FTP.Client.LogViewer log = new Garvito.FTP.Client.LogViewer(_job.LogFile);
-			log.ShowDialog();
+			using (Garvito.FTP.Client.LogViewer log = new Garvito.FTP.Client.LogViewer(_job.LogFile)) {
+				log.ShowDialog();
+			}
 		}
 
 	}
