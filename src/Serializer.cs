@@ -48,7 +48,7 @@ namespace Garvito.FTP
 				XmlSerializer serializer = new XmlSerializer(type);
 
 				// Create a new XML Text writer for the memory stream
-				XmlTextWriter xmlTextWriter= new XmlTextWriter(ms, Encoding.UTF8);
+				XmlTextWriter xmlTextWriter= new XmlTextWriter(ms, new UTF8Encoding(false));
 
                 // Serialize.
 				serializer.Serialize(xmlTextWriter, dataObject);
