@@ -54,10 +54,8 @@ namespace Garvito.FTP
         /// </summary>
         public event TransferErrorHandler TransferError
         {
-            // Handlers are wrapped in a new delegate on add and remove; removal matches by target
-            // and method.
-            add { _transferError += new TransferErrorHandler(value); }
-            remove { _transferError -= new TransferErrorHandler(value); }
+            add { _transferError += value; }
+            remove { _transferError -= value; }
         }
         private event TransferErrorHandler _transferError;
 
@@ -67,8 +65,8 @@ namespace Garvito.FTP
         /// </summary>
         public event NeedOverwriteDialogHandler NeedOverwriteDialog
         {
-            add { _overwriteDialog += new NeedOverwriteDialogHandler(value); }
-            remove { _overwriteDialog -= new NeedOverwriteDialogHandler(value); }
+            add { _overwriteDialog += value; }
+            remove { _overwriteDialog -= value; }
         }
         private event NeedOverwriteDialogHandler _overwriteDialog;
 

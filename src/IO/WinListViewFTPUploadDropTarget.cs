@@ -38,8 +38,8 @@ namespace Garvito.FTP.IO
 
 		public event FileForTransferHandler FileForTransfer
 		{
-			add { _fileForTransfer += new FileForTransferHandler(value); }
-			remove { _fileForTransfer -= new FileForTransferHandler(value); }
+			add { _fileForTransfer += value; }
+			remove { _fileForTransfer -= value; }
 		}
 
 		#region IDropTarget Members
