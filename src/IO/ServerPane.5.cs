@@ -174,19 +174,19 @@ namespace Garvito.FTP.IO
 
 			string sizeString = string.Empty;
 
-			// Thresholds use 1021 and 1024000 as the unit steps. For example, 5000 becomes
-			// ceil(5000/1021.0) = 5 MB, and 2048000 becomes 2.0 GB.
-			if (fileSize <= 1021)
+			// Thresholds use 1024 and 1048576 as the unit steps. For example, 5000 becomes
+			// ceil(5000/1024.0) = 5 MB, and 2097152 becomes 2.0 GB.
+			if (fileSize < 1024)
 			{
 				sizeString = string.Format("Total Size: {0} KB", fileSize);
 			}
-			else if (fileSize < 1024000)
+			else if (fileSize < 1048576)
 			{
-				sizeString = string.Format("Total Size: {0} MB", (long)System.Math.Ceiling(fileSize/1021.0));
+				sizeString = string.Format("Total Size: {0} MB", (long)System.Math.Ceiling(fileSize/1024.0));
 			}
 			else
 			{
-				sizeString = string.Format("Total Size: {0} GB", Decimal.Round((decimal)(fileSize/1024000.0),1));
+				sizeString = string.Format("Total Size: {0} GB", Decimal.Round((decimal)(fileSize/1048576.0),1));
 			}
 
 			ManualStatusBarUpdate(string.Format("{0} Files/Folders", _listFiles.Items.Count), sizeString);
