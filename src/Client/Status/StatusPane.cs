@@ -30,6 +30,10 @@ namespace Garvito.FTP.Client.Status
 			{
 				components.Dispose();
 			}
+			if( disposing )
+			{
+				_progressBar.Dispose();
+			}
 			base.Dispose( disposing );
 		}
         #region Windows Form Designer generated code

@@ -19,6 +19,10 @@ namespace Garvito.FTP.Client.Status
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _progressBar.Dispose();
+            }
             base.Dispose(disposing);
         }
 
