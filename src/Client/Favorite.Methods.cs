@@ -345,7 +345,7 @@ namespace Garvito.FTP.Client
 			_txtPGPPassphrase.Enabled = enable;
 		}
 
-		private void ultraCheckEditor2_CheckedChanged(object sender, System.EventArgs e)
+		private void _chkAutoCasing_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(_chkAutoCasing.Checked)
 			{

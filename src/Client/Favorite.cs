@@ -1604,7 +1604,7 @@ namespace Garvito.FTP.Client
             this._chkAutoCasing.TabIndex = 1;
             this._chkAutoCasing.Text = "Enabled";
             this._chkAutoCasing.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
-            this._chkAutoCasing.CheckedChanged += new System.EventHandler(this.ultraCheckEditor2_CheckedChanged);
+            this._chkAutoCasing.CheckedChanged += new System.EventHandler(this._chkAutoCasing_CheckedChanged);
             // 
             // _tabControl
             // 
