@@ -205,7 +205,7 @@ namespace Garvito.FTP.Client
 				{
 					if(xmlNode.Attributes["name"].Value.ToUpper() == _txtName.Text.ToUpper())
 					{
-						MessageBox.Show("The favorite name you have selected already exists in the '" + _node.Attributes["name"].Value.ToString() + "' folder. Please enter another name.", "Favorite Exists", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						MessageBox.Show("The favorite name you have selected already exists in the '" + _node.Attributes["name"].Value + "' folder. Please enter another name.", "Favorite Exists", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 						return false;
 					}
 				}

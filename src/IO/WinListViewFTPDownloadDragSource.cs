@@ -117,14 +117,14 @@ namespace Garvito.FTP.IO
 				// file. If we assume that we are dragging remote files then we better set this value to true
 				// always.
 				// 
-				dragDir = dragDir.ToString( ) + _connectionId;
-				dragDir = dragDir.ToString() + "." + DateTime.Now.Year;
-				dragDir = dragDir.ToString() + DateTime.Now.Month;
-				dragDir = dragDir.ToString() + DateTime.Now.Day;
-				dragDir = dragDir.ToString() + DateTime.Now.Hour;
-				dragDir = dragDir.ToString() + DateTime.Now.Minute;
-				dragDir = dragDir.ToString() + DateTime.Now.Second;
-				dragDir = dragDir.ToString() + DateTime.Now.Millisecond;
+				dragDir = dragDir + _connectionId;
+				dragDir = dragDir + "." + DateTime.Now.Year;
+				dragDir = dragDir + DateTime.Now.Month;
+				dragDir = dragDir + DateTime.Now.Day;
+				dragDir = dragDir + DateTime.Now.Hour;
+				dragDir = dragDir + DateTime.Now.Minute;
+				dragDir = dragDir + DateTime.Now.Second;
+				dragDir = dragDir + DateTime.Now.Millisecond;
 
 				dragDir = dragDir + ".ftpdbclient"; // DragPostFix
             
