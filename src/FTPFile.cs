@@ -892,22 +892,31 @@ namespace Garvito.FTP
 		}
 
 		#region Callback methods
+		/// <summary>
+		/// Ends a handler's asynchronous call. An exception from the handler is logged here, since
+		/// rethrown on the pool thread it would end the program.
+		/// </summary>
+		private static void EndHandlerCall(Action endInvoke)
+		{
+			try
+			{
+				endInvoke();
+			}
+			catch (Exception ex)
+			{
+				if (_log.IsErrorEnabled)
+				{
+					_log.Error(ex.Message, ex);
+				}
+			}
+		}
+
 		private void AbortCallback(IAsyncResult ar)
 		{
 			AbortedHandler handler = ar.AsyncState as AbortedHandler;
 			if (handler != null)
 			{
-				try
-				{
-					handler.EndInvoke(ar);
-				}
-				catch (Exception ex)
-				{
-					if (_log.IsErrorEnabled)
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { handler.EndInvoke(ar); });
 			}
 		}
 
@@ -916,17 +925,7 @@ namespace Garvito.FTP
 			StoppedHandler handler = ar.AsyncState as StoppedHandler;
 			if (handler != null)
 			{
-				try
-				{
-					handler.EndInvoke(ar);
-				}
-				catch (Exception ex)
-				{
-					if (_log.IsErrorEnabled)
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { handler.EndInvoke(ar); });
 			}
 		}
 
@@ -935,17 +934,7 @@ namespace Garvito.FTP
 			RestartedHandler handler = ar.AsyncState as RestartedHandler;
 			if (handler != null)
 			{
-				try
-				{
-					handler.EndInvoke(ar);
-				}
-				catch (Exception ex)
-				{
-					if (_log.IsErrorEnabled)
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { handler.EndInvoke(ar); });
 			}
 		}
 
@@ -954,17 +943,7 @@ namespace Garvito.FTP
 			DeletedHandler handler = ar.AsyncState as DeletedHandler;
 			if (handler != null)
 			{
-				try
-				{
-					handler.EndInvoke(ar);
-				}
-				catch (Exception ex)
-				{
-					if (_log.IsErrorEnabled)
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { handler.EndInvoke(ar); });
 			}
 		}
 
@@ -982,17 +961,7 @@ namespace Garvito.FTP
 			FTPFileTransferEventHandler handler = ar.AsyncState as FTPFileTransferEventHandler;
 			if (handler != null)
 			{
-				try
-				{
-					handler.EndInvoke(ar);
-				}
-				catch (Exception ex)
-				{
-					if (_log.IsErrorEnabled)
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { handler.EndInvoke(ar); });
 			}
 		}
 
@@ -1001,17 +970,7 @@ namespace Garvito.FTP
 			FTPFileDecryptedHandler handler = ar.AsyncState as FTPFileDecryptedHandler;
 			if (handler != null)
 			{
-				try
-				{
-					handler.EndInvoke(ar);
-				}
-				catch (Exception ex)
-				{
-					if (_log.IsErrorEnabled)
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { handler.EndInvoke(ar); });
 			}
 		}
 		#endregion

@@ -469,22 +469,31 @@ namespace Garvito.FTP
 			}
 		}
 
+		/// <summary>
+		/// Ends a handler's asynchronous call. An exception from the handler is logged here, since
+		/// rethrown on the pool thread it would end the program.
+		/// </summary>
+		private static void EndHandlerCall( Action endInvoke )
+		{
+			try
+			{
+				endInvoke();
+			}
+			catch ( Exception ex )
+			{
+				if ( _log.IsErrorEnabled )
+				{
+					_log.Error(ex.Message, ex);
+				}
+			}
+		}
+
 		private void NewTransferConnectionCallback( IAsyncResult ar )
 		{
 			NewTransferConnectionHandler nch = ar.AsyncState as NewTransferConnectionHandler;
 			if ( nch != null )
 			{
-				try
-				{
-					nch.EndInvoke(ar);
-				}
-				catch ( Exception ex )
-				{
-					if ( _log.IsErrorEnabled )
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { nch.EndInvoke(ar); });
 			}
 		}
 
@@ -493,17 +502,7 @@ namespace Garvito.FTP
 			TransferConnectionClosedHandler tch = ar.AsyncState as TransferConnectionClosedHandler;
 			if ( tch != null )
 			{
-				try
-				{
-					tch.EndInvoke(ar);
-				}
-				catch ( Exception ex )
-				{
-					if ( _log.IsErrorEnabled )
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { tch.EndInvoke(ar); });
 			}
 		}
 
@@ -539,17 +538,7 @@ namespace Garvito.FTP
 			NewUIConnectionHandler nch = ar.AsyncState as NewUIConnectionHandler;
 			if ( nch != null )
 			{
-				try
-				{
-					nch.EndInvoke(ar);
-				}
-				catch ( Exception ex )
-				{
-					if ( _log.IsErrorEnabled )
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { nch.EndInvoke(ar); });
 			}
 		}
 
@@ -558,17 +547,7 @@ namespace Garvito.FTP
 			UIConnectionClosedHandler tch = ar.AsyncState as UIConnectionClosedHandler;
 			if ( tch != null )
 			{
-				try
-				{
-					tch.EndInvoke(ar);
-				}
-				catch ( Exception ex )
-				{
-					if ( _log.IsErrorEnabled )
-					{
-						_log.Error(ex.Message, ex);
-					}
-				}
+				EndHandlerCall(delegate { tch.EndInvoke(ar); });
 			}
 		}
 
