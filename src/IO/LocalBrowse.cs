@@ -2796,13 +2796,10 @@ namespace Garvito.FTP.IO
                     string currentPath = null;
                     DirectoryInfo dir = navigateTo[0].Tag as DirectoryInfo;
                     if (dir == null) { break; }
-                    if (dir != null)
+                    currentPath = dir.FullName;
+                    if (currentPath.Substring(currentPath.Length - 1) != "\\")
                     {
-                        currentPath = dir.FullName;
-                        if (currentPath.Substring(currentPath.Length - 1) != "\\")
-                        {
-                            currentPath += "\\";
-                        }
+                        currentPath += "\\";
                     }
                     // The folder is created on disk at once. The name typed in edit mode renames
                     // it when editing ends.
