@@ -409,6 +409,7 @@ namespace Garvito.FTP.IO
 				{
 					_log.Error(ex.Message, ex);
 				}
+				e.Cancel = true;
 			}
 		}
 
@@ -750,7 +751,7 @@ namespace Garvito.FTP.IO
 								_connection.RenameFile(ftpFile.Name, newName);
 							}						
 							// If the server rename throws, control jumps to the outer catch, so
-							// the local name and cache are left unchanged.
+							// the local name and cache are left unchanged and the edit is undone.
 							string oldName = ftpFile.Name;
 							ftpFile.Name = newName;
 							ftpFile.Path = ftpFile.Path.Substring(0, ftpFile.Path.LastIndexOf("/")) + "/" + newName;
@@ -768,6 +769,8 @@ namespace Garvito.FTP.IO
 				{
 					_log.Error(ex.Message, ex);
 				}
+				e.ApplyChanges = false;
+				MessageBox.Show(string.Format("Cannot rename {0}: An error was encountered renaming file or folder. Error Message: {1}", e.Editor.CurrentEditText, ex.Message), "Error Renaming File or Folder", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

@@ -393,5 +393,37 @@ namespace Garvito.FTP.Tests
 			Assert.Contains("Command SITE CHMOD 740", log);
 			Assert.Contains("Reply: 250", log);
 		}
+
+		[Fact]
+		public void ServerPaneRenameTheServerRefusesKeepsTheOldName()
+		{
+			// Made by root, the folder is one the SFTP user may list but not change.
+			string remote = "refuse-" + Guid.NewGuid().ToString("N").Substring(0, 6);
+			string disk = Path.Combine(TestServers.SftpHome, remote);
+			Directory.CreateDirectory(Path.Combine(disk, "sub"));
+			File.WriteAllText(Path.Combine(disk, "a.txt"), "a");
+			FavoriteSettings favorite = TestServers.Favorite("refuse", true);
+			favorite.RemoteDirectory = TestServers.SftpHome + "/" + remote;
+
+			ServerPane pane = Ui.Run(() => Show(new ServerPane(new GlobalConnectionManager(), favorite)));
+			UltraListView list = pane.List;
+			Ui.Run(() => pane.Activate());
+			Assert.True(Ui.WaitFor(() => list.Items.Count == 2), "start folder listed");
+			Ui.TakeDialogs();
+			Ui.Run(() => Rename(list, "a.txt", "b.txt"));
+			Assert.True(Ui.WaitFor(() => Ui.TakeDialogs().Any(d => d.Contains("Cannot rename b.txt"))), "told");
+			Assert.Equal(new[] { "a.txt", "sub" }, Ui.Run(() => Names(list)));
+			Assert.True(File.Exists(Path.Combine(disk, "a.txt")));
+
+			// When the server cannot even say whether the new name is taken, the tree keeps the folder's name.
+			System.Diagnostics.Process.Start("chmod", "600 " + disk).WaitForExit();
+			UltraTreeNode sub = Ui.Run(() => pane.Tree.Nodes.Cast<UltraTreeNode>().SelectMany(Flat).Single(n => n.Text == "sub"));
+			Ui.Run(() =>
+			{
+				sub.BeginEdit();
+				typeof(TreeView).GetMethod("OnAfterLabelEdit", Private).Invoke(Field<TreeView>(pane.Tree, "Tv"), new object[] { new NodeLabelEditEventArgs(Field<TreeNode>(sub, "Node"), "other") });
+			});
+			Assert.Equal("sub", Ui.Run(() => sub.Text));
+		}
 	}
 }
