@@ -1244,11 +1244,11 @@ namespace Garvito.FTP
                 RemoveFileFromQueue(file);
 
                 // The handlers are unhooked before the connection is closed, so closing does not
-                // raise further transfer events for this file.
-                file.UnHookEvents(file.TransferHandler.Connection);
-
-                if (file.TransferHandler.Connection != null)
+                // raise further transfer events for this file. A file whose transfer connection
+                // could not be made has no handler.
+                if (file.TransferHandler != null && file.TransferHandler.Connection != null)
                 {
+                    file.UnHookEvents(file.TransferHandler.Connection);
                     try
                     {
                         if (file.TransferHandler.Connection.IsConnected)
@@ -1264,7 +1264,7 @@ namespace Garvito.FTP
                 _container.Invoke(_errorInsertRow, new object[] { file });
                 if (_transferLog.IsInfoEnabled)
                     _transferLog.Info(String.Format("{0}, {1}, {2}, {3}, Failed, {4}", 
-                        ((SecureFTPConnection) file.TransferHandler.Connection).ServerAddress, file.Direction == TransferDirection.UPLOAD ? "Upload" : "Download", file.RemoteName, file.Size, ex.Message));
+                        file.TransferHandler != null ? ((SecureFTPConnection) file.TransferHandler.Connection).ServerAddress : string.Empty, file.Direction == TransferDirection.UPLOAD ? "Upload" : "Download", file.RemoteName, file.Size, ex.Message));
 
                 // Subscribers get an empty EventArgs and must read details from the error grid.
                 if (this._transferError != null)

@@ -72,17 +72,18 @@ namespace Garvito.FTP.Tests
 		string RemoteFile(string name) { return TestServers.FtpRoot + _w.Remote + "/" + name; }
 
 		// Queued as the local browser's upload of a selected file hands it to the main window.
-		UploadFile Upload(string name, byte[] content, Hold hold = null)
+		UploadFile Upload(string name, byte[] content, Hold hold = null, SecureFTPConnection connection = null)
 		{
+			connection = connection ?? _w.Connection;
 			string path = Path.Combine(_w.Local, name);
 			File.WriteAllBytes(path, content);
 			UploadFile file = new UploadFile();
 			file.LocalPath = path;
 			file.RemoteName = name;
-			file.RemotePath = _w.Connection.ServerDirectory;
+			file.RemotePath = connection.ServerDirectory;
 			file.Size = content.Length;
 			if (hold != null) hold.On(file);
-			Ui.Run(() => Call(_w.Form, "_localBrowse_FileForTransfer", null, new FileForTransferEventArgs(_w.Connection, file)));
+			Ui.Run(() => Call(_w.Form, "_localBrowse_FileForTransfer", null, new FileForTransferEventArgs(connection, file)));
 			return file;
 		}
 
@@ -362,6 +363,30 @@ namespace Garvito.FTP.Tests
 			Assert.Contains("Download, q4-missing.txt, 100, Failed - Retrying", log);
 			Assert.Contains("Download, q4-missing.txt, 100, Failed, ", log);
 			Assert.False(File.Exists(Path.Combine(_w.Local, "q4-missing.txt")));
+		}
+
+		[Fact]
+		public void FileOfAServerTabClosedWhileItWaitedEndsInErrorPane()
+		{
+			UltraDataSource errors = ((ErrorPane)Field(_w.Form, "_errorPane")).DataSource;
+			UltraDockManager dock = (UltraDockManager)Field(_w.Form, "_dockManager");
+			UploadFile file;
+			Menu("Pause Queue");
+			try
+			{
+				Ui.Run(() => Call(_w.Form, "AddConnection", _w.Favorite));
+				DockableControlPane pane = Ui.Run(() => dock.ControlPanes.Cast<DockableControlPane>().Single(p => p.Control is ServerPane && ((ServerPane)p.Control).Connection != _w.Connection));
+				Assert.True(Ui.WaitFor(() => ((ServerPane)pane.Control).Tree.Nodes.Count > 0), "tab connected");
+				file = Upload("q4-closed.txt", Bytes(10, 'c'), null, ((ServerPane)pane.Control).Connection);
+				Ui.Run(() => Call(_w.Form, "_dockManager_AfterPaneButtonClick", dock, new PaneButtonEventArgs(pane, PaneButton.Close)));
+			}
+			finally
+			{
+				Menu("Restart Queue");
+			}
+			Assert.True(Ui.WaitFor(() => errors.Rows.Cast<UltraDataRow>().Any(r => ((string)r["File Name"]).EndsWith("q4-closed.txt"))), "error row");
+			Assert.True(QueueEmpty());
+			Assert.Equal(TransferStatus.Failed, file.Status);
 		}
 
 		[Fact]
