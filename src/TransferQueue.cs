@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using System.Threading;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Reflection;
@@ -104,9 +105,9 @@ namespace Garvito.FTP
 
         #endregion
 
-        // PGP Encryption Members
-        private Thread _encryptThread;
-        private Thread _decryptThread;
+        // PGP Encryption Members: each file's own thread, so aborting one file ends only its own
+        private Hashtable _encryptThreads = Hashtable.Synchronized(new Hashtable());
+        private Hashtable _decryptThreads = Hashtable.Synchronized(new Hashtable());
 
         #endregion
 
@@ -758,11 +759,13 @@ namespace Garvito.FTP
                                 //file name.
                                 if( favoriteSettings.UsePGP )
                                 {
-                                    _encryptThread = new Thread( new ParameterizedThreadStart( BeginEncrypt ) );
-                                    _encryptThread.Start( new object[] { file, transferData } );
+                                    Thread encryptThread = new Thread( new ParameterizedThreadStart( BeginEncrypt ) );
+                                    _encryptThreads[file] = encryptThread;
+                                    encryptThread.Start( new object[] { file, transferData } );
                                     // Join makes this worker wait for encryption to finish, so the
                                     // upload below uses the ".gpg" names that Encrypt sets.
-                                    _encryptThread.Join();
+                                    encryptThread.Join();
+                                    _encryptThreads.Remove( file );
 
                                     //if the encryption fails, just leave.
                                     if( file.Status == TransferStatus.Failed ||
@@ -1574,11 +1577,13 @@ namespace Garvito.FTP
                     //Decrypt the file after everything is downloaded
                     if (favoriteSettings.UsePGP)
                     {
-                        _decryptThread = new Thread(new ParameterizedThreadStart(BeginDecrypt));
-                        _decryptThread.Start(new object[] { file, file.TransferHandler });
+                        Thread decryptThread = new Thread(new ParameterizedThreadStart(BeginDecrypt));
+                        _decryptThreads[file] = decryptThread;
+                        decryptThread.Start(new object[] { file, file.TransferHandler });
                         // Decryption runs on its own thread only so Abort and Stop can end it.
                         // This handler waits for it before marking the file Finished.
-                        _decryptThread.Join();
+                        decryptThread.Join();
+                        _decryptThreads.Remove(file);
 
                         //if the decryption failed or was stopped, it has been dealt with, just leave.
                         if (file.Status != TransferStatus.Decrypting)
@@ -1648,16 +1653,18 @@ namespace Garvito.FTP
                     RemoveFileFromQueue(file);
 
                     //Abort the encryption process if it exists
+                    Thread encryptThread = _encryptThreads[file] as Thread;
+                    Thread decryptThread = _decryptThreads[file] as Thread;
                     if (prevStatus == TransferStatus.Encrypting &&
-                        _encryptThread != null)
+                        encryptThread != null)
                     {
-                        _encryptThread.Abort();
+                        encryptThread.Abort();
                     }
 
                     if (prevStatus == TransferStatus.Decrypting &&
-                        _decryptThread != null)
+                        decryptThread != null)
                     {
-                        _decryptThread.Abort();
+                        decryptThread.Abort();
                     }
 
                     connection = file.TransferHandler.Connection;
@@ -1728,16 +1735,18 @@ namespace Garvito.FTP
                     file.Status = TransferStatus.Stopped;
 
                     //Abort the encryption process if it exists
+                    Thread encryptThread = _encryptThreads[file] as Thread;
+                    Thread decryptThread = _decryptThreads[file] as Thread;
                     if (prevStatus == TransferStatus.Encrypting &&
-                        _encryptThread != null)
+                        encryptThread != null)
                     {
-                        _encryptThread.Abort();
+                        encryptThread.Abort();
                     }
 
                     if (prevStatus == TransferStatus.Decrypting &&
-                        _decryptThread != null)
+                        decryptThread != null)
                     {
-                        _decryptThread.Abort();
+                        decryptThread.Abort();
                     }
 
                     //The file stays in the queue, the monitor picks up stopped files when they are restarted
