@@ -1150,7 +1150,7 @@ namespace Garvito.FTP
         /// directory. It then creates each missing level on the way back down. For example, with
         /// "/a/b/c" where only "/a" exists: entering c fails and the method recurses on "/a/b";
         /// that fails too and it recurses on "/a", which succeeds; it then creates "/a/b" and
-        /// "/a/b/c" in that order.
+        /// "/a/b/c" in that order. The parent of a first-level directory such as "/a" is "/".
         /// </summary>
         private void CheckUploadDirectoryPath(string path, SecureFTPConnection connection)
         {
@@ -1162,7 +1162,7 @@ namespace Garvito.FTP
             catch
             {
                 //If it doesn't, change back to parent directory and create it
-                CheckUploadDirectoryPath(path.Substring(0, path.LastIndexOf("/")), connection);
+                CheckUploadDirectoryPath(path.Substring(0, path.LastIndexOf("/") == 0 && path.Length > 1 ? 1 : path.LastIndexOf("/")), connection);
 
                 try
                 {
