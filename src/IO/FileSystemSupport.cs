@@ -534,6 +534,10 @@ namespace Garvito.FTP.IO
 					return false;
 				}
 			}
+			else if(file.FullName.ToLower().IndexOf("c:\\windows") >= 0)// Nor any file under C:\Windows.
+			{
+				return false;
+			}
 			
 			return true;
 		}		
